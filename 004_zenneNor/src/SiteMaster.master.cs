@@ -1,0 +1,12 @@
+using System;
+
+namespace zenneNor
+{
+    public partial class SiteMaster : System.Web.UI.MasterPage
+    {
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}
