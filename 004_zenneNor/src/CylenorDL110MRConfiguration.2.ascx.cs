@@ -11,62 +11,6 @@ namespace zenneNor
 {
 	public partial class CylenorDL110MRConfiguration : System.Web.UI.UserControl
 	{
-		protected StateBar ucStateBar;
-		protected AjaxControlToolkit.TabContainer tcMain;
-		protected System.Web.UI.WebControls.DropDownList ddlWallModuleType;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_Energyholdoff;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_Dewpoint;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_Occ;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_Heatcool;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_Fan;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_Alarm;
-		protected System.Web.UI.WebControls.DropDownList ddlMittlereDisplayZeile;
-		protected System.Web.UI.WebControls.DropDownList ddlDisplayMasseinheit;
-		protected System.Web.UI.WebControls.DropDownList ddlDisplayAufloesung;
-		protected System.Web.UI.WebControls.DropDownList ddlDisplaySollwertanzeige;
-		protected System.Web.UI.WebControls.CheckBox cbMenuBaseConfig_Show_Stpt;
-		protected System.Web.UI.WebControls.CheckBox cbMenuBaseConfig_Show_Fan;
-		protected System.Web.UI.WebControls.DropDownList ddlWallModuleTypeB;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_EnergyholdoffB;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_DewpointB;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_OccB;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_HeatcoolB;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_FanB;
-		protected System.Web.UI.WebControls.CheckBox cbDisplayConfig_Show_AlarmB;
-		protected System.Web.UI.WebControls.DropDownList ddlMittlereDisplayZeileB;
-		protected System.Web.UI.WebControls.DropDownList ddlDisplayMasseinheitB;
-		protected System.Web.UI.WebControls.DropDownList ddlDisplayAufloesungB;
-		protected System.Web.UI.WebControls.DropDownList ddlDisplaySollwertanzeigeB;
-		protected System.Web.UI.WebControls.CheckBox cbMenuBaseConfig_Show_StptB;
-		protected System.Web.UI.WebControls.CheckBox cbMenuBaseConfig_Show_FanB;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorType;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorLedUse;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorPirThresholdFilter;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorPirThreshold;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorPirTreatment;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorIRCode;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorTypeB;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorLedUseB;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorPirThresholdFilterB;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorPirThresholdB;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorPirTreatmentB;
-		protected System.Web.UI.WebControls.DropDownList ddlMultisensorIRCodeB;
-		protected System.Web.UI.WebControls.DropDownList ddlAnalogInputType;
-		protected System.Web.UI.WebControls.DropDownList ddlTempSensType1;
-		protected System.Web.UI.WebControls.DropDownList ddlTempSensType2;
-		protected System.Web.UI.WebControls.DropDownList ddlBinaryInputType1;
-		protected System.Web.UI.WebControls.DropDownList ddlBinaryInputType2;
-		protected System.Web.UI.WebControls.DropDownList ddlBinaryInputType3;
-		protected System.Web.UI.WebControls.DropDownList ddlBinaryInputType4;
-		protected System.Web.UI.WebControls.DropDownList ddlHvacOutConfig0;
-		protected System.Web.UI.WebControls.DropDownList ddlHvacOutConfig4;
-		protected System.Web.UI.WebControls.DropDownList ddlHvacOutConfig6;
-		protected System.Web.UI.WebControls.DropDownList ddlHvacOutConfig7;
-		protected System.Web.UI.WebControls.TextBox txtMaintTimeSpanStartHour;
-		protected System.Web.UI.WebControls.TextBox txtMaintTimeSpanStartMin;
-		protected System.Web.UI.WebControls.TextBox txtMaintTimeSpanEndHour;
-		protected System.Web.UI.WebControls.TextBox txtMaintTimeSpanEndMin;
-		protected Protocol ucProtocol;
 
 		#region BindDataRefresh()
 		

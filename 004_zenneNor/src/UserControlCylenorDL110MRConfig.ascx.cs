@@ -7,24 +7,6 @@ namespace zenneNor
 {
     public partial class CylenorDL110MRConfiguration : System.Web.UI.UserControl
     {
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig63;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig64;
-        protected HvacCont ucHvacContY3;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig65;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig66;
-        protected HvacFanCont ucHvacFanContY3;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig67;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig68;
-        protected Hvac6W ucHvac6WY3;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig73;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig74;
-        protected HvacCont ucHvacContY4;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig75;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig76;
-        protected HvacFanCont ucHvacFanContY4;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig77;
-        protected System.Web.UI.HtmlControls.HtmlTableRow trGruppeHvacOutConfig78;
-        protected Hvac6W ucHvac6WY4;
 
 
         #region #if PARAM_FUNKTION_HvacOutConfig
