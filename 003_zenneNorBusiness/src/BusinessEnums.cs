@@ -1210,7 +1210,11 @@ namespace zenneNor.Business
             CommissionedUpdatesPending = 2,
             CommissionedOffline = 3,
             CommissionedUpdatesPendingOffline = 4,
-            Recommission = 5
+            Recommission = 5,
+            // DirectorApp device list: devices not (or no longer) commissioned
+            Decommissioned = 6,
+            NotAvailableDecommissioned = 7,
+            Added = 8
         }
 
         /// <summary>

@@ -163,15 +163,15 @@ namespace zenneNor
 						divDeviceStatus.InnerText = string.Empty;
 						switch (deviceStatus)
 						{
-							case BusinessEnums.DeviceStatus.Unknown:
+							case BusinessEnums.DeviceStatus.UndefinedNew:
 								divDeviceStatus.Attributes["class"] = "deviceStatus deviceStatusUndefinedNew";
 								WebUtilities.InitDIVToolTip(divDeviceStatus, "divDeviceStatusUndefinedNew");
 								break;
-							case BusinessEnums.DeviceStatus.Commissioned:
+							case BusinessEnums.DeviceStatus.OK:
 								divDeviceStatus.Attributes["class"] = "deviceStatus protocolStatusOK";
 								WebUtilities.InitDIVToolTip(divDeviceStatus, "divDeviceStatusOK");
 								break;
-							case BusinessEnums.DeviceStatus.NotCompletelyCommissioned:
+							case BusinessEnums.DeviceStatus.CommissionedUpdatesPending:
 							case BusinessEnums.DeviceStatus.Decommissioned:
 							case BusinessEnums.DeviceStatus.NotAvailableDecommissioned:
 							case BusinessEnums.DeviceStatus.Added:
