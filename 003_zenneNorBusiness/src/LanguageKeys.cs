@@ -60,5 +60,47 @@ namespace zenneNor.Business {
 			}
 			return retString;
 		}
+		/// <summary>
+		/// Nodes mit Key und persKeys aus der Sprachdatei des Plug-ins
+		/// </summary>
+		public static string FormatMessageKey(string key, params string[] parameters) {
+			return FormatMessageKey(key, false, new System.Collections.Generic.List<string>(parameters));
+		}
+		/// <summary>
+		/// Keys der Sprachdatei des Plug-ins für Texte, die mehrere Seiten teilen
+		/// </summary>
+		public static class DEFAULT {
+			public const string INPUTS = "DEFAULT.INPUTS";
+			public const string OUTPUTS = "DEFAULT.OUTPUTS";
+			public const string UNUSED = "DEFAULT.UNUSED";
+			public const string SCC_FUNCTION_TITLE = "DEFAULT.SCC_FUNCTION_TITLE";
+			public const string DO_BINDINGS = "DEFAULT.DO_BINDINGS";
+			public const string DELETE_OBJECT_BINDINGS = "DEFAULT.DELETE_OBJECT_BINDINGS";
+			public const string MSG_BINDINGS_REMOVED = "DEFAULT.MSG_BINDINGS_REMOVED";
+		}
+		/// <summary>
+		/// Keys der Sprachdatei des Plug-ins für die Namen der BACnet-Objekte
+		/// </summary>
+		public static class BACNET {
+			/// <summary>
+			/// Namen der Funktionen (Objekte) des Geräts; ..._PREFIX erhält die Nummer bzw. den Ausgang als persKey
+			/// </summary>
+			public static class CNV {
+				public const string OCCUPANCY_CONTROLLER_NAME = "BACNET.CNV.OCCUPANCY_CONTROLLER_NAME";
+				public const string DEWPOINT_CALCULATION_NAME = "BACNET.CNV.DEWPOINT_CALCULATION_NAME";
+				public const string THERMO_CONTROLLER_NAME = "BACNET.CNV.THERMO_CONTROLLER_NAME";
+				public const string OCCUPANCY_SENSOR_NAME = "BACNET.CNV.OCCUPANCY_SENSOR_NAME";
+				public const string HUMIDITY_SENSOR_NAME = "BACNET.CNV.HUMIDITY_SENSOR_NAME";
+				public const string TEMPERATURE_SENSOR_NAME_PREFIX = "BACNET.CNV.TEMPERATURE_SENSOR_NAME_PREFIX";
+				public const string BINARY_INPUT_NAME_PREFIX = "BACNET.CNV.BINARY_INPUT_NAME_PREFIX";
+				public const string HVAC_ACTUATOR_NAME_PREFIX = "BACNET.CNV.HVAC_ACTUATOR_NAME_PREFIX";
+				public const string CMV_NAME = "BACNET.CNV.CMV_NAME";
+				public const string CMV_WMS_NAME = "BACNET.CNV.CMV_WMS_NAME";
+				public const string CMV_WMS_RH_NAME = "BACNET.CNV.CMV_WMS_RH_NAME";
+				public const string CMV_WMS_OSM_NAME = "BACNET.CNV.CMV_WMS_OSM_NAME";
+				public const string CMV_WMS_OSM_RH_NAME = "BACNET.CNV.CMV_WMS_OSM_RH_NAME";
+				public const string CMV_OSM_RH_NAME = "BACNET.CNV.CMV_OSM_RH_NAME";
+			}
+		}
 	}
 }

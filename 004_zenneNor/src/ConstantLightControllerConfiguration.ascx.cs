@@ -291,7 +291,7 @@ namespace zenneNor
             // The base tech application and session objects are passed by reference and may be
             // replaced by the call, so the returned instances are stored back into application and
             // session state.
-            EnvironmentHelper.Session.CurrentBusinessObject = ConstantLightControllerConfigurationBusiness.Get(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentInitParams, EnvironmentHelper.Application.CurrentPlugInConfigData, ref oBaseTechApplication, ref oBaseTechSession, out entitiesDiscrepanciesState, out returnString, EnvironmentHelper.Session.LoggedUser);
+            EnvironmentHelper.Session.CurrentBusinessObject = ConstantLightControllerConfigurationBusiness.Get(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentInitParams, EnvironmentHelper.Application.CurrentPlugInConfigData, ref oBaseTechApplication, ref oBaseTechSession, ref entitiesDiscrepanciesState, ref returnString, EnvironmentHelper.Session.LoggedUser);
             EnvironmentHelper.Application.CurrentBaseTechApplication = oBaseTechApplication;
             EnvironmentHelper.Session.CurrentBaseTechSession = oBaseTechSession;
             EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState = entitiesDiscrepanciesState;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Business.Interfaces;
 using zenneNor.Business;
 
 namespace zenneNor

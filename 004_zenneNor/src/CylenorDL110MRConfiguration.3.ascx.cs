@@ -1,4 +1,3 @@
-using Business;
 using zenneNor.Business;
 using System;
 using System.Collections.Generic;

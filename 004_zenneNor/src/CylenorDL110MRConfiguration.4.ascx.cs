@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using Enums = zenneNor.Enums;
 using zenneNor;
 using Business = zenneNor.Business;
-using Utilities = UPR01.UTILITIES.Utilities;
 using System.Web.UI.WebControls;
 
 namespace zenneNor

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Business;
-using Enums;
-using Localization;
+using static zenneNor.Enums;
 using zenneNor.Business;
 using static zenneNor.Business.BusinessEnums;
 using static zenneNor.Business.BaseLNSEnums;

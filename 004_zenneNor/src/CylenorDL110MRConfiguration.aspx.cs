@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 
-using Business;
 
 using System.Drawing;
 using System.Drawing.Design;

@@ -38,7 +38,7 @@ namespace zenneNor
             // The menu is rebound, not only relabelled, because its items come from the session
             // language set just above. It gets the same arguments as in BindData, so the menu
             // after a language change matches the one from the first bind.
-            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, (BusinessEnums.PlugInType)Enums.PlugInType.DewPointCalculator, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.DewPointCalculator, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.InitLanguage();
             // The child controls are refreshed in place and the current view is kept. SwitchView
             // is not called, so a dialog view such as About stays open.
@@ -55,7 +55,7 @@ namespace zenneNor
             // both depend on the state it loads.
             ucDewPointCalculatorConfiguration.BindDataMain();
 
-            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, (BusinessEnums.PlugInType)Enums.PlugInType.DewPointCalculator, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.DewPointCalculator, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.BindData();
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
             // UNDEFINED falls through to the default branch, so the first view shown is chosen

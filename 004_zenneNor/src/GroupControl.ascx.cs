@@ -39,7 +39,7 @@ namespace zenneNor
             this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID,
                 this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.Configuration, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             this.ucBottomActionBar.InitLanguage();
-            this.ucGroupControllerConfiguration.InitLanguage(initLanguageRight: true);
+            this.ucGroupControllerConfiguration.InitLanguage(true);
             this.ucMonitoring.InitLanguage();
         }
 
@@ -119,7 +119,7 @@ namespace zenneNor
                     switch (actionCommand)
                     {
                         case ConstCommandIds.Monitoring:
-                            this.ucMonitoring.BindData(isInitialMonitoring: true);
+                            this.ucMonitoring.BindData(true);
                             break;
                     }
 

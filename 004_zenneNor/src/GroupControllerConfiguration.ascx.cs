@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Xml.Linq;
 using zenneNor.Business;
-using zenneNor.Enums;
+using static zenneNor.Enums;
 using static zenneNor.Business.BusinessEnums;
 
 namespace zenneNor

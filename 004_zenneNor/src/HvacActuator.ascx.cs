@@ -3,11 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using zenneNor.Business;
-using zenneNor.UserManagement;
-using Rte.UserManagement;
-using zenneNor.Business.Classes;
-using zenneNor.HelperUtilities;
-using Res = zenneNor.Business.Properties.Resources;
 
 namespace zenneNor
 {

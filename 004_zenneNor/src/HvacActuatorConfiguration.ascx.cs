@@ -151,7 +151,7 @@ namespace zenneNor
 			dynamic generalSession = EnvironmentHelper.Session.CurrentBaseTechSession;
 			EntitiesDiscrepanciesState entitiesDiscrepanciesState = null;
 			string outFilter = string.Empty;
-			EnvironmentHelper.Session.CurrentBusinessObject = HvacActuatorConfigurationBusiness.Get(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentInitParams, EnvironmentHelper.Application.CurrentPlugInConfigData, ref generalApplication, ref generalSession, out entitiesDiscrepanciesState, out outFilter, EnvironmentHelper.Session.LoggedUser);
+			EnvironmentHelper.Session.CurrentBusinessObject = HvacActuatorConfigurationBusiness.Get(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentInitParams, EnvironmentHelper.Application.CurrentPlugInConfigData, ref generalApplication, ref generalSession, ref entitiesDiscrepanciesState, ref outFilter, EnvironmentHelper.Session.LoggedUser);
 			EnvironmentHelper.Application.CurrentBaseTechApplication = generalApplication;
 			EnvironmentHelper.Session.CurrentBaseTechSession = generalSession;
 			EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState = entitiesDiscrepanciesState;

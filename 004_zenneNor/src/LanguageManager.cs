@@ -7,7 +7,6 @@ using AjaxControlToolkit;
 using System.IO;
 using System.Linq;
 
-using Menu = System.Web.UI.WebControls.Menu;
 using BusinessEnums = zenneNor.Business.BusinessEnums;
 
 namespace zenneNor
@@ -483,7 +482,7 @@ namespace zenneNor
             cbl.DataBind();
         }
 
-        internal static void InitLanguageOfControl(Menu menu)
+        internal static void InitLanguageOfControl(System.Web.UI.WebControls.Menu menu)
         {
             // Menu entries are found by value equal to the menu ID, not by key. Each entry needs a
             // caption attribute.

@@ -1,5 +1,4 @@
 using System;
-using Business;
 using System.Web.UI;
 using System.IO.Compression;
 

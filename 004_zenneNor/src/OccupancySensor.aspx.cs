@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using zenneNor.Business;
-using Enums = zenneNor.Business.BusinessEnums;
 
 namespace zenneNor
 {
@@ -75,14 +74,14 @@ namespace zenneNor
 
             // UnknownAction falls through to the default branch, which picks the configuration or
             // monitoring view from the current command ID.
-            this.SwitchView(Enums.MainMenuAction.UnknownAction);
+            this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
         }
         
         /// <summary>
         /// Hides every sub-view and stops monitoring polling before showing the one requested, so a
         /// view switch never leaves two panels visible or polling running in the background.
         /// </summary>
-        private void SwitchView(Enums.MainMenuAction action)
+        private void SwitchView(BusinessEnums.MainMenuAction action)
         {
             this.ucMenu.Visible = false;
             this.ucBottomActionBar.Visible = false;
@@ -101,22 +100,22 @@ namespace zenneNor
             switch (action)
             {
 
-                case Enums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInformation:
                     this.ucDeviceInformation.Visible = true;
                     this.ucDeviceInformation.BindData();
                     break;
 
-                case Enums.MainMenuAction.Import:
+                case BusinessEnums.MainMenuAction.Import:
                     this.ucImportFile.Visible = true;
                     this.ucImportFile.BindData();
                     break;
 
-                case Enums.MainMenuAction.Copy:
+                case BusinessEnums.MainMenuAction.Copy:
                     this.ucCopyData.Visible = true;
                     this.ucCopyData.BindData(this.ucOccupancySensorConfiguration.CopyDataGroups);
                     break;
 
-                case Enums.MainMenuAction.About:
+                case BusinessEnums.MainMenuAction.About:
                     this.ucAbout.Visible = true;
                     this.ucAbout.BindData();
                     break;
@@ -126,8 +125,8 @@ namespace zenneNor
                     // Tries the configuration view first, then monitoring; when neither matches
                     // the current command ID, the access-denied panel is shown with
                     // NotSupportedCommandId.
-                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.UCP_OccupancySensorConfiguration, Enums.MainMenuAction.OccupancySensorConfiguration, this.ucOccupancySensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
-                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.OccupancySensorMonitoring, Enums.MainMenuAction.Monitoring, this.ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.UCP_OccupancySensorConfiguration, BusinessEnums.MainMenuAction.OccupancySensorConfiguration, this.ucOccupancySensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.OccupancySensorMonitoring, BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                         { 
                             this.ucAccessDeniedInfo.Visible = true;
                             ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
@@ -199,16 +198,16 @@ namespace zenneNor
                 // Leiste unter dem Hauptfenster
                 switch (e.Action)
                 {
-                    case Enums.BottomBarAction.Apply:
+                    case BusinessEnums.BottomBarAction.Apply:
                         this.Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case Enums.BottomBarAction.Close:
+                    case BusinessEnums.BottomBarAction.Close:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case Enums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Save:
                         this.Save();
                         break;
                 }
@@ -231,54 +230,54 @@ namespace zenneNor
                 switch (e.Action)
                 {
 
-                    case Enums.MainMenuAction.Import:
-                        this.SwitchView(Enums.MainMenuAction.Import);
+                    case BusinessEnums.MainMenuAction.Import:
+                        this.SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
 
-                    case Enums.MainMenuAction.Export:
+                    case BusinessEnums.MainMenuAction.Export:
                         // Export writes the current business object as XML straight into the page
                         // response.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
 
-                    case Enums.MainMenuAction.Refresh:
+                    case BusinessEnums.MainMenuAction.Refresh:
                         this.Get();
                         break;
 
-                    case Enums.MainMenuAction.Copy:
-                        this.SwitchView(Enums.MainMenuAction.Copy);
+                    case BusinessEnums.MainMenuAction.Copy:
+                        this.SwitchView(BusinessEnums.MainMenuAction.Copy);
                         break;
 
-                    case Enums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.English:
                         this.SwitchToLanguage(Enums.Language.English);
                         break;
 
-                    case Enums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.German:
                         this.SwitchToLanguage(Enums.Language.German);
                         break;
 
-                    case Enums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.French:
                         this.SwitchToLanguage(Enums.Language.French);
                         break;
 
-                    case Enums.MainMenuAction.DeviceInformation:
-                        this.SwitchView(Enums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInformation:
+                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
                         break;
 
-                    case Enums.MainMenuAction.About:
-                        this.SwitchView(Enums.MainMenuAction.About);
+                    case BusinessEnums.MainMenuAction.About:
+                        this.SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
 
-                    case Enums.MainMenuAction.OccupancySensorConfiguration:
+                    case BusinessEnums.MainMenuAction.OccupancySensorConfiguration:
                         // The command ID in the session selects the view, so it must be set before
                         // SwitchView runs its default branch.
                         EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.UCP_OccupancySensorConfiguration;
-                        this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                        this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
                         break;
 
-                    case Enums.MainMenuAction.Monitoring:
+                    case BusinessEnums.MainMenuAction.Monitoring:
                         EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.OccupancySensorMonitoring;
-                        this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                        this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
                         break;
 
                 }
@@ -295,7 +294,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
             }
             catch (Exception ex)
             {
@@ -308,7 +307,7 @@ namespace zenneNor
 
             try
             {
-                this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
                 // Switches back to the main view first, then applies the imported values onto the
                 // configuration.
                 this.ucOccupancySensorConfiguration.BindData(e.ImportParams);
@@ -324,7 +323,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
             }
             catch (Exception ex)
             {
@@ -336,7 +335,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
                 // Restores the main view before finishing the copy, so the result message and
                 // protocol tab appear in the configuration view.
                 this.ucOccupancySensorConfiguration.CompleteCopy(e.CopiedEntities);
@@ -351,7 +350,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
             }
             catch (Exception ex)
             {
@@ -375,7 +374,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(Enums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
             }
             catch (Exception ex)
             {

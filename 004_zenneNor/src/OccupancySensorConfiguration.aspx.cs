@@ -14,7 +14,6 @@ using AjaxControlToolkit;
 
 
 using zenneNor.Business;
-using Enums = zenneNor.Business.BusinessEnums;
 
 namespace zenneNor
 {
@@ -418,19 +417,19 @@ namespace zenneNor
         {
             OccupancySensorConfigurationBusiness currentBO = (OccupancySensorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(Enums.DataAccess.ReadWrite))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
                 currentBO.UCPTconfigState = BusinessEnums.ToOccupancySensorFunction(this.ucValteVelFunction.SelectedValue);
 
-            if (currentBO.UCPToccCmds_CmdOn_AccessPermission.Equals(Enums.DataAccess.ReadWrite))
+            if (currentBO.UCPToccCmds_CmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
                 currentBO.UCPToccCmds_CmdOn = (byte)(int)BaseLNSEnums.ToOccup_T(this.ddlPraesenzbefehlEinschalten.SelectedValue);
 
-            if (currentBO.UCPToccCmds_CmdOff_AccessPermission.Equals(Enums.DataAccess.ReadWrite))
+            if (currentBO.UCPToccCmds_CmdOff_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
                 currentBO.UCPToccCmds_CmdOff = (byte)(int)BaseLNSEnums.ToOccup_T(this.ddlPraesenzbefehlAusschalten.SelectedValue);
 
-            if (currentBO.SCPTholdTime_AccessPermission.Equals(Enums.DataAccess.ReadWrite))
+            if (currentBO.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
                 currentBO.SCPTholdTime = Convert.ToInt32(this.txtHaltezeit.Text);
 
-            if (currentBO.NvoOsOccSensor__SCPTmaxSendTime_AccessPermission.Equals(Enums.DataAccess.ReadWrite))
+            if (currentBO.NvoOsOccSensor__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
                 currentBO.NvoOsOccSensor__SCPTmaxSendTime = this.cbNVSendenNach.Checked ? Convert.ToInt32(this.txtNVSendenNach.Text) : currentBO.NvoOsOccSensor__SCPTmaxSendTime_NullValue;
 
         }

@@ -1,7 +1,6 @@
 using AjaxControlToolkit;
 using zenneNor.Business;
-using Business;
-using Enums;
+using static zenneNor.Enums;
 using System;
 using System.Data.SqlTypes;
 using System.Web.UI;

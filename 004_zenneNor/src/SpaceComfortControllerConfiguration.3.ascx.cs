@@ -1,17 +1,7 @@
 using System.Web;
-using Business;
 using System.Web.UI;
-using Business.UI;
-using Business.UI.DataConfigViewer;
-using Business.UI.DataExchange;
-using Business.UI.EventArguments;
 using System.Web.UI.WebControls;
-using Business.UI.Global;
-using Business.UI.Helpers;
-using Business.UI.Interfaces;
-using Business.UI.Wrapper;
 using zenneNor.Business;
-using zenneNor.Business.Enums;
 
 namespace zenneNor
 {

@@ -1,8 +1,6 @@
 using System;
 using AjaxControlToolkit;
-using Business;
 using zenneNor;
-using Utilities;
 
 namespace zenneNor
 {

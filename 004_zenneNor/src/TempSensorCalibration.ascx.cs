@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using zenneNor.Business;
-using zenneNor.Business.XMLGlobals.XMLContent;
 
 namespace zenneNor
 {

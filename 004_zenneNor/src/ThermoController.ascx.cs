@@ -77,7 +77,7 @@ namespace zenneNor {
           // call has just halted it. Without this rebind the view would reappear stale.
           var currentCommand = EnvironmentHelper.Session.CurrentCommandID;
           if (currentCommand == ConstCommandIds.Monitoring) {
-            this.ucMonitoring.BindData(resetValues: true);
+            this.ucMonitoring.BindData(true);
           }
           break;
       }
@@ -90,7 +90,7 @@ namespace zenneNor {
     private void Get() {
       var currentCommand = EnvironmentHelper.Session.CurrentCommandID;
       if (currentCommand == ConstCommandIds.Monitoring) {
-        this.ucMonitoring.BindData(resetValues: true);
+        this.ucMonitoring.BindData(true);
       }
       else {
         this.ucThermoControllerConfiguration.BindDataRefresh();

@@ -1,6 +1,5 @@
 using System;
 using zenneNor.Business;
-using zenneNor.WebPlugIn;
 using System.Web.UI.WebControls;
 
 namespace zenneNor

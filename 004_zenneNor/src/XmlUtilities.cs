@@ -9,10 +9,6 @@ using System.Xml.Linq;
 using zenneNor.Business;
 
 using AC = AjaxControlToolkit;
-using BT = Basetech;
-using CM = NotifyConfigMessages;
-using CS = NotifyCommissionStates;
-using FC = NotifyFunctionCalls;
 using PI = zenneNor;
 
 namespace zenneNor

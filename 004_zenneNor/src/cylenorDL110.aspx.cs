@@ -2,10 +2,6 @@ using System;
 using System.Web.UI.WebControls;
 
 using AC = AjaxControlToolkit;
-using BT = Basetech;
-using CM = NotifyConfigMessages;
-using CS = NotifyCommissionStates;
-using FC = NotifyFunctionCalls;
 
 using PI = zenneNor;
 using zenneNor.Business;
