@@ -75,19 +75,19 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
 
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
 
-                case BusinessEnums.MainMenuAction.ImportFile:
+                case BusinessEnums.MainMenuAction.Import:
 
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
 
-                case BusinessEnums.MainMenuAction.CopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
 
                     ucCopyData.Visible = true;
                     // The copy panel is fed the groups the configuration control offers, so
@@ -106,9 +106,9 @@ namespace zenneNor
                     // Each call handles one command ID and returns true once it has dealt with the
                     // current one, so the && chain stops at the first match. If none claims it,
                     // the access-denied panel is shown for an unsupported command ID.
-                    if (WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Configuration, BusinessEnums.MainMenuAction.Configuration, ucAirQualitySensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) == false
-                        && WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Calibration, BusinessEnums.MainMenuAction.Calibration, ucAirQualitySensorCalibration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) == false
-                        && WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Monitoring, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) == false)
+                    if (WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, ucAirQualitySensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) == false
+                        && WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdCalibrate, BusinessEnums.MainMenuAction.Calibration, ucAirQualitySensorCalibration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) == false
+                        && WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) == false)
                     {
                         ucAccessDeniedInfo.Visible = true;
                         ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
@@ -118,12 +118,12 @@ namespace zenneNor
                     // view, while configuration data is bound once in BindData.
                     switch (EnvironmentHelper.Session.CurrentCommandID)
                     {
-                        case ConstCommandIds.Calibration:
+                        case ConstCommandIds.lcaCommandIdCalibrate:
 
                             ucAirQualitySensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
                             break;
 
-                        case ConstCommandIds.Monitoring:
+                        case ConstCommandIds.lcaCommandIdMonitor:
 
                             ucMonitoring.BindData(true);
                             break;
@@ -140,12 +140,12 @@ namespace zenneNor
         {
             switch (EnvironmentHelper.Session.CurrentCommandID)
             {
-                case ConstCommandIds.Calibration:
+                case ConstCommandIds.lcaCommandIdCalibrate:
 
                     ucAirQualitySensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
                     break;
 
-                case ConstCommandIds.Monitoring:
+                case ConstCommandIds.lcaCommandIdMonitor:
 
                     ucMonitoring.BindData(true);
                     break;
@@ -165,13 +165,13 @@ namespace zenneNor
         {
             switch (EnvironmentHelper.Session.CurrentCommandID)
             {
-                case ConstCommandIds.Calibration:
+                case ConstCommandIds.lcaCommandIdCalibrate:
 
                     //Calibration
 
                     break;
 
-                case ConstCommandIds.Monitoring:
+                case ConstCommandIds.lcaCommandIdMonitor:
 
                     //Monitoring
 
@@ -199,18 +199,18 @@ namespace zenneNor
                 switch (e.Action)
                 {
                     // NoChange saves and then closes, while NoChangeClose closes without saving.
-                    case BusinessEnums.BottomBarAction.NoChange:
+                    case BusinessEnums.BottomBarAction.OK:
 
                         Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case BusinessEnums.BottomBarAction.NoChangeClose:
+                    case BusinessEnums.BottomBarAction.Cancel:
 
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case BusinessEnums.BottomBarAction.Change:
+                    case BusinessEnums.BottomBarAction.Apply:
 
                         Save();
                         break;
@@ -230,45 +230,45 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.ImportFile:
+                    case BusinessEnums.MainMenuAction.Import:
 
-                        SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+                        SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
 
-                    case BusinessEnums.MainMenuAction.ExportFileWithValues:
+                    case BusinessEnums.MainMenuAction.Export:
 
                         // The export is written to the response of the current request.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
 
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
 
                         Get();
                         break;
 
-                    case BusinessEnums.MainMenuAction.CopyData:
+                    case BusinessEnums.MainMenuAction.CopyParameters:
 
-                        SwitchView(BusinessEnums.MainMenuAction.CopyData);
+                        SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
 
-                    case BusinessEnums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
 
                         SwitchToLanguage(Enums.Language.English);
                         break;
 
-                    case BusinessEnums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
 
                         SwitchToLanguage(Enums.Language.German);
                         break;
 
-                    case BusinessEnums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
 
                         SwitchToLanguage(Enums.Language.French);
                         break;
 
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
 
-                        SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                        SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
 
                     case BusinessEnums.MainMenuAction.About:
@@ -280,19 +280,19 @@ namespace zenneNor
 
                         // The command ID must be set before SwitchView, because the default branch
                         // picks the view from it.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Configuration;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
 
                     case BusinessEnums.MainMenuAction.Calibration:
 
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Calibration;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdCalibrate;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
 
                     case BusinessEnums.MainMenuAction.Monitoring:
 
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Monitoring;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }

@@ -115,7 +115,7 @@ namespace zenneNor
         {
             // The three upload info texts mark the stages of a load in the protocol: start, before
             // the fetch, and after binding.
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.FirstUploadInfoText);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             InitLanguage(false);
@@ -124,7 +124,7 @@ namespace zenneNor
 
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SecondUploadInfoText);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             object nBaseSession = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -155,7 +155,7 @@ namespace zenneNor
             // validation pass false so the rule messages are not handled twice.
             BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ThirdUploadInfoText);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -330,13 +330,13 @@ namespace zenneNor
 
             // Each value is written back only with WRITE permission. Read-only or hidden values
             // keep what was loaded from the device, even if the control text changed.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.WRITE))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToAirQualitySensorFunction(ucValteVelFunction.SelectedValue);
             }
 
             #region GruppeNVSendeintervall, SCPTmaxSendTime
-            if (currentBO.NvoAqAirQuality__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.WRITE))
+            if (currentBO.NvoAqAirQuality__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box writes the null value, which turns the limit off. A checked box
                 // with an empty or non-numeric text makes Convert.ToSingle throw before validation
@@ -346,14 +346,14 @@ namespace zenneNor
             #endregion
 
             #region GruppeNVSendeintervall, SCPTminSendTime
-            if (currentBO.NvoAqAirQuality__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.WRITE))
+            if (currentBO.NvoAqAirQuality__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoAqAirQuality__SCPTminSendTime = cbNVNichtOefterSenden.Checked ? Convert.ToSingle(txtNVNichtOefterSenden.Text) : currentBO.NvoAqAirQuality__SCPTminSendTime_NullValue;
             }
             #endregion
 
             #region GruppeWertaenderungSenden, SCPTminDeltaCO2
-            if (currentBO.NvoAqAirQuality__SCPTminDeltaCO2_AccessPermission.Equals(BusinessEnums.DataAccess.WRITE))
+            if (currentBO.NvoAqAirQuality__SCPTminDeltaCO2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Convert.ToInt32 throws on empty or non-integer text. Text holding a fractional
                 // value is rejected here rather than rounded.
@@ -380,7 +380,7 @@ namespace zenneNor
             }
 
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SaveInfoText);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
             try
             {

@@ -14,7 +14,7 @@ namespace zenneNor
             EnvironmentHelper.Session.CurrentLanguage = language;
             // The menu is rebound rather than only relabelled, with the same arguments as in
             // BindData, so its items are rebuilt for the current mode.
-            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.CommandList, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.BinaryInput, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.InitLanguage();
             ucBinaryInputConfiguration.InitLanguage(true);
             ucMonitoring.InitLanguage();
@@ -27,10 +27,10 @@ namespace zenneNor
         internal void BindData()
         {
             ucBinaryInputConfiguration.BindDataMain();
-            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.CommandList, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.BinaryInput, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.BindData();
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
-            SwitchView(BusinessEnums.MainMenuAction.List);
+            SwitchView(BusinessEnums.MainMenuAction.None);
         }
 
         /// <summary>
@@ -61,15 +61,15 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DeviceInformaton:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;               
                     ucDeviceInformation.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.ImportFile:
+                case BusinessEnums.MainMenuAction.Import:
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.CopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // Copy groups come from the configuration control, so it must have been bound
                     // before this view opens.
@@ -84,9 +84,9 @@ namespace zenneNor
                 // main window.
                 default:
                     // Main window UCs
-                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.BinaryInputConfiguration, BusinessEnums.MainMenuAction.Config, ucBinaryInputConfiguration,
+                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, ucBinaryInputConfiguration,
                                                                     ucAccessDeniedInfo, ucMenu, ucBottomActionBar) &&
-                        !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.MonitoringBinaryInput, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring,
+                        !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring,
                                                                     ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                     {
                         // Reached only when neither the configuration nor the monitoring control
@@ -99,7 +99,7 @@ namespace zenneNor
                     // Monitoring data is bound after visibility is settled, so returning to the
                     // main window while in monitoring mode reloads the live values.
                     ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
-                    if (commandId.Equals(ConstCommandIds.MonitoringBinaryInput))
+                    if (commandId.Equals(ConstCommandIds.lcaCommandIdMonitor))
                     {
                         ucMonitoring.BindData(true);
                     }
@@ -115,7 +115,7 @@ namespace zenneNor
         private void Get()
         {
             ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
-            if (commandId.Equals(ConstCommandIds.MonitoringBinaryInput))
+            if (commandId.Equals(ConstCommandIds.lcaCommandIdMonitor))
             {
                 ucMonitoring.BindData(true);
             }
@@ -132,7 +132,7 @@ namespace zenneNor
         private void Save()
         {
             ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
-            if (!commandId.Equals(ConstCommandIds.MonitoringBinaryInput))
+            if (!commandId.Equals(ConstCommandIds.lcaCommandIdMonitor))
             {
                 ucBinaryInputConfiguration.Save();
             }
@@ -152,14 +152,14 @@ namespace zenneNor
                 {
                     // Saves before closing; if Save throws, the catch below shows the message and
                     // the plug-in stays open.
-                    case BusinessEnums.BottomBarAction.Ok:
+                    case BusinessEnums.BottomBarAction.OK:
                         Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
                     case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         Save();
                         break;
                 }
@@ -178,43 +178,43 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.ImportFile:
-                        SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+                    case BusinessEnums.MainMenuAction.Import:
+                        SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
-                    case BusinessEnums.MainMenuAction.ExportXML:
+                    case BusinessEnums.MainMenuAction.Export:
                         // Writes the XML straight to the response of the current request.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
-                    case BusinessEnums.MainMenuAction.CopyData:
-                        SwitchView(BusinessEnums.MainMenuAction.CopyData);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
-                    case BusinessEnums.MainMenuAction.Lang_EN:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.Lang_DE:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.Lang_FR:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.DeviceInformaton:
-                        SwitchView(BusinessEnums.MainMenuAction.DeviceInformaton);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
                     case BusinessEnums.MainMenuAction.About:
                         SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
                     // The command ID is set before switching, because the default branch of
                     // SwitchView uses it to decide between configuration and monitoring.
-                    case BusinessEnums.MainMenuAction.Config:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.BinaryInputConfiguration;
-                        SwitchView(BusinessEnums.MainMenuAction.List);
+                    case BusinessEnums.MainMenuAction.Configuration:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                     case BusinessEnums.MainMenuAction.Monitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.MonitoringBinaryInput;
-                        SwitchView(BusinessEnums.MainMenuAction.List);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }
             }
@@ -228,7 +228,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.List);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -242,7 +242,7 @@ namespace zenneNor
             {
                 // Returns to the main window first, then applies the imported values to the
                 // configuration control.
-                SwitchView(BusinessEnums.MainMenuAction.List);
+                SwitchView(BusinessEnums.MainMenuAction.None);
                 ucBinaryInputConfiguration.BindData(e.ImportParams);
             }
             catch (Exception ex)
@@ -255,7 +255,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.List);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -267,7 +267,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.List);
+                SwitchView(BusinessEnums.MainMenuAction.None);
                 // The copied entities are handed to the configuration control after returning to
                 // the main window.
                 ucBinaryInputConfiguration.CompleteCopy(e.CopiedEntities);
@@ -282,7 +282,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.List);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -307,7 +307,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.List);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

@@ -95,7 +95,7 @@ namespace zenneNor
 
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindDataMainBegin);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
             InitLanguage(false);
             BindDataRefresh();
@@ -103,7 +103,7 @@ namespace zenneNor
 
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindDataRefreshBegin);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             Object bta = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -139,7 +139,7 @@ namespace zenneNor
 
             BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindDataRefreshEnd);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -365,26 +365,26 @@ namespace zenneNor
             BinaryInputConfigurationBusiness bo = (BinaryInputConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
             // Only fields with full access are written back; lesser rights leave the business
             // object's value as it was.
-            if (bo.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.FullAccess))
+            if (bo.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 bo.UCPTconfigState = BusinessEnums.ToBinaryInputFunction(ucValteVelFunction.SelectedValue);
             }
-            if (bo.UCPTsensorValue_AccessPermission.Equals(BusinessEnums.DataAccess.FullAccess))
+            if (bo.UCPTsensorValue_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 bo.UCPTsensorValue_1 = ddlFunktionGeoefffnetKontakt.SelectedValue;
                 bo.UCPTsensorValue_2 = ddlFunktionGeschlossenKontakt.SelectedValue;
             }
-            if (bo.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.FullAccess))
+            if (bo.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 bo.SCPTholdTime = Convert.ToInt32(txtHaltezeit.Text);
             }
-            if (bo.NvoBiValue__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.FullAccess))
+            if (bo.NvoBiValue__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box writes the null value instead of a number. Empty or non-numeric
                 // text makes Convert.ToInt32 throw.
                 bo.NvoBiValue__SCPTmaxSendTime = cbNVSendenNach.Checked ? Convert.ToInt32(txtNVSendenNach.Text) : bo.NvoBiValue__SCPTmaxSendTime_NullValue;
             }
-            if (bo.NvoBiValue__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.FullAccess))
+            if (bo.NvoBiValue__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Read as float, not int, so fractional minimum send times reach the business
                 // object.
@@ -406,7 +406,7 @@ namespace zenneNor
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((BinaryInputConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SaveBegin);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
             try
             {
@@ -534,7 +534,7 @@ namespace zenneNor
             try
             {
                 BinaryInputConfigurationBusiness bo = (BinaryInputConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
-                if (bo.NvoBiValue__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.FullAccess))
+                if (bo.NvoBiValue__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 {
                     String value = ddlNVTyp.SelectedValue;
                     bo.ChangeNvoBiValue__SCPTnvType(value, EnvironmentHelper.Application.CurrentPlugInResourceFileScopes);

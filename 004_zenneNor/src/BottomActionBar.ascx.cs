@@ -23,7 +23,7 @@ namespace zenneNor
       this.bApply.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(this.bApply.ID, true), "");
       // This sets the server-side status text to Ok. The next call sets the client-side texts that
       // the buttons show while a request is running.
-      this.SetActionStatus(Enums.ActionStatus.Ok);
+      this.SetActionStatus(Enums.ActionStatus.Ready);
       this.SetActionStatus();
     }
 
@@ -164,7 +164,7 @@ namespace zenneNor
     {
       if (this.Action != null)
       {
-        this.Action(this, new BottomBarEventArgs(BusinessEnums.BottomBarAction.Abort));
+        this.Action(this, new BottomBarEventArgs(BusinessEnums.BottomBarAction.Cancel));
       }
     }
 

@@ -48,7 +48,7 @@ namespace zenneNor
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
             // NoAction lets the default branch choose the control from the session's current
             // command ID.
-            SwitchView(BusinessEnums.MainMenuAction.NoAction);
+            SwitchView(BusinessEnums.MainMenuAction.None);
         }
         #endregion
 
@@ -77,21 +77,21 @@ namespace zenneNor
             {
                 // Device information, import, copy and about are shown without the menu and bottom
                 // bar, because those were hidden above and these cases do not show them again.
-                case BusinessEnums.MainMenuAction.ShowDeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.ShowImportFile:
+                case BusinessEnums.MainMenuAction.Import:
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.ShowCopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // The copy dialog gets its groups from the configuration control, so the
                     // configuration data must already be bound.
                     ucCopyData.BindData(ucCommandModuleConfiguration.CopyDataGroups);
                     break;
-                case BusinessEnums.MainMenuAction.ShowInfoAbout:
+                case BusinessEnums.MainMenuAction.About:
                     ucAbout.Visible = true;
                     ucAbout.BindData();
                     break;
@@ -99,15 +99,15 @@ namespace zenneNor
                     // Each call shows its control only if the current command ID matches. The
                     // calls are tried in order configuration, calibration, monitoring, and the
                     // first match stops the chain.
-                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.MODULE_KONFIGURATION, BusinessEnums.MainMenuAction.CommandModuleConfiguration,
+                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration,
                         ucCommandModuleConfiguration,
                         ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                     {
-                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.CALIBRATION, BusinessEnums.MainMenuAction.CommandModuleCalibration,
+                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdCalibrate, BusinessEnums.MainMenuAction.Calibration,
                             ucCommandModuleCalibration,
                             ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                         {
-                            if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.MODULE_MONITORING, BusinessEnums.MainMenuAction.CommandModuleMonitoring,
+                            if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring,
                                 ucMonitoring,
                                 ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                             {
@@ -122,10 +122,10 @@ namespace zenneNor
                     // not rebound, because BindData has already loaded it.
                     switch (EnvironmentHelper.Session.CurrentCommandID)
                     {
-                        case ConstCommandIds.CALIBRATION:
+                        case ConstCommandIds.lcaCommandIdCalibrate:
                             ucCommandModuleCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
                             break;
-                        case ConstCommandIds.MODULE_MONITORING:
+                        case ConstCommandIds.lcaCommandIdMonitor:
                             // Monitoring is bound with true, as in Get, so the refresh from the
                             // menu goes through the same path.
                             ucMonitoring.BindData(true);
@@ -146,10 +146,10 @@ namespace zenneNor
             // calibration or monitoring is treated as configuration.
             switch (EnvironmentHelper.Session.CurrentCommandID)
             {
-                case ConstCommandIds.CALIBRATION:
+                case ConstCommandIds.lcaCommandIdCalibrate:
                     ucCommandModuleCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
                     break;
-                case ConstCommandIds.MODULE_MONITORING:
+                case ConstCommandIds.lcaCommandIdMonitor:
                     ucMonitoring.BindData(true);
                     break;
                 default:
@@ -169,10 +169,10 @@ namespace zenneNor
             // monitoring is read-only, so saving in those views does nothing.
             switch (EnvironmentHelper.Session.CurrentCommandID)
             {
-                case ConstCommandIds.CALIBRATION:
+                case ConstCommandIds.lcaCommandIdCalibrate:
                     // do nothing on command calibration
                     break;
-                case ConstCommandIds.MODULE_MONITORING:
+                case ConstCommandIds.lcaCommandIdMonitor:
                     // do nothing on module monitoring
                     break;
                 default:
@@ -199,16 +199,16 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.Ok:
+                    case BusinessEnums.BottomBarAction.OK:
                         // Values are saved before the plug-in closes. If Save throws, the catch
                         // block runs and the close is skipped.
                         Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Escape:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         Save();
                         break;
                 }
@@ -227,48 +227,48 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.ShowImportFile:
-                        SwitchView(BusinessEnums.MainMenuAction.ShowImportFile);
+                    case BusinessEnums.MainMenuAction.Import:
+                        SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
-                    case BusinessEnums.MainMenuAction.ExportFile:
+                    case BusinessEnums.MainMenuAction.Export:
                         // The export writes straight into the page response; no view change
                         // follows.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.Refresh:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
-                    case BusinessEnums.MainMenuAction.ShowCopyData:
-                        SwitchView(BusinessEnums.MainMenuAction.ShowCopyData);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
-                    case BusinessEnums.MainMenuAction.ChangeAppLanguageEnglish:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.ChangeAppLanguageGerman:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.ChangeAppLanguageFrench:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.ShowDeviceInformation:
-                        SwitchView(BusinessEnums.MainMenuAction.ShowDeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
-                    case BusinessEnums.MainMenuAction.ShowInfoAbout:
-                        SwitchView(BusinessEnums.MainMenuAction.ShowInfoAbout);
+                    case BusinessEnums.MainMenuAction.About:
+                        SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.CommandModuleConfiguration:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // The command ID is set before SwitchView, because its default branch
                         // picks the control from the session value.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.MODULE_KONFIGURATION;
-                        SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
-                    case BusinessEnums.MainMenuAction.CommandModuleCalibration:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CALIBRATION;
-                        SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                    case BusinessEnums.MainMenuAction.Calibration:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdCalibrate;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
-                    case BusinessEnums.MainMenuAction.CommandModuleMonitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.MODULE_MONITORING;
-                        SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                    case BusinessEnums.MainMenuAction.Monitoring:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }
             }
@@ -284,7 +284,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -300,7 +300,7 @@ namespace zenneNor
             {
                 // The configuration view is restored first, and then the imported parameters are
                 // bound into it.
-                SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                SwitchView(BusinessEnums.MainMenuAction.None);
                 ucCommandModuleConfiguration.BindData(e.ImportParams);
             }
             catch (Exception ex)
@@ -315,7 +315,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -331,7 +331,7 @@ namespace zenneNor
             {
                 // The view is restored before the copied entities are handed to configuration, in
                 // the same order as the import handler.
-                SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                SwitchView(BusinessEnums.MainMenuAction.None);
                 ucCommandModuleConfiguration.CompleteCopy(e.CopiedEntities);
             }
             catch (Exception ex)
@@ -346,7 +346,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -374,7 +374,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NoAction);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

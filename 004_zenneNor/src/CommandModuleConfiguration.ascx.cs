@@ -274,7 +274,7 @@ namespace zenneNor
         internal void BindDataMain()
         {
             #region ProtocolData
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BeginMetod);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
             #endregion
 
@@ -291,7 +291,7 @@ namespace zenneNor
         internal void BindDataRefresh()
         {
             #region ProtocolData
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.UpdateData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
             #endregion
 
@@ -327,7 +327,7 @@ namespace zenneNor
             BindData(true);
 
             #region ProtocolData
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.EndMetod);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
             #endregion
         }
@@ -767,17 +767,17 @@ namespace zenneNor
 
             // Each field is written back only if the user has write access. Read-only or hidden
             // fields keep their business object value, so their text is never parsed.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToCommandModuleFunction(ucValteVelFunction.SelectedValue);
             }
 
-            if (currentBO.NvoCmSpaceTemp__UCPTtempMode_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.NvoCmSpaceTemp__UCPTtempMode_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoCmSpaceTemp__UCPTtempMode = Convert.ToByte(ddlTempMode.SelectedValue);
             }
 
-            if (currentBO.NvoCmSpaceTemp__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.NvoCmSpaceTemp__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box stores the null value, meaning no periodic send. A checked box
                 // requires numeric text.
@@ -785,31 +785,31 @@ namespace zenneNor
             }
 
 
-            if (currentBO.UCPTstptRange_Min_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTstptRange_Min_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTstptRange_Min_Range = Convert.ToSingle(txtBereichVon.Text);
             }
-            if (currentBO.UCPTstptRange_Max_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTstptRange_Max_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTstptRange_Max_Range = Convert.ToSingle(txtBereichBis.Text);
             }
-            if (currentBO.UCPTstptRange_Step_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTstptRange_Step_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTstptRange_Step = Convert.ToSingle(txtSchrittweite.Text);
             }
 
-            if (currentBO.UCPToccCmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPToccCmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // The dropdown value is mapped through the occupancy enum and stored as a single
                 // byte.
                 currentBO.UCPToccCmdOn = (Byte)BaseLNSEnums.ToOccup_T(ddlPraesenzbefehlEinschalten.SelectedValue);
             }
 
-            if (currentBO.UCPTfanConfig_EnableOff_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTfanConfig_EnableOff_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTfanConfig_EnableOff = cbFanEnableOff.Checked;
             }
-            if (currentBO.UCPTfanConfig_EnableAuto_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTfanConfig_EnableAuto_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTfanConfig_EnableAuto = cbFanEnableAuto.Checked;
             }
@@ -820,7 +820,7 @@ namespace zenneNor
             {
                 case BusinessEnums.FanType.FAN_1_SPEED_OFF:
                     {
-                        if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+                        if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
                             currentBO.UCPTfanConfig_Stage1 = Convert.ToSingle(txtLuefterStartwertStufe1.Text);
                         }
@@ -828,11 +828,11 @@ namespace zenneNor
                     }
                 case BusinessEnums.FanType.FAN_2_SPEED_OFF:
                     {
-                        if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+                        if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
                             currentBO.UCPTfanConfig_Stage1 = Convert.ToSingle(txtLuefterStartwertStufe1.Text);
                         }
-                        if (currentBO.UCPTfanConfig_Stage2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+                        if (currentBO.UCPTfanConfig_Stage2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
                             currentBO.UCPTfanConfig_Stage2 = Convert.ToSingle(txtLuefterStartwertStufe2.Text);
                         }
@@ -840,15 +840,15 @@ namespace zenneNor
                     }
                 case BusinessEnums.FanType.FAN_3_INDEPENDENT_SPEEDS_OFF:
                     {
-                        if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+                        if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
                             currentBO.UCPTfanConfig_Stage1 = Convert.ToSingle(txtLuefterStartwertStufe1.Text);
                         }
-                        if (currentBO.UCPTfanConfig_Stage2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+                        if (currentBO.UCPTfanConfig_Stage2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
                             currentBO.UCPTfanConfig_Stage2 = Convert.ToSingle(txtLuefterStartwertStufe2.Text);
                         }
-                        if (currentBO.UCPTfanConfig_Stage3_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+                        if (currentBO.UCPTfanConfig_Stage3_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
                             currentBO.UCPTfanConfig_Stage3 = Convert.ToSingle(txtLuefterStartwertStufe3.Text);
                         }
@@ -878,7 +878,7 @@ namespace zenneNor
             }
 
             #region ProtocolData
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SaveData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
             #endregion
 

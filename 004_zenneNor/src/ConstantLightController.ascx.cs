@@ -40,7 +40,7 @@ namespace zenneNor
 
       WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
 
-      this.SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+      this.SwitchView(BusinessEnums.MainMenuAction.None);
     }
 
     /// <summary>
@@ -82,12 +82,12 @@ namespace zenneNor
 
           this.ucDeviceInformation.BindData();
           return;
-        case BusinessEnums.MainMenuAction.ImportFile:
+        case BusinessEnums.MainMenuAction.Import:
           this.ucImportFile.Visible = true;
 
           this.ucImportFile.BindData();
           return;
-        case BusinessEnums.MainMenuAction.CopyTo:
+        case BusinessEnums.MainMenuAction.CopyParameters:
           this.ucCopyData.Visible = true;
 
           // The copy dialog lists the groups the configuration control exposes, so configuration
@@ -102,9 +102,9 @@ namespace zenneNor
       }
 
       // Standard cases
-      if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.CIdPlugin_ConstLightCtrl_Configuration, BusinessEnums.MainMenuAction.ConstLight_Configuration, ucConstantLightControllerConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) &&
-         !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.CIdPlugin_ConstLightCtrl_Calibration, BusinessEnums.MainMenuAction.ConstLight_Calibration, ucConstantLightControllerCalibration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) &&
-         !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.CIdPlugin_ConstLightCtrl_Monitoring, BusinessEnums.MainMenuAction.ConstLight_Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+      if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, ucConstantLightControllerConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) &&
+         !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdCalibrate, BusinessEnums.MainMenuAction.Calibration, ucConstantLightControllerCalibration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) &&
+         !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
       {
         // Reached when none of the three command IDs matches the current session command or access
         // is refused; the three checks are tried in order and the first match wins.
@@ -117,14 +117,14 @@ namespace zenneNor
       // here because it was bound in BindData.
       switch (EnvironmentHelper.Session.CurrentCommandID)
       {
-        case ConstCommandIds.CIdPlugin_ConstLightCtrl_Calibration:
+        case ConstCommandIds.lcaCommandIdCalibrate:
           // The wizard has its own Cancel, Back and Next buttons, so the bottom bar's are hidden
           // and its status elements are passed in for the final "calibrating" message.
           ucBottomActionBar.HideButtons(true);
 
           ucConstantLightControllerCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
           return;
-        case ConstCommandIds.CIdPlugin_ConstLightCtrl_Monitoring:
+        case ConstCommandIds.lcaCommandIdMonitor:
           ucMonitoring.BindData(true);
           return;
       }
@@ -140,10 +140,10 @@ namespace zenneNor
 
       switch (EnvironmentHelper.Session.CurrentCommandID)
       {
-        case ConstCommandIds.CIdPlugin_ConstLightCtrl_Calibration:
+        case ConstCommandIds.lcaCommandIdCalibrate:
           ucConstantLightControllerCalibration.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID);
           return;
-        case ConstCommandIds.CIdPlugin_ConstLightCtrl_Monitoring:
+        case ConstCommandIds.lcaCommandIdMonitor:
           ucMonitoring.BindData(true);
           return;
         default:
@@ -160,8 +160,8 @@ namespace zenneNor
     {
       switch (EnvironmentHelper.Session.CurrentCommandID)
       {
-        case ConstCommandIds.CIdPlugin_ConstLightCtrl_Calibration:
-        case ConstCommandIds.CIdPlugin_ConstLightCtrl_Monitoring:
+        case ConstCommandIds.lcaCommandIdCalibrate:
+        case ConstCommandIds.lcaCommandIdMonitor:
           break;
         default:
           this.ucConstantLightControllerConfiguration.Save();
@@ -198,14 +198,14 @@ namespace zenneNor
         {
           // Save runs before closing; if it throws, the catch shows the message and the plug-in
           // stays open.
-          case BusinessEnums.BottomBarAction.SaveClose:
+          case BusinessEnums.BottomBarAction.OK:
             this.Save();
             WebUtilities.ClosePlugIn(this.Page);
             break;
-          case BusinessEnums.BottomBarAction.Discard:
+          case BusinessEnums.BottomBarAction.Cancel:
             WebUtilities.ClosePlugIn(this.Page);
             break;
-          case BusinessEnums.BottomBarAction.Save:
+          case BusinessEnums.BottomBarAction.Apply:
             this.Save();
             break;
         }
@@ -222,26 +222,26 @@ namespace zenneNor
       {
         switch (e.Action)
         {
-          case BusinessEnums.MainMenuAction.ImportFile:
-            this.SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+          case BusinessEnums.MainMenuAction.Import:
+            this.SwitchView(BusinessEnums.MainMenuAction.Import);
             break;
-          case BusinessEnums.MainMenuAction.ExportFile:
+          case BusinessEnums.MainMenuAction.Export:
             // Export writes directly to the response and leaves the current view unchanged.
             XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
             break;
-          case BusinessEnums.MainMenuAction.Refresh:
+          case BusinessEnums.MainMenuAction.ReadParameters:
             this.Get();
             break;
-          case BusinessEnums.MainMenuAction.CopyTo:
-            this.SwitchView(BusinessEnums.MainMenuAction.CopyTo);
+          case BusinessEnums.MainMenuAction.CopyParameters:
+            this.SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
             break;
-          case BusinessEnums.MainMenuAction.English:
+          case BusinessEnums.MainMenuAction.LanguageEnglish:
             SwitchToLanguage(Enums.Language.English);
             break;
-          case BusinessEnums.MainMenuAction.Deutsch:
+          case BusinessEnums.MainMenuAction.LanguageGerman:
             SwitchToLanguage(Enums.Language.German);
             break;
-          case BusinessEnums.MainMenuAction.Francais:
+          case BusinessEnums.MainMenuAction.LanguageFrench:
             SwitchToLanguage(Enums.Language.French);
             break;
           case BusinessEnums.MainMenuAction.DeviceInfo:
@@ -250,20 +250,20 @@ namespace zenneNor
           case BusinessEnums.MainMenuAction.About:
             this.SwitchView(BusinessEnums.MainMenuAction.About);
             break;
-          case BusinessEnums.MainMenuAction.ConstLight_Configuration:
-            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CIdPlugin_ConstLightCtrl_Configuration;
+          case BusinessEnums.MainMenuAction.Configuration:
+            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
 
-            this.SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+            this.SwitchView(BusinessEnums.MainMenuAction.None);
             break;
-          case BusinessEnums.MainMenuAction.ConstLight_Calibration:
-            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CIdPlugin_ConstLightCtrl_Calibration;
+          case BusinessEnums.MainMenuAction.Calibration:
+            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdCalibrate;
 
-            this.SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+            this.SwitchView(BusinessEnums.MainMenuAction.None);
             break;
-          case BusinessEnums.MainMenuAction.ConstLight_Monitoring:
-            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CIdPlugin_ConstLightCtrl_Monitoring;
+          case BusinessEnums.MainMenuAction.Monitoring:
+            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
 
-            this.SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+            this.SwitchView(BusinessEnums.MainMenuAction.None);
             break;
         }
       }
@@ -278,7 +278,7 @@ namespace zenneNor
     {
       try
       {
-        SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex)
       {
@@ -294,7 +294,7 @@ namespace zenneNor
       {
         // The view is switched back first, so the configuration control is visible and bound
         // before the imported values are applied over it.
-        this.SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        this.SwitchView(BusinessEnums.MainMenuAction.None);
 
         this.ucConstantLightControllerConfiguration.BindData(e.ImportParams);
       }
@@ -308,7 +308,7 @@ namespace zenneNor
     {
       try
       {
-        SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex)
       {
@@ -323,7 +323,7 @@ namespace zenneNor
       try
       {
         // Same order as import: return to configuration first, then apply the copy.
-        this.SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        this.SwitchView(BusinessEnums.MainMenuAction.None);
 
         this.ucConstantLightControllerConfiguration.CompleteCopy(e.CopiedEntities);
       }
@@ -337,7 +337,7 @@ namespace zenneNor
     {
       try
       {
-        SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex)
       {
@@ -365,7 +365,7 @@ namespace zenneNor
     {
       try
       {
-        SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex)
       {
@@ -383,9 +383,9 @@ namespace zenneNor
         // restore. The wizard has already saved or restored by this point.
         EnvironmentHelper.Session.CurrentCalibrationObject = null;
 
-        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CIdPlugin_ConstLightCtrl_Configuration;
+        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
 
-        SwitchView(BusinessEnums.MainMenuAction.TinyAction);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex)
       {

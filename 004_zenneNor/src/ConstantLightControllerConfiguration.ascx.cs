@@ -268,7 +268,7 @@ namespace zenneNor
         internal void BindDataMain()
         {
             // PROTOKOLL
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             // INIT LANGUAGE GROUPS
@@ -280,7 +280,7 @@ namespace zenneNor
         internal void BindDataRefresh()
         {
             // PROTOKOLL
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindDataRefresh);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             // CONTROLLER
@@ -314,7 +314,7 @@ namespace zenneNor
             BindData(true);
 
             // PROTOKOLL
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindDataRefreshComplete);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -845,37 +845,37 @@ namespace zenneNor
             ConstantLightControllerConfigurationBusiness currentBO = (ConstantLightControllerConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
             // CONSTANTLIGHTCONTROLLER FUNCTION
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToConstantLightControllerFunction(ucValteVelFunction.SelectedValue);
             }
 
             // BETRIEBSART
-            if (currentBO.UCPTclcType_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTclcType_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTclcType = Convert.ToByte(ddlClcType.SelectedValue);
             }
 
             // POWERUP STATE
-            if (currentBO.NviClcSetting__SCPTpowerupState_Function_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.NviClcSetting__SCPTpowerupState_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviClcSetting__SCPTpowerupState_Function = Convert.ToByte(ddlPowerupState.SelectedValue);
             }
 
             // SOLLWERT
-            if (currentBO.SCPTluxSetpoint_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.SCPTluxSetpoint_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTluxSetpoint = Convert.ToInt32(txtSollwert.Text);
             }
-            if (currentBO.SCPTclOnDelay_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.SCPTclOnDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTclOnDelay = Convert.ToSingle(txtClOnDelay.Text);
             }
-            if (currentBO.SCPTclOffDelay_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.SCPTclOffDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTclOffDelay = Convert.ToSingle(txtClOffDelay.Text);
             }
-            if (currentBO.SCPTonOffHysteresis_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.SCPTonOffHysteresis_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box stores the null value instead of the text, which is empty in
                 // that case and would fail Convert.ToInt32.
@@ -883,47 +883,47 @@ namespace zenneNor
             }
 
             // MIN DELTALEVEL
-            if (currentBO.NvoClcLampValue__SCPTminDeltaLevel_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.NvoClcLampValue__SCPTminDeltaLevel_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoClcLampValue__SCPTminDeltaLevel = Convert.ToSingle(txtMinDeltaLevel.Text);
             }
 
             // GESCHWINDIGKEIT
-            if (currentBO.UCPTcycleTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTcycleTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTcycleTime = Convert.ToInt32(txtCycleTime.Text);
             }
-            if (currentBO.UCPTgains_Up_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTgains_Up_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTgains_Up = Convert.ToSingle(txtGains_Up.Text);
             }
-            if (currentBO.UCPTgains_Down_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTgains_Down_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTgains_Down = Convert.ToSingle(txtGains_Down.Text);
             }
 
             // LICHTWERT
-            if (currentBO.SCPTprimeVal_Value_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.SCPTprimeVal_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Mirrors the load rule: "true" stores the null value, anything else parses the
                 // switch-on text box, which must then hold a number.
                 currentBO.SCPTprimeVal_Value = rblPrimeVal.SelectedValue.Equals(true.ToString().ToLower()) ? currentBO.SCPTprimeVal_Value_NullValue : Convert.ToSingle(txtLichtEinschaltwert.Text);
             }
-            if (currentBO.NvoClcLampValue__SCPTmaxOut_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.NvoClcLampValue__SCPTmaxOut_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoClcLampValue__SCPTmaxOut = Convert.ToSingle(txtLichtMaxDimmwert.Text);
             }
 
             // LICHTBAND
-            if (currentBO.UCPTforerun_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTforerun_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTforerun = Convert.ToInt32(txtLichtbandOffset.Text);
             }
-            if (currentBO.NvoClcWndLampVal__SCPTmaxOut_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.NvoClcWndLampVal__SCPTmaxOut_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoClcWndLampVal__SCPTmaxOut = Convert.ToSingle(txtLichtbandMaxDimmwert.Text);
             }
-            if (currentBO.UCPTtrackOnMan_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTtrackOnMan_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTtrackOnMan = ddlCLCTrackOnMan.SelectedValue.Equals("1");
             }
@@ -951,7 +951,7 @@ namespace zenneNor
             }
 
             // PROTOKOLL
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Save);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             // SAVE

@@ -41,7 +41,7 @@ namespace zenneNor
         {
             EnvironmentHelper.Session.CurrentLanguage = language;
 
-            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.Climatronic_DL110, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.cylenorDL110, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.InitLanguage();
             LanguageManager.InitLanguageOfControl(rblConfigurationType, false);
             ucCylenorDL110Configuration.InitLanguage(true);
@@ -76,24 +76,24 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.Information:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
 
-                case BusinessEnums.MainMenuAction.ImportFile:
+                case BusinessEnums.MainMenuAction.Import:
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
 
-                case BusinessEnums.MainMenuAction.CopyConfig:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // Copy is offered the groups exposed by the hardware configuration control,
                     // even when the software view was active.
                     ucCopyData.BindData(ucCylenorDL110Configuration.CopyDataGroups);
                     break;
 
-                case BusinessEnums.MainMenuAction.OpenObjectReferences:
+                case BusinessEnums.MainMenuAction.Bindings:
                     ucBindingsPool.Visible = true;
                     ucBindingsPool.BindData();
                     break;
@@ -109,13 +109,13 @@ namespace zenneNor
                     // Each SetCurrentVisibleUserControls call gates a view on a command id and a
                     // menu action. When it returns false, the next view is tried. When none
                     // matches, the access-denied info is shown with NotSupportedCommandId.
-                    if (WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.CommandCIBD_valtevelHardwareandSoftware, BusinessEnums.MainMenuAction.HardwareSoftware, ucCylenorDL110Configuration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                    if (WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, ucCylenorDL110Configuration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                     {
                         SwitchViewConfiguration();
                     }
                     else
                     {
-                        if (WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.CommandCIBD_valtevelOnlineData, BusinessEnums.MainMenuAction.OnlineData, ucCylenorDL110Controlling, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                        if (WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdControl, BusinessEnums.MainMenuAction.Controlling, ucCylenorDL110Controlling, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                         {
                         }
                         else
@@ -132,7 +132,7 @@ namespace zenneNor
 
                     switch (commandId)
                     {
-                        case ConstCommandIds.CommandCIBD_valtevelOnlineData:
+                        case ConstCommandIds.lcaCommandIdControl:
                             ucCylenorDL110Controlling.BindData(true);
                             break;
                     }
@@ -166,7 +166,7 @@ namespace zenneNor
 
             switch (commandId)
             {
-                case ConstCommandIds.CommandCIBD_valtevelOnlineData:
+                case ConstCommandIds.lcaCommandIdControl:
                     ucCylenorDL110Controlling.BindData(true);
                     break;
 
@@ -186,7 +186,7 @@ namespace zenneNor
             switch (commandId)
             {
                 // Online data has nothing to save, so Save on that view does nothing.
-                case ConstCommandIds.CommandCIBD_valtevelOnlineData:
+                case ConstCommandIds.lcaCommandIdControl:
                     break;
 
                 // Any command id other than online data saves both the hardware and the software
@@ -220,7 +220,7 @@ namespace zenneNor
             ucCylenorDL110Configuration.BindDataMain();
             ucCylenorDL110ConfigurationSW.BindData(true, false);
 
-            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.Climatronic_DL110, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.cylenorDL110, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.BindData();
 
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
@@ -246,7 +246,7 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.SaveAndClose:
+                    case BusinessEnums.BottomBarAction.OK:
                         {
                             // If Save throws, the catch shows the message and the plug-in stays
                             // open.
@@ -258,14 +258,14 @@ namespace zenneNor
                         }
                         break;
 
-                    case BusinessEnums.BottomBarAction.Close:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         {
                             ucCylenorDL110Controlling.Deactivate();
                             WebUtilities.ClosePlugIn(Page);
                         }
                         break;
 
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         {
                             Save();
                         }
@@ -288,66 +288,66 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.ImportFile:
-                        SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+                    case BusinessEnums.MainMenuAction.Import:
+                        SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
 
-                    case BusinessEnums.MainMenuAction.ExportObject:
+                    case BusinessEnums.MainMenuAction.Export:
                         // Export writes to the response directly and does not change the current
                         // view.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, Page.Response);
                         break;
 
-                    case BusinessEnums.MainMenuAction.ExportSession:
+                    case BusinessEnums.MainMenuAction.ExportEntireDevice:
                         XmlUtilities.ExportXMLValues(Page.Response);
                         break;
 
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
 
-                    case BusinessEnums.MainMenuAction.CopyConfig:
-                        SwitchView(BusinessEnums.MainMenuAction.CopyConfig);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
 
-                    case BusinessEnums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
                         break;
 
-                    case BusinessEnums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         SwitchToLanguage(Enums.Language.German);
                         break;
 
-                    case BusinessEnums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
 
-                    case BusinessEnums.MainMenuAction.Information:
-                        SwitchView(BusinessEnums.MainMenuAction.Information);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
 
                     case BusinessEnums.MainMenuAction.About:
                         SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
 
-                    case BusinessEnums.MainMenuAction.HardwareSoftware:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // Live control is deactivated only when switching to hardware and
                         // software. Switching to online data leaves it active and rebinds it
                         // through SwitchView.
                         ucCylenorDL110Controlling.Deactivate();
                         // The command id is written to the session before SwitchView, because the
                         // default case reads it to choose the view.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CommandCIBD_valtevelHardwareandSoftware;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
 
-                    case BusinessEnums.MainMenuAction.OnlineData:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CommandCIBD_valtevelOnlineData;
+                    case BusinessEnums.MainMenuAction.Controlling:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdControl;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                     
-                    case BusinessEnums.MainMenuAction.OpenObjectReferences:
-                        SwitchView(BusinessEnums.MainMenuAction.OpenObjectReferences);
+                    case BusinessEnums.MainMenuAction.Bindings:
+                        SwitchView(BusinessEnums.MainMenuAction.Bindings);
                         break;
                 }
             }

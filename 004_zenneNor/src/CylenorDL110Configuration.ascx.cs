@@ -302,7 +302,7 @@ namespace zenneNor
 		{
             // Opening a configuration logs the open action first and then the usual update cycle
             // through BindDataRefresh.
-            LanguageManager.UpdateProtocol( Enums.ProtocolAction.OpenConfig );
+            LanguageManager.UpdateProtocol( Enums.ProtocolAction.PlugInStarted );
 		    ucProtocol.BindData();
 
         	InitLanguage(false);
@@ -312,7 +312,7 @@ namespace zenneNor
 
 		internal void BindDataRefresh()
 		{
-			LanguageManager.UpdateProtocol( Enums.ProtocolAction.UpdateData );
+			LanguageManager.UpdateProtocol( Enums.ProtocolAction.StartReading );
             ucProtocol.BindData();
 
 			// The application and session state objects are passed by ref into Get and written
@@ -347,7 +347,7 @@ namespace zenneNor
 
             BindData(true);
 
-			LanguageManager.UpdateProtocol( Enums.ProtocolAction.UpdateComplete );
+			LanguageManager.UpdateProtocol( Enums.ProtocolAction.ReadingCompleted );
 			ucProtocol.BindData();
 		}
 
@@ -663,7 +663,7 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig04, enabled);
             // The panel can only be edited with write access. Read access alone keeps it visible
             // but disabled.
-            ucHvac2PK1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type1_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvac2PK1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type1_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
             WebUtilities.InitControlAccessPermission(ddlHvacOutConfig1, currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission);
             enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig1);
@@ -674,8 +674,8 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig15, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig16, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig17, enabled);
-            ucHvac2PF1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvacFanF1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvac2PF1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvacFanF1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
             WebUtilities.InitControlAccessPermission(ddlHvacOutConfig2, currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission);
             enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig2);
@@ -686,8 +686,8 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig25, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig26, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig27, enabled);
-            ucHvac2PF2.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvacFanF2.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvac2PF2.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvacFanF2.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
             WebUtilities.InitControlAccessPermission(ddlHvacOutConfig3, currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission);
             enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig3);
@@ -697,8 +697,8 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig34, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig35, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig36, enabled);
-            ucHvac2PF3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvacFanF3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvac2PF3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvacFanF3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
 			WebUtilities.InitControlAccessPermission(ddlHvacOutConfig4, currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission);
             enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig4);
@@ -709,8 +709,8 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig45, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig46, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig47, enabled);
-            ucHvac2PY1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvac3PY1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvac2PY1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvac3PY1.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
 			WebUtilities.InitControlAccessPermission(ddlHvacOutConfig5, currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission);
 			enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig5);
@@ -718,7 +718,7 @@ namespace zenneNor
 			WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig52, enabled);
 			WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig53, enabled);
 			WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig54, enabled);
-			ucHvac2PY2.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+			ucHvac2PY2.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
             WebUtilities.InitControlAccessPermission(ddlHvacOutConfig6, currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission);
             enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig6);
@@ -731,9 +731,9 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig67, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig68, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig69, enabled);
-            ucHvacContY3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvacFanContY3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvac6WY3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvacContY3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvacFanContY3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvac6WY3.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
 
             WebUtilities.InitControlAccessPermission(ddlHvacOutConfig7, currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission);
             enabled = WebUtilities.IsVisibleByAccessPermission(ddlHvacOutConfig7);
@@ -745,9 +745,9 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig76, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig77, enabled);
             WebUtilities.InitControlAccessPermission(trGruppeHvacOutConfig78, enabled);
-            ucHvacContY4.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvacFanContY4.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
-            ucHvac6WY4.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Write));
+            ucHvacContY4.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvacFanContY4.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
+            ucHvac6WY4.SetEnabled(currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Save));
         }
 
         private void InitControlsDependencies_WallModuleType(byte value)
@@ -1363,102 +1363,102 @@ namespace zenneNor
             var currentBO = (CylenorDL110ConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
             // Tab WallModule
-            if (currentBO.WallModuleType_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.WallModuleType_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.WallModuleType = Convert.ToByte(ddlWallModuleType.SelectedValue);
 
-            if (currentBO.UCPTdisplayConfig_Show_Alarm_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Alarm_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Alarm = cbDisplayConfig_Show_Alarm.Checked;
-            if (currentBO.UCPTdisplayConfig_Show_Occ_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Occ_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Occ = cbDisplayConfig_Show_Occ.Checked;
-            if (currentBO.UCPTdisplayConfig_Show_Fan_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Fan_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Fan = cbDisplayConfig_Show_Fan.Checked;
-            if (currentBO.UCPTdisplayConfig_Show_Heatcool_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Heatcool_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Heatcool = cbDisplayConfig_Show_Heatcool.Checked;
-            if (currentBO.UCPTdisplayConfig_Show_Energyholdoff_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Energyholdoff_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Energyholdoff = cbDisplayConfig_Show_Energyholdoff.Checked;
-            if (currentBO.UCPTdisplayConfig_Show_Dewpoint_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Dewpoint_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Dewpoint = cbDisplayConfig_Show_Dewpoint.Checked;
 
-            if (currentBO.UCPTdisplayConfig_Show_Type_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayConfig_Show_Type_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayConfig_Show_Type = Convert.ToByte(ddlMittlereDisplayZeile.SelectedValue);
 
-            if (currentBO.UCPTdisplayFormats_Temp_Format_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayFormats_Temp_Format_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayFormats_Temp_Format = Convert.ToByte(ddlDisplayMasseinheit.SelectedValue);
-            if (currentBO.UCPTdisplayFormats_Setpt_Mode_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayFormats_Setpt_Mode_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayFormats_Setpt_Mode = Convert.ToByte(ddlDisplaySollwertanzeige.SelectedValue);
-            if (currentBO.UCPTdisplayFormats_Temp_Resolution_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdisplayFormats_Temp_Resolution_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTdisplayFormats_Temp_Resolution = Convert.ToSingle(ddlDisplayAufloesung.SelectedValue);
 
-            if (currentBO.UCPTmenuBaseConfig_Show_Stpt_Menu_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmenuBaseConfig_Show_Stpt_Menu_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTmenuBaseConfig_Show_Stpt_Menu = cbMenuBaseConfig_Show_Stpt.Checked;
-            if (currentBO.UCPTmenuBaseConfig_Show_Fan_Menu_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmenuBaseConfig_Show_Fan_Menu_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTmenuBaseConfig_Show_Fan_Menu = cbMenuBaseConfig_Show_Fan.Checked;
 
             // Tab Sensor
-            if (currentBO.MultisensorType_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.MultisensorType_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.MultisensorType = Convert.ToByte(ddlMultisensorType.SelectedValue);
 
-            if (currentBO.UCPTmsConfig_Led_Use_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmsConfig_Led_Use_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTmsConfig_Led_Use = Convert.ToByte(ddlMultisensorLedUse.SelectedValue);
 
             // This rebuilds the single PIR byte from the two drop-downs as threshold plus filter.
             // It is the reverse of the split in BindData. For example, threshold 3 with filter 4
             // is stored as 7. The drop-down values must stay small enough that the sum fits in a
             // byte.
-            if (currentBO.UCPTmsConfig_Pir_Threshold_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmsConfig_Pir_Threshold_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTmsConfig_Pir_Threshold 
                     = Convert.ToByte(Convert.ToByte(ddlMultisensorPirThreshold.SelectedValue) + 
                         Convert.ToByte(ddlMultisensorPirThresholdFilter.SelectedValue));
 
-            if (currentBO.UCPTmsConfig_Pir_Treatment_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmsConfig_Pir_Treatment_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTmsConfig_Pir_Treatment = Convert.ToByte(ddlMultisensorPirTreatment.SelectedValue);
 
-            if (currentBO.UCPTmsConfig_Ir_Code_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmsConfig_Ir_Code_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTmsConfig_Ir_Code = Convert.ToByte(ddlMultisensorIRCode.SelectedValue);
 
             // Tab AnalogData
-            if (currentBO.UCPTanalogInputConfig_Io_Type_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTanalogInputConfig_Io_Type_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTanalogInputConfig_Io_Type = Convert.ToByte(ddlAnalogInputType.SelectedValue);
 
-            if (currentBO.UCPTanalogInputConfig_Io_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTanalogInputConfig_Io_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTanalogInputConfig_Io_Range = Convert.ToByte(ddlAnalogInputRange.SelectedValue);
 
-            if (currentBO.UCPTanalogInputConfig_Min_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTanalogInputConfig_Min_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTanalogInputConfig_Min_Value = Convert.ToSingle(txtAnalogInputMinValue.Text);
 
-            if (currentBO.UCPTanalogInputConfig_Max_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTanalogInputConfig_Max_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTanalogInputConfig_Max_Value = Convert.ToSingle(txtAnalogInputMaxValue.Text);
 
 			// Tab TemperatureSensors
-            if (currentBO.UCPTtempSensType1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTtempSensType1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTtempSensType1 = Convert.ToByte(BaseLNSEnums.ToTemp_Sensor_Type_T(ddlTempSensType1.SelectedValue));
 
-            if (currentBO.UCPTtempSensType2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTtempSensType2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTtempSensType2 = Convert.ToByte(BaseLNSEnums.ToTemp_Sensor_Type_T(ddlTempSensType2.SelectedValue));
 
 			// Tab BinaryData
-            if (currentBO.UCPTbinaryInputConfig1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTbinaryInputConfig1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTbinaryInputConfig1 = Convert.ToByte(ddlBinaryInputType1.SelectedValue);
-            if (currentBO.UCPTbinaryInputConfig2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTbinaryInputConfig2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTbinaryInputConfig2 = Convert.ToByte(ddlBinaryInputType2.SelectedValue);
-            if (currentBO.UCPTbinaryInputConfig3_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTbinaryInputConfig3_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTbinaryInputConfig3 = Convert.ToByte(ddlBinaryInputType3.SelectedValue);
-            if (currentBO.UCPTbinaryInputConfig4_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTbinaryInputConfig4_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTbinaryInputConfig4 = Convert.ToByte(ddlBinaryInputType4.SelectedValue);
 
 			// Tab Maintenance
-            if (currentBO.UCPTmaintTimeSpan__Start_Hour_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmaintTimeSpan__Start_Hour_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             	currentBO.UCPTmaintTimeSpan__Start_Hour = Convert.ToInt32(txtMaintTimeSpanStartHour.Text);
-            if (currentBO.UCPTmaintTimeSpan__Start_Min_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmaintTimeSpan__Start_Min_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             	currentBO.UCPTmaintTimeSpan__Start_Min = Convert.ToInt32(txtMaintTimeSpanStartMin.Text);
 
-            if (currentBO.UCPTmaintTimeSpan__Stop_Hour_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmaintTimeSpan__Stop_Hour_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             	currentBO.UCPTmaintTimeSpan__Stop_Hour = Convert.ToInt32(txtMaintTimeSpanEndHour.Text);
-            if (currentBO.UCPTmaintTimeSpan__Stop_Min_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmaintTimeSpan__Stop_Min_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             	currentBO.UCPTmaintTimeSpan__Stop_Min = Convert.ToInt32(txtMaintTimeSpanEndMin.Text);
 
 			// Tab HVACOutputs
-            if (currentBO.UCPThvacOutConfig_Output_Type1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPThvacOutConfig_Output_Type1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // K1 and Y1 to Y4 take their type straight from the drop-down. Only the fields of
                 // the matching panel are written, so the values of a panel that is not shown are
@@ -1474,7 +1474,7 @@ namespace zenneNor
                 }
             }
 
-            if (currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.DigitalOutputUsage_F1 = ddlHvacOutConfig1.SelectedValue;
                 // F1 to F3 take their type from the business object, not from the drop-down.
@@ -1503,7 +1503,7 @@ namespace zenneNor
                 }
             }
 
-            if (currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.DigitalOutputUsage_F2 = ddlHvacOutConfig2.SelectedValue;
                 if (currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
@@ -1525,7 +1525,7 @@ namespace zenneNor
                 }
             }
 
-            if (currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.DigitalOutputUsage_F3 = ddlHvacOutConfig3.SelectedValue;
                 if (currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
@@ -1547,7 +1547,7 @@ namespace zenneNor
                 }
 			}
 
-            if (currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // The Y output types are converted through ToHvac_Out_Type_T before they are
                 // stored.
@@ -1571,7 +1571,7 @@ namespace zenneNor
                 }
             }
 
-			if (currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
 				currentBO.UCPThvacOutConfig_Output_Type6 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig5.SelectedValue));
 				if (currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
@@ -1584,7 +1584,7 @@ namespace zenneNor
 				}
 			}
 
-            if (currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPThvacOutConfig_Output_Type7 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig6.SelectedValue));
                 if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT)))
@@ -1614,7 +1614,7 @@ namespace zenneNor
                 }
             }
 
-			if (currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
 				currentBO.UCPThvacOutConfig_Output_Type8 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig7.SelectedValue));
 				if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT)))
@@ -1664,7 +1664,7 @@ namespace zenneNor
 			}
 
             // Protocol initialisieren
-            LanguageManager.UpdateProtocol( Enums.ProtocolAction.SaveData );
+            LanguageManager.UpdateProtocol( Enums.ProtocolAction.StartWriting );
             ucProtocol.BindData();
 
 

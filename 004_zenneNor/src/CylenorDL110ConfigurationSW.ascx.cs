@@ -354,7 +354,7 @@ namespace zenneNor
             // All eight switch objects and the scene panel appear or disappear together on the
             // scene panel flag. They have no flag of their own.
             bool hasScenePanel = currentBO.ScenePanel_IsAvailableAsSWObject;
-            currentSCOI = currentSCOL.GetItem(BusinessEnums.PlugInType.SwitchObject);
+            currentSCOI = currentSCOL.GetItem(BusinessEnums.PlugInType.Switch);
             this.ucSwitch1.BindData(currentSCOI);
             WebUtilities.InitControlInternalDependencies(this.trSwitch1, currentSCOI != null && hasScenePanel);
 
@@ -621,7 +621,7 @@ namespace zenneNor
             this.ucBinaryInput3.Save(currentSCOI);
             currentSCOI = currentSCOL.GetNextItem(currentSCOI);
             this.ucBinaryInput4.Save(currentSCOI);
-            currentSCOI = currentSCOL.GetItem(BusinessEnums.PlugInType.SwitchObject);
+            currentSCOI = currentSCOL.GetItem(BusinessEnums.PlugInType.Switch);
             this.ucSwitch1.Save(currentSCOI);
             currentSCOI = currentSCOL.GetNextItem(currentSCOI);
             this.ucSwitch2.Save(currentSCOI);

@@ -16,7 +16,7 @@ namespace zenneNor
             // The menu is rebound, not just relabelled, because its entries depend on the current
             // mode and language.
             ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, 
-                ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.CylenorDL110, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+                ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.cylenorDL110MR, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.InitLanguage();
 
             LanguageManager.InitLanguageOfControl(rblConfigurationType, false);
@@ -39,13 +39,13 @@ namespace zenneNor
             ucCylenorDL110MRConfigurationSW.BindData();
 
             ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, 
-                ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.CylenorDL110, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+                ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.cylenorDL110MR, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             ucBottomActionBar.BindData();
 
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
 
             // NULL means the main view, chosen by the current command ID.
-            SwitchView(BusinessEnums.MainMenuAction.NULL);
+            SwitchView(BusinessEnums.MainMenuAction.None);
         }
 
         private void SwitchView(BusinessEnums.MainMenuAction action)
@@ -70,15 +70,15 @@ namespace zenneNor
             {
                 // These views replace the main view and return early. The configuration and
                 // controlling binding further down is skipped for them.
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     return;
-                case BusinessEnums.MainMenuAction.LoadFile:
+                case BusinessEnums.MainMenuAction.Import:
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     return;
-                case BusinessEnums.MainMenuAction.CopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     ucCopyData.BindData(ucCylenorDL110MRConfiguration.CopyDataGroups);
                     return;
@@ -89,12 +89,12 @@ namespace zenneNor
             }
 
             // show only if supported
-            if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.MRConfiguration,
-                BusinessEnums.MainMenuAction.MRConfiguration, ucCylenorDL110MRConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+            if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure,
+                BusinessEnums.MainMenuAction.Configuration, ucCylenorDL110MRConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
             {
                 // If the configuration command is not available, the controlling command is tried
                 // next. When neither is available, the access-denied info is shown.
-                if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Controlling,
+                if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdControl,
                     BusinessEnums.MainMenuAction.Controlling, ucCylenorDL110Controlling, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                 {
                     ucAccessDeniedInfo.Visible = true;
@@ -111,7 +111,7 @@ namespace zenneNor
             // A controlling view is rebound with language init each time it is entered. This also
             // restarts polling and takes the checkbox state without contacting the device.
             ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
-            if (commandId == ConstCommandIds.Controlling)
+            if (commandId == ConstCommandIds.lcaCommandIdControl)
             {
                 // language has to be changed!
                 ucCylenorDL110Controlling.BindData(true);
@@ -141,7 +141,7 @@ namespace zenneNor
             
             // For controlling, a refresh reloads the channel list. Otherwise both configuration
             // views reload their device values.
-            if (commandId == ConstCommandIds.Controlling)
+            if (commandId == ConstCommandIds.lcaCommandIdControl)
             {
                 ucCylenorDL110Controlling.BindData(true);
             }
@@ -158,7 +158,7 @@ namespace zenneNor
 
             // Saving applies only to the configuration views. In controlling mode there is nothing
             // to save.
-            if (commandId != ConstCommandIds.Controlling)
+            if (commandId != ConstCommandIds.lcaCommandIdControl)
             {
                 ucCylenorDL110MRConfiguration.Save();
                 ucCylenorDL110MRConfigurationSW.Save();
@@ -175,20 +175,20 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.SaveAndClose:
+                    case BusinessEnums.BottomBarAction.OK:
                         // The save runs before deactivation and close. If it throws, the catch
                         // below keeps the plug-in open and shows the error.
                         this.Save();
                         ucCylenorDL110Controlling.Deactivate();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Close:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         // Controlling is deactivated before the plug-in closes so the device is
                         // not left in an active controlling state.
                         ucCylenorDL110Controlling.Deactivate();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         this.Save();
                         break;
                 }
@@ -205,46 +205,46 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.LoadFile:
-                        SwitchView(BusinessEnums.MainMenuAction.LoadFile);
+                    case BusinessEnums.MainMenuAction.Import:
+                        SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
-                    case BusinessEnums.MainMenuAction.ExportDataBlock:
+                    case BusinessEnums.MainMenuAction.Export:
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.ExportXML:
+                    case BusinessEnums.MainMenuAction.ExportEntireDevice:
                         XmlUtilities.ExportXMLValues(this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
-                    case BusinessEnums.MainMenuAction.CopyData:
-                        SwitchView(BusinessEnums.MainMenuAction.CopyData);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
-                    case BusinessEnums.MainMenuAction.SelectLanguageEnglish:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.SelectLanguageGerman:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.SelectLanguageFrench:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
-                        SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
                     case BusinessEnums.MainMenuAction.About:
                         SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.MRConfiguration:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // Leaving controlling deactivates it first. Entering controlling below
                         // does not activate anything; that stays with the checkbox.
                         ucCylenorDL110Controlling.Deactivate();
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.MRConfiguration;
-                        SwitchView(BusinessEnums.MainMenuAction.NULL);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                     case BusinessEnums.MainMenuAction.Controlling:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Controlling;
-                        SwitchView(BusinessEnums.MainMenuAction.NULL);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdControl;
+                        SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }
             }
@@ -258,7 +258,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NULL);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -270,7 +270,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NULL);
+                SwitchView(BusinessEnums.MainMenuAction.None);
                 // The import is bound only after switching back to the main view. The async action
                 // then triggers a separate postback through bRefreshImport.
                 ucCylenorDL110MRConfiguration.BindData(e.ImportParams, e.ImportEntireDevice, e.ImportNameLMOs);
@@ -294,7 +294,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NULL);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -306,7 +306,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NULL);
+                SwitchView(BusinessEnums.MainMenuAction.None);
                 // Copied entities are applied after the main view has been restored.
                 ucCylenorDL110MRConfiguration.CompleteCopy(e.CopiedEntities);
             }
@@ -320,7 +320,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NULL);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -344,7 +344,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(BusinessEnums.MainMenuAction.NULL);
+                SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

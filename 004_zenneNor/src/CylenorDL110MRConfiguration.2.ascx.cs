@@ -18,7 +18,7 @@ namespace zenneNor
 		{
 			// The protocol panel is rebound at the start and at the end of the load, so the begin
 			// and end entries each become visible.
-			LanguageManager.UpdateProtocol(Enums.ProtocolAction.BeginGet);
+			LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
 			this.ucProtocol.BindData();
 			
 			object currentBaseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -61,7 +61,7 @@ namespace zenneNor
 			// configuration are reported in the protocol panel.
 			BindData(true);
 			
-			LanguageManager.UpdateProtocol(Enums.ProtocolAction.EndGet);
+			LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
 			this.ucProtocol.BindData();
 		}
 		

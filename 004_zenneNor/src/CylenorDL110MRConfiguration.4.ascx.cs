@@ -38,7 +38,7 @@ namespace zenneNor
 
             // The save attempt is logged before the device write, so the protocol shows the
             // attempt even when Save throws below.
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SaveConfiguration);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             try

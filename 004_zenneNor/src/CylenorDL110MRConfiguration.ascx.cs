@@ -381,7 +381,7 @@ namespace zenneNor {
 		/// The labels are set before the data refresh.
 		/// </summary>
 		internal void BindDataMain() {
-			LanguageManager.UpdateProtocol(ProtocolAction.Load);
+			LanguageManager.UpdateProtocol(ProtocolAction.PlugInStarted);
 			ucProtocol.BindData();
 			// False skips the state bar binding and the wall module info texts. Only the labels
 			// and drop-downs are localized here.

@@ -210,13 +210,13 @@ namespace zenneNor
             
             // The air quality row has only one entry, the first AnalogInput item. Any later
             // AnalogInput entries are not shown on this page.
-            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.AnalogInput);
+            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.AirQualitySensor);
             ucAirQualitySensor.BindData(softwareConfigurationObjectInfo);
             WebUtilities.InitControlInternalDependencies(trAirQualitySensor, softwareConfigurationObjectInfo != null && config.UCPTanalogInputConfig_Io_Type_IsAvailableAsSWObject);
 
             // The humidity rows use a main flag and a _B flag, the same way the multisensor rows
             // do.
-            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.HumiditySensor);
+            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.RelativeHumiditySensor);
             ucRelativeHumiditySensor1.BindData(softwareConfigurationObjectInfo);
             WebUtilities.InitControlInternalDependencies(trRelativeHumiditySensor1, softwareConfigurationObjectInfo != null && config.RelativeHumiditySensor_IsAvailableAsSWObject);
             softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetNextItem(softwareConfigurationObjectInfo);
@@ -250,7 +250,7 @@ namespace zenneNor
             // 8 use the first scene panel flag and rows 9 to 16 use the _B flag. With neither flag
             // set, none of the sixteen switch rows is shown, even when the list holds all of them.
             bool isAvailableAsSWObject = config.ScenePanel_IsAvailableAsSWObject;
-            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.SwitchControlPoint);
+            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.Switch);
             ucSwitch1.BindData(softwareConfigurationObjectInfo);
             WebUtilities.InitControlInternalDependencies(trSwitch1, softwareConfigurationObjectInfo != null && isAvailableAsSWObject);
             softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetNextItem(softwareConfigurationObjectInfo);
@@ -308,7 +308,7 @@ namespace zenneNor
             // The scene panel rows use the same two flags as the switch halves. So the first panel
             // row and switches 1 to 8 always appear or hide together, and the second panel row
             // does the same with switches 9 to 16.
-            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.ScenePanel1);
+            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.ScenePanel);
             ucScenePanel1.BindData(softwareConfigurationObjectInfo);
             WebUtilities.InitControlInternalDependencies(trScenePanel1, softwareConfigurationObjectInfo != null && config.ScenePanel_IsAvailableAsSWObject);
             softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetNextItem(softwareConfigurationObjectInfo);
@@ -333,7 +333,7 @@ namespace zenneNor
 
             // HVAC output N uses the Nth Actuator entry together with its own output-type flag 1
             // to 8. An output is shown only if both are present.
-            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.Actuator);
+            softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.HvacActuator);
             ucHvacActuator1.BindData(softwareConfigurationObjectInfo);
             WebUtilities.InitControlInternalDependencies(trHvacActuator1, softwareConfigurationObjectInfo != null && config.UCPThvacOutConfig_Output_Type1_IsAvailableAsSWObject);
             softwareConfigurationObjectInfo = softwareConfigurationObjectListe.GetNextItem(softwareConfigurationObjectInfo);
@@ -392,10 +392,10 @@ namespace zenneNor
             ucTempSensor1.Save(scObjectInfo);
             ucTempSensor2.Save(softwareConfigurationObjectListe.GetNextItem(scObjectInfo));
 
-            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.AnalogInput);
+            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.AirQualitySensor);
             ucAirQualitySensor.Save(scObjectInfo);
 
-            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.HumiditySensor);
+            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.RelativeHumiditySensor);
             ucRelativeHumiditySensor1.Save(scObjectInfo);
             ucRelativeHumiditySensor2.Save(softwareConfigurationObjectListe.GetNextItem(scObjectInfo));
 
@@ -417,7 +417,7 @@ namespace zenneNor
             // Unlike BindData, this walk runs straight through all sixteen switches with no flag
             // checks. Switch 9 still gets the ninth SwitchControlPoint entry, so the mapping
             // matches the rows that were shown.
-            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.SwitchControlPoint);
+            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.Switch);
             ucSwitch1.Save(scObjectInfo);
             scObjectInfo = softwareConfigurationObjectListe.GetNextItem(scObjectInfo);
             ucSwitch2.Save(scObjectInfo);
@@ -452,7 +452,7 @@ namespace zenneNor
       
             // The scene panel entries come from their own plug-in type. They are separate from the
             // switch chain above.
-            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.ScenePanel1);
+            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.ScenePanel);
             ucScenePanel1.Save(scObjectInfo);
             ucScenePanel2.Save(softwareConfigurationObjectListe.GetNextItem(scObjectInfo));
 
@@ -466,7 +466,7 @@ namespace zenneNor
             ucConstantLightController2.Save(softwareConfigurationObjectListe.GetNextItem(scObjectInfo));
 
             // Hvac
-            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.Actuator);
+            scObjectInfo = softwareConfigurationObjectListe.GetItem(Business.BusinessEnums.PlugInType.HvacActuator);
             ucHvacActuator1.Save(scObjectInfo);
             scObjectInfo = softwareConfigurationObjectListe.GetNextItem(scObjectInfo);
             ucHvacActuator2.Save(scObjectInfo);

@@ -432,7 +432,7 @@ namespace zenneNor
                 // This row control is enabled only when Output_Type1 is ReadWrite. Its visibility
                 // is left to the surrounding rows above.
                 this.ucHvac2PK1.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type1_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type1_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig1
@@ -448,9 +448,9 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig16, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig16
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig17, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig17
                 this.ucHvac2PF1.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvacFanF1.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type2_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig2
@@ -466,9 +466,9 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig26, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig26
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig27, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig27
                 this.ucHvac2PF2.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvacFanF2.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig3
@@ -482,9 +482,9 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig35, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig35
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig36, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig36
                 this.ucHvac2PF3.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvacFanF3.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig4
@@ -500,9 +500,9 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig46, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig46
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig47, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig47
                 this.ucHvac2PY1.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvac3PY1.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type5_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig5
@@ -514,7 +514,7 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig53, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig53
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig54, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig54
                 this.ucHvac2PY2.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig6
@@ -532,11 +532,11 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig68, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig68
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig69, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig69
                 this.ucHvacContY3.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvacFanContY3.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvac6WY3.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission == BusinessEnums.DataAccess.Save);
             }
 
             {   // ucCylenorDL110MRConfiguration$ddlHvacOutConfig7
@@ -553,11 +553,11 @@ namespace zenneNor
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig77, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig77
                 WebUtilities.InitControlAccessPermission(this.trGruppeHvacOutConfig78, groupVisible);                /// ucCylenorDL110MRConfiguration$trGruppeHvacOutConfig78
                 this.ucHvacContY4.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvacFanContY4.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission == BusinessEnums.DataAccess.Save);
                 this.ucHvac6WY4.SetEnabled(
-                    currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission == BusinessEnums.DataAccess.ReadWrite);
+                    currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission == BusinessEnums.DataAccess.Save);
             }
         }
     }

@@ -51,19 +51,19 @@ namespace zenneNor
           this.ucBinaryInput.Visible = true;
           this.ucBinaryInput.BindData();
           break;
-        case BusinessEnums.PlugInType.SpaceComfCntrl:
+        case BusinessEnums.PlugInType.SpaceComfortController:
           this.ucSpaceComfortController.Visible = true;
           this.ucSpaceComfortController.BindData();
           break;
-        case BusinessEnums.PlugInType.OccupancyCntrl:
+        case BusinessEnums.PlugInType.OccupancyController:
           this.ucOccupancyController.Visible = true;
           this.ucOccupancyController.BindData();
           break;
-        case BusinessEnums.PlugInType.Heating:
+        case BusinessEnums.PlugInType.HvacActuator:
           this.ucHvacActuator.Visible = true;
           this.ucHvacActuator.BindData();
           break;
-        case BusinessEnums.PlugInType.ThermoCntrl:
+        case BusinessEnums.PlugInType.ThermoController:
           this.ucThermoController.Visible = true;
           this.ucThermoController.BindData();
           break;
@@ -75,11 +75,11 @@ namespace zenneNor
           this.ucScenePanel.Visible = true;
           this.ucScenePanel.BindData();
           break;
-        case BusinessEnums.PlugInType.ConstCtrl:
+        case BusinessEnums.PlugInType.ConstantLightController:
           this.ucConstantLightController.Visible = true;
           this.ucConstantLightController.BindData();
           break;
-        case BusinessEnums.PlugInType.GroupCntrl:
+        case BusinessEnums.PlugInType.GroupController:
           this.ucGroupController.Visible = true;
           this.ucGroupController.BindData();
           break;
@@ -87,11 +87,11 @@ namespace zenneNor
           this.ucLampActuator.Visible = true;
           this.ucLampActuator.BindData();
           break;
-        case BusinessEnums.PlugInType.CylenorDL110:
+        case BusinessEnums.PlugInType.cylenorDL110:
           this.ucCylenorDL110.Visible = true;
           this.ucCylenorDL110.BindData();
           break;
-        case BusinessEnums.PlugInType.CylenorDL110MR:
+        case BusinessEnums.PlugInType.cylenorDL110MR:
           this.ucCylenorDL110MR.Visible = true;
           this.ucCylenorDL110MR.BindData();
           break;

@@ -60,7 +60,7 @@ namespace zenneNor
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
             // UNDEFINED falls through to the default branch, so the first view shown is chosen
             // from the session's current command ID.
-            SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+            SwitchView(BusinessEnums.MainMenuAction.None);
         }
 
 
@@ -89,22 +89,22 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DEVICE_INFORMATION:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.IMPORT_FILE:
+                case BusinessEnums.MainMenuAction.Import:
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.COPY_GROUPS:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // The copy view works on the groups held by the configuration control, so the
                     // configuration must already be bound. BindData binds it through BindDataMain
                     // before any menu action can reach this case.
                     ucCopyData.BindData(ucDewPointCalculatorConfiguration.CopyDataGroups);
                     break;
-                case BusinessEnums.MainMenuAction.ABOUT:
+                case BusinessEnums.MainMenuAction.About:
                     ucAbout.Visible = true;
                     ucAbout.BindData();
                     break;
@@ -114,9 +114,9 @@ namespace zenneNor
                     // command ID and access rights, and it also sets the menu, action bar and
                     // access-denied info. Access denied is shown here only when neither call shows
                     // anything.
-                    if (!WebUtilities.SetCurrentVisibleUserControls((ConstCommandIds)Enums.CommandId.DewPointCalculatorConfiguration, BusinessEnums.MainMenuAction.DEWPOINT_CALCULATOR_CONFIGURATION,
+                    if (!WebUtilities.SetCurrentVisibleUserControls((ConstCommandIds)Enums.CommandId.DewPointCalculatorConfiguration, BusinessEnums.MainMenuAction.Configuration,
                         ucDewPointCalculatorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
-                        if (!WebUtilities.SetCurrentVisibleUserControls((ConstCommandIds)Enums.CommandId.DewPointCalculatorMonitoring, BusinessEnums.MainMenuAction.DEWPOINT_CALCULATOR_MONITORING,
+                        if (!WebUtilities.SetCurrentVisibleUserControls((ConstCommandIds)Enums.CommandId.DewPointCalculatorMonitoring, BusinessEnums.MainMenuAction.Monitoring,
                          ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                         {
                             ucAccessDeniedInfo.Visible = true;
@@ -197,16 +197,16 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.SAVE:
+                    case BusinessEnums.BottomBarAction.OK:
                         // Save runs before the plug-in closes. If it throws, the catch below shows
                         // the message and the plug-in stays open with the edits still in place.
                         this.Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.CANCEL:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.APPLY:
+                    case BusinessEnums.BottomBarAction.Apply:
                         this.Save();
                         break;
                 }
@@ -230,44 +230,44 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.IMPORT_FILE:
-                        this.SwitchView(BusinessEnums.MainMenuAction.IMPORT_FILE);
+                    case BusinessEnums.MainMenuAction.Import:
+                        this.SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
-                    case BusinessEnums.MainMenuAction.EXPORT_FILE:
+                    case BusinessEnums.MainMenuAction.Export:
                         // The export writes into the page response and does not change the view.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.GET:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         this.Get();
                         break;
-                    case BusinessEnums.MainMenuAction.COPY_GROUPS:
-                        this.SwitchView(BusinessEnums.MainMenuAction.COPY_GROUPS);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        this.SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
-                    case BusinessEnums.MainMenuAction.LANGUAGE_1:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         this.SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.LANGUAGE_2:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         this.SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.LANGUAGE_3:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         this.SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.DEVICE_INFORMATION:
-                        this.SwitchView(BusinessEnums.MainMenuAction.DEVICE_INFORMATION);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
-                    case BusinessEnums.MainMenuAction.ABOUT:
-                        this.SwitchView(BusinessEnums.MainMenuAction.ABOUT);
+                    case BusinessEnums.MainMenuAction.About:
+                        this.SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.DEWPOINT_CALCULATOR_CONFIGURATION:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // The command ID is set before SwitchView because the default branch reads
                         // it to pick between configuration and monitoring. Swapping these two
                         // lines would show the previous view.
                         EnvironmentHelper.Session.CurrentCommandID = (ConstCommandIds)Enums.CommandId.DewPointCalculatorConfiguration;
-                        this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
-                    case BusinessEnums.MainMenuAction.DEWPOINT_CALCULATOR_MONITORING:
+                    case BusinessEnums.MainMenuAction.Monitoring:
                         EnvironmentHelper.Session.CurrentCommandID = (ConstCommandIds)Enums.CommandId.DewPointCalculatorMonitoring;
-                        this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }
 
@@ -287,7 +287,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception exc)
             {
@@ -307,7 +307,7 @@ namespace zenneNor
                 // The main view is restored before the imported values are bound. The
                 // configuration control is then visible when it receives them, and polling is
                 // already stopped.
-                this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 this.ucDewPointCalculatorConfiguration.BindData(e.ImportParams);
             }
             catch (Exception exc)
@@ -325,7 +325,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception exc)
             {
@@ -344,7 +344,7 @@ namespace zenneNor
             {
                 // As with import, the view switches back first and the copied entities are then
                 // merged into the configuration.
-                this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 this.ucDewPointCalculatorConfiguration.CompleteCopy(e.CopiedEntities);
             }
             catch (Exception exc)
@@ -362,7 +362,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception exc)
             {
@@ -398,7 +398,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UNDEFINED);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception exc)
             {

@@ -209,7 +209,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ApplicationStart);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
             InitLanguage(false);
             BindDataRefresh();
@@ -222,7 +222,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.UserSettingOfCurrentModules);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
             Object baseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
             Object baseTechSession = EnvironmentHelper.Session.CurrentBaseTechSession;
@@ -244,7 +244,7 @@ namespace zenneNor
                 UpdateSavePermission(this, new EventArgs());
             }
             BindData(true);
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ApplicationStartCompleted);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -595,55 +595,55 @@ namespace zenneNor
         private void SaveState()
         {
             DewPointCalculatorConfigurationBusiness currentBO = (DewPointCalculatorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToDewPointCalculatorFunction(ucValteVelFunction.SelectedValue);
             }
-            if (currentBO.UCPTdewPtOffset_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.UCPTdewPtOffset_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTdewPtOffset = Convert.ToSingle(txtDewPtOffset.Text);
             }
-            if (currentBO.UCPTtempHyst_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.UCPTtempHyst_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTtempHyst = Convert.ToSingle(txtTempHyst.Text);
             }
             // An unchecked heartbeat box stores the field's NullValue instead of a number; that is
             // the same value BindFunctionRelatedData compares against to decide whether the box
             // starts checked, so the two must stay in step.
-            if (currentBO.NviDpSpaceTemp__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NviDpSpaceTemp__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviDpSpaceTemp__SCPTmaxRcvTime = cbHeartbeatNviDpSpaceTemp.Checked ? Convert.ToInt32(txtHeartbeatNviDpSpaceTemp.Text) : currentBO.NviDpSpaceTemp__SCPTmaxRcvTime_NullValue;
             }
             // The validity time is always parsed when writable, even if its heartbeat box is
             // unchecked and the text box was disabled; the box still holds its bound value in that
             // case.
-            if (currentBO.NviDpSpaceTemp__UCPTtimeoutTemp_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NviDpSpaceTemp__UCPTtimeoutTemp_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviDpSpaceTemp__UCPTtimeoutTemp = Convert.ToSingle(txtGueltigkeitsdauerWertNviDpSpaceTemp.Text);
             }
-            if (currentBO.NviDpSpaceRH__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NviDpSpaceRH__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviDpSpaceRH__SCPTmaxRcvTime = cbHeartbeatNviDpSpaceRH.Checked ? Convert.ToInt32(txtHeartbeatNviDpSpaceRH.Text) : currentBO.NviDpSpaceRH__SCPTmaxRcvTime_NullValue;
             }
-            if (currentBO.NviDpSpaceRH__UCPTtimeoutLevel_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NviDpSpaceRH__UCPTtimeoutLevel_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviDpSpaceRH__UCPTtimeoutLevel = Convert.ToSingle(txtGueltigkeitsdauerWertNviDpSpaceRH.Text);
             }
-            if (currentBO.NviDpCoolSrcTemp__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NviDpCoolSrcTemp__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviDpCoolSrcTemp__SCPTmaxRcvTime = cbHeartbeatNviDpCoolSrcTemp.Checked ? Convert.ToInt32(txtHeartbeatNviDpCoolSrcTemp.Text) : currentBO.NviDpCoolSrcTemp__SCPTmaxRcvTime_NullValue;
             }
-            if (currentBO.NviDpCoolSrcTemp__UCPTtimeoutTemp_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NviDpCoolSrcTemp__UCPTtimeoutTemp_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviDpCoolSrcTemp__UCPTtimeoutTemp = Convert.ToSingle(txtGueltigkeitsdauerWertNviDpCoolSrcTemp.Text);
             }
             // Same null-value rule as the heartbeat fields: an unchecked send-interval box stores
             // SCPTmaxSendTime_NullValue.
-            if (currentBO.NvoDpDewPoint__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.NvoDpDewPoint__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoDpDewPoint__SCPTmaxSendTime = cbNVSendenNach.Checked ? Convert.ToInt32(txtNVSendenNach.Text) : currentBO.NvoDpDewPoint__SCPTmaxSendTime_NullValue;
             }
-            if (currentBO.SCPTminDeltaTemp_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAccess))
+            if (currentBO.SCPTminDeltaTemp_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTminDeltaTemp = Convert.ToSingle(txtMinDeltaTemp.Text);
             }
@@ -670,7 +670,7 @@ namespace zenneNor
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((DewPointCalculatorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Save);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
             try
             {

@@ -134,7 +134,7 @@ namespace zenneNor
                     BusinessEnums.PlugInType currentPlugInType = EnvironmentHelper.Session.CurrentPlugInType;
                     // The plug-in type is switched only for the commission call, and the finally
                     // block puts the old value back even when that call throws.
-                    EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.CommissionPlugin;
+                    EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.cylenorDL110;
                     try
                     {
                         currentDatabase.CommissionCylenorDLDevice(txtDeviceID.Text, EnvironmentHelper.Application.DirectorAppFilePathAppCylenorDL110,

@@ -112,7 +112,7 @@ namespace zenneNor
                     var tipo = EnvironmentHelper.Session.CurrentPlugInType;
                     // The finally block restores the previous plug-in type even when the replace
                     // throws.
-                    EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.NotDefined; //no ev.carga
+                    EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.cylenorDL110; //no ev.carga
                     try
                     {
                         currentDB.ReplaceCylenorDLDevice(this.txtDeviceID.Text, EnvironmentHelper.Application.DirectorAppFilePathAppCylenorDL110, 

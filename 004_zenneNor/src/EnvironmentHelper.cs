@@ -24,9 +24,9 @@ namespace zenneNor
         {
             // Fixed defaults for the DirectorApp: SQLite tech type and German. No init parameters
             // are stored, so anything that reads CurrentInitParams later throws in this mode.
-            EnvironmentHelper.Session.CurrentTechType = BusinessEnums.TechType.LCA_SQLite;
+            EnvironmentHelper.Session.CurrentTechType = BusinessEnums.TechType.LNS;
             EnvironmentHelper.Session.CurrentLanguage = Enums.Language.German;
-            EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.DirectorApp;
+            EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.DirectorAppCylenorDL110;
             EnvironmentHelper.Session.CurrentPlugInInitDone = true;
         }
 
@@ -37,7 +37,7 @@ namespace zenneNor
         /// <returns>true wird ein Loading zugelassen (false => Plugin ist nicht zugelassen und muss terminieren)</returns>
         public static bool InitPlugInEnvironment(NameValueCollection initParams)
         {
-            EnvironmentHelper.Session.CurrentTechType = BusinessEnums.TechType.LCA_SQLite;
+            EnvironmentHelper.Session.CurrentTechType = BusinessEnums.TechType.LNS;
             // The lan and PlugInType values are handed to the converters as they are, including
             // null when the parameter is missing.
             EnvironmentHelper.Session.CurrentLanguage = Enums.ToLanguage(initParams.Get("lan"));
@@ -150,7 +150,7 @@ namespace zenneNor
                 // The session getter throws on Zero, so a Zero target type must be caught here,
                 // right after the temporary switch, and the previous type restored before
                 // returning. Otherwise the session would keep a type that makes later reads fail.
-                if (EnvironmentHelper.Session.CurrentPlugInType.Equals(BusinessEnums.PlugInType.Zero))
+                if (EnvironmentHelper.Session.CurrentPlugInType.Equals(BusinessEnums.PlugInType.None))
                 {
                     EnvironmentHelper.Session.CurrentPlugInType = curPlugInType;
                     return;
@@ -581,7 +581,7 @@ namespace zenneNor
                 {
                     // Only the SQLite tech type has config data; any other tech type gives null.
                     BusinessEnums.TechType currentTechType = EnvironmentHelper.Session.CurrentTechType;
-                    if (currentTechType == BusinessEnums.TechType.LCA_SQLite)
+                    if (currentTechType == BusinessEnums.TechType.LNS)
                     {
                         if (BusinessEnums.PlugInTypeIsDevice(EnvironmentHelper.Session.CurrentPlugInType))
                         {
@@ -616,7 +616,7 @@ namespace zenneNor
                 get
                 {
                     BusinessEnums.TechType currentTechType = EnvironmentHelper.Session.CurrentTechType;
-                    if (currentTechType == BusinessEnums.TechType.LCA_SQLite)
+                    if (currentTechType == BusinessEnums.TechType.LNS)
                     {
                         // Must mirror the argument order in CurrentPlugInConfigData: File4 holds
                         // the functions for non-device types, File3 for devices.
@@ -1771,7 +1771,7 @@ namespace zenneNor
             {
                 get
                 {
-                    BusinessEnums.PlugInType wert = BusinessEnums.PlugInType.Zero;
+                    BusinessEnums.PlugInType wert = BusinessEnums.PlugInType.None;
                     object obj = System.Web.HttpContext.Current.Session["CurrentPlugInType"];
                     if (obj != null && obj is BusinessEnums.PlugInType)
                     {
@@ -1779,7 +1779,7 @@ namespace zenneNor
                     }
                     // Both a missing value and an explicitly stored Zero throw. Code that switches
                     // types temporarily must check for Zero before reading the value back.
-                    if (wert.Equals(BusinessEnums.PlugInType.Zero))
+                    if (wert.Equals(BusinessEnums.PlugInType.None))
                     {
                         throw ValtevelException.CreateValtevelException(new ValtevelTechException("CurrentPlugInType ist unbekannt."), "EnvironmentHelper.Session.CurrentPlugInType");
                     }
@@ -1801,7 +1801,7 @@ namespace zenneNor
                 {
                     // Unlike the plugin type, an unset tech type falls back to SQLite without
                     // being stored.
-                    BusinessEnums.TechType wert = BusinessEnums.TechType.LCA_SQLite;
+                    BusinessEnums.TechType wert = BusinessEnums.TechType.LNS;
                     object obj = System.Web.HttpContext.Current.Session["CurrentTechType"];
                     if (obj != null && obj is BusinessEnums.TechType)
                     {

@@ -37,7 +37,7 @@ namespace zenneNor
         {
             EnvironmentHelper.Session.CurrentLanguage = language;
             this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID,
-                this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.Configuration, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+                this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.GroupController, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             this.ucBottomActionBar.InitLanguage();
             this.ucGroupControllerConfiguration.InitLanguage(true);
             this.ucMonitoring.InitLanguage();
@@ -52,11 +52,11 @@ namespace zenneNor
             this.ucGroupControllerConfiguration.BindDataMain();
 
             this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID,
-                this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.Configuration, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+                this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.GroupController, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
 
             this.ucBottomActionBar.BindData();
             WebUtilities.InitHeader(this.lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
-            this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+            this.SwitchView(BusinessEnums.MainMenuAction.None);
         }
 
         /// <summary>
@@ -82,15 +82,15 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     this.ucDeviceInformation.Visible = true;
                     this.ucDeviceInformation.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.ImportBaseTechObject:
+                case BusinessEnums.MainMenuAction.Import:
                     this.ucImportFile.Visible = true;
                     this.ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.CopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     this.ucCopyData.Visible = true;
                     this.ucCopyData.BindData(this.ucGroupControllerConfiguration.CopyDataGroups);
                     break;
@@ -103,9 +103,9 @@ namespace zenneNor
                     // so the session command decides which of the two views becomes visible. If
                     // neither matches, the access-denied notice is shown with
                     // NotSupportedCommandId.
-                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.View, BusinessEnums.MainMenuAction.View, 
+                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, 
                         this.ucGroupControllerConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar) &&
-                        !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Monitoring, BusinessEnums.MainMenuAction.Monitoring, 
+                        !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, 
                         this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar))
                     {
                         this.ucAccessDeniedInfo.Visible = true;
@@ -118,7 +118,7 @@ namespace zenneNor
                     ConstCommandIds actionCommand = EnvironmentHelper.Session.CurrentCommandID;
                     switch (actionCommand)
                     {
-                        case ConstCommandIds.Monitoring:
+                        case ConstCommandIds.lcaCommandIdMonitor:
                             this.ucMonitoring.BindData(true);
                             break;
                     }
@@ -137,7 +137,7 @@ namespace zenneNor
 
             switch (actionCommand)
             {
-                case ConstCommandIds.Monitoring:
+                case ConstCommandIds.lcaCommandIdMonitor:
                     this.ucMonitoring.BindData(true);
                     break;
                 default:
@@ -154,7 +154,7 @@ namespace zenneNor
             // the configuration.
             switch (actionCommand)
             {
-                case ConstCommandIds.Monitoring:
+                case ConstCommandIds.lcaCommandIdMonitor:
                     break;
                 default:
                     this.ucGroupControllerConfiguration.Save();
@@ -182,14 +182,14 @@ namespace zenneNor
                 {
                     // Save runs before closing, so an exception from Save skips the close and the
                     // message is shown instead, leaving the page open with the unsaved changes.
-                    case BusinessEnums.BottomBarAction.SaveAndClose:
+                    case BusinessEnums.BottomBarAction.OK:
                         this.Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Close:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         this.Save();
                         break;
                 }
@@ -206,45 +206,45 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.ImportBaseTechObject:
-                        this.SwitchView(BusinessEnums.MainMenuAction.ImportBaseTechObject);
+                    case BusinessEnums.MainMenuAction.Import:
+                        this.SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
-                    case BusinessEnums.MainMenuAction.ExportBaseTechObject:
+                    case BusinessEnums.MainMenuAction.Export:
                         // Writes the export straight into the page response and does not change
                         // the current view.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         this.Get();
                         break;
-                    case BusinessEnums.MainMenuAction.CopyData:
-                        this.SwitchView(BusinessEnums.MainMenuAction.CopyData); 
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        this.SwitchView(BusinessEnums.MainMenuAction.CopyParameters); 
                         break;
-                    case BusinessEnums.MainMenuAction.SwitchToLanguageEN:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         this.SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.SwitchToLanguageGE:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         this.SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.SwitchToLanguageFR:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         this.SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
-                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
                     case BusinessEnums.MainMenuAction.About:
                         this.SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.View:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // The command ID must be set before SwitchView, because its default branch
                         // reads the session command to choose between the configuration and
                         // monitoring views.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.View;
-                        this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                     case BusinessEnums.MainMenuAction.Monitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Monitoring;
-                        this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }
             }
@@ -258,7 +258,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
 
             }
             catch (Exception ex)
@@ -273,7 +273,7 @@ namespace zenneNor
             {
                 // Switch back to the main view before binding the imported values, so the
                 // configuration control is visible again when its data is replaced.
-                this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 this.ucGroupControllerConfiguration.BindData(e.ImportParams);
             }
             catch (Exception ex)
@@ -286,7 +286,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -300,7 +300,7 @@ namespace zenneNor
             {
                 // Return to the main view first, then hand the copied entities to the
                 // configuration control to finish the copy.
-                this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 this.ucGroupControllerConfiguration.CompleteCopy(e.CopiedEntities);
             }
             catch (Exception ex)
@@ -313,7 +313,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -341,7 +341,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Nothing);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

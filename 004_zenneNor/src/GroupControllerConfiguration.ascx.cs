@@ -175,7 +175,7 @@ namespace zenneNor
 
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(ProtocolAction.InitForm);
+            LanguageManager.UpdateProtocol(ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
             InitLanguage(false);
             BindDataRefresh();
@@ -187,7 +187,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(ProtocolAction.Refresh);
+            LanguageManager.UpdateProtocol(ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             /* Get Business */
@@ -215,7 +215,7 @@ namespace zenneNor
             /* Bind Data */
             BindData(true);
 
-            LanguageManager.UpdateProtocol(ProtocolAction.UpdateForm);
+            LanguageManager.UpdateProtocol(ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
         private void BindData(bool processBrokenRules)
@@ -560,22 +560,22 @@ namespace zenneNor
 
             // Only fields the user may write are copied from the controls into the business
             // object. Read-only fields keep their loaded values.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(DataAccess.Save))
                 currentBO.UCPTconfigState = ToGroupControllerFunction(ucValteVelFunction.SelectedValue);
 
-            if (currentBO.SCPTdelayTime_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.SCPTdelayTime_AccessPermission.Equals(DataAccess.Save))
                 currentBO.SCPTdelayTime = Convert.ToSingle(txtDelayTime.Text);
-            if (currentBO.UCPTrndDelay_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.UCPTrndDelay_AccessPermission.Equals(DataAccess.Save))
                 currentBO.UCPTrndDelay = ddlRndDelay.SelectedValue.Equals(true.ToString().ToLower());
 
-            if (currentBO.NviLGValue__UCPTpriority_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTpriority_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTpriority = Convert.ToByte(ddlPriority.SelectedValue);
 
-            if (currentBO.NviLGValue__UCPTcmdSpec_Use_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTcmdSpec_Use_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTcmdSpec_Use = Convert.ToByte(rblCmdSpec.SelectedValue);
             // The index is chosen from the command-spec use just written above, so the use must be
             // saved before the index. Uses other than 1 and 2 always save 15.
-            if (currentBO.NviLGValue__UCPTcmdSpec_Index_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTcmdSpec_Index_AccessPermission.Equals(DataAccess.Save))
                 switch (currentBO.NviLGValue__UCPTcmdSpec_Use)
                 {
                     default:
@@ -590,18 +590,18 @@ namespace zenneNor
                         currentBO.NviLGValue__UCPTcmdSpec_Index = Convert.ToByte(ddlCmdSpec2.SelectedValue);
                         break;
                 }
-            if (currentBO.NviLGValue__SCPTnvTypeListe_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__SCPTnvTypeListe_AccessPermission.Equals(DataAccess.Save))
                 currentBO.ChangeNviLGValueType(ddlNviLGValueTyp.SelectedValue);
-            if (currentBO.NviLGValue__UCPTmaxRcvTime_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTmaxRcvTime_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTmaxRcvTime = (cbHeartbeatNviLGValue.Checked) ? Convert.ToInt32(txtHeartbeatNviLGValue.Text) : currentBO.NviLGValue__UCPTmaxRcvTime_NullValue;
 
-            if (currentBO.NviLGValue__UCPTtimeoutValue1_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTtimeoutValue1_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTtimeoutValue1 = Convert.ToByte(txtTimeoutValue1.Text);
-            if (currentBO.NviLGValue__UCPTtimeoutValue2_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTtimeoutValue2_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTtimeoutValue2 = Convert.ToByte(txtTimeoutValue2.Text);
-            if (currentBO.NviLGValue__UCPTtimeoutValue3_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTtimeoutValue3_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTtimeoutValue3 = Convert.ToByte(txtTimeoutValue3.Text);
-            if (currentBO.NviLGValue__UCPTtimeoutValue4_AccessPermission.Equals(DataAccess.ReadAndWrite))
+            if (currentBO.NviLGValue__UCPTtimeoutValue4_AccessPermission.Equals(DataAccess.Save))
                 currentBO.NviLGValue__UCPTtimeoutValue4 = Convert.ToByte(txtTimeoutValue4.Text);
         }
 
@@ -620,7 +620,7 @@ namespace zenneNor
             }
 
             /*Neues Protokoll*/
-            LanguageManager.UpdateProtocol(ProtocolAction.Save);
+            LanguageManager.UpdateProtocol(ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             try
@@ -738,7 +738,7 @@ namespace zenneNor
 
                 // The type is changed only when it is writable, and the timeout presets are then
                 // rebuilt for the new type.
-                if (currentBO.NviLGValue__SCPTnvTypeListe_AccessPermission.Equals(DataAccess.ReadAndWrite))
+                if (currentBO.NviLGValue__SCPTnvTypeListe_AccessPermission.Equals(DataAccess.Save))
                 {
                     string value = ddlNviLGValueTyp.SelectedValue;
                     currentBO.ChangeNviLGValueType(value);

@@ -58,7 +58,7 @@ namespace zenneNor
 			);
 			// Unknown falls into the default branch, which picks the panel from the current
 			// session command.
-			SwitchView(BusinessEnums.MainMenuAction.Unknown);
+			SwitchView(BusinessEnums.MainMenuAction.None);
 		}
 
 		/// <summary>
@@ -87,15 +87,15 @@ namespace zenneNor
 
 			switch (action)
 			{
-				case BusinessEnums.MainMenuAction.DeviceInformation:
+				case BusinessEnums.MainMenuAction.DeviceInfo:
 					ucDeviceInformation.Visible = true;
 					ucDeviceInformation.BindData();
 					break;
-				case BusinessEnums.MainMenuAction.LoadFromFile:
+				case BusinessEnums.MainMenuAction.Import:
 					ucImportFile.Visible = true;
 					ucImportFile.BindData();
 					break;
-				case BusinessEnums.MainMenuAction.CopyData:
+				case BusinessEnums.MainMenuAction.CopyParameters:
 					ucCopyData.Visible = true;
 					// The copy panel receives its groups from the configuration control, so that
 					// control must already be bound.
@@ -110,8 +110,8 @@ namespace zenneNor
 					// matches the session command is the access-denied panel shown with
 					// NotSupportedCommandId.
 					if (!WebUtilities.SetCurrentVisibleUserControls(
-						ConstCommandIds.PlugInCmdHazard
-						, BusinessEnums.MainMenuAction.HazardSituation
+						ConstCommandIds.lcaCommandIdConfigure
+						, BusinessEnums.MainMenuAction.Configuration
 						, ucHvacActuatorConfiguration
 						, ucAccessDeniedInfo
 						, ucMenu
@@ -120,8 +120,8 @@ namespace zenneNor
 					)
 					{
 						if (!WebUtilities.SetCurrentVisibleUserControls(
-							ConstCommandIds.MonitorSensors
-							, BusinessEnums.MainMenuAction.MonitorSensors
+							ConstCommandIds.lcaCommandIdMonitor
+							, BusinessEnums.MainMenuAction.Monitoring
 							, ucMonitoring
 							, ucAccessDeniedInfo
 							, ucMenu
@@ -138,7 +138,7 @@ namespace zenneNor
 					ConstCommandIds cmdId = EnvironmentHelper.Session.CurrentCommandID;
 					switch (cmdId)
 					{
-						case ConstCommandIds.MonitorSensors:
+						case ConstCommandIds.lcaCommandIdMonitor:
 							ucMonitoring.BindData(true);
 							break;
 						default:
@@ -161,7 +161,7 @@ namespace zenneNor
 			ConstCommandIds cmdId = EnvironmentHelper.Session.CurrentCommandID;
 			switch (cmdId)
 			{
-				case ConstCommandIds.MonitorSensors:
+				case ConstCommandIds.lcaCommandIdMonitor:
 					ucMonitoring.BindData(true);
 					break;
 				default:
@@ -179,7 +179,7 @@ namespace zenneNor
 			ConstCommandIds cmdId = EnvironmentHelper.Session.CurrentCommandID;
 			switch (cmdId)
 			{
-				case ConstCommandIds.MonitorSensors:
+				case ConstCommandIds.lcaCommandIdMonitor:
 					break;
 				default:
 					ucHvacActuatorConfiguration.Save();
@@ -207,7 +207,7 @@ namespace zenneNor
 			{
 				switch (e.Action)
 				{
-					case BusinessEnums.BottomBarAction.Save:
+					case BusinessEnums.BottomBarAction.OK:
 						// Save runs before the close call, so if it throws the plug-in stays open
 						// and the message is shown instead.
 						Save();					
@@ -217,7 +217,7 @@ namespace zenneNor
 						WebUtilities.ClosePlugIn(Page);
 						break;
 					// Ok saves but leaves the plug-in open.
-					case BusinessEnums.BottomBarAction.Ok:
+					case BusinessEnums.BottomBarAction.Apply:
 						Save();
 						break;
 				}
@@ -238,8 +238,8 @@ namespace zenneNor
 			{
 				switch (e.Action)
 				{
-					case BusinessEnums.MainMenuAction.DeviceInformation:
-						SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+					case BusinessEnums.MainMenuAction.DeviceInfo:
+						SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
 						break;
 					case BusinessEnums.MainMenuAction.Export:
 						XmlUtilities.ExportXMLValues(
@@ -247,36 +247,36 @@ namespace zenneNor
 							, Page.Response
 						);
 						break;
-					case BusinessEnums.MainMenuAction.Get:
+					case BusinessEnums.MainMenuAction.ReadParameters:
 						Get();
 						break;
-					case BusinessEnums.MainMenuAction.LoadFromFile:
-						SwitchView(BusinessEnums.MainMenuAction.LoadFromFile);
+					case BusinessEnums.MainMenuAction.Import:
+						SwitchView(BusinessEnums.MainMenuAction.Import);
 						break;
-					case BusinessEnums.MainMenuAction.CopyData:
-						SwitchView(BusinessEnums.MainMenuAction.CopyData);
+					case BusinessEnums.MainMenuAction.CopyParameters:
+						SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
 						break;
-					case BusinessEnums.MainMenuAction.English:
+					case BusinessEnums.MainMenuAction.LanguageEnglish:
 						SwitchToLanguage(Enums.Language.English);
 						break;
-					case BusinessEnums.MainMenuAction.German:
+					case BusinessEnums.MainMenuAction.LanguageGerman:
 						SwitchToLanguage(Enums.Language.German);
 						break;
-					case BusinessEnums.MainMenuAction.French:
+					case BusinessEnums.MainMenuAction.LanguageFrench:
 						SwitchToLanguage(Enums.Language.French);
 						break;
 					case BusinessEnums.MainMenuAction.About:
 						SwitchView(BusinessEnums.MainMenuAction.About);
 						break;
-					case BusinessEnums.MainMenuAction.HazardSituation:
+					case BusinessEnums.MainMenuAction.Configuration:
 						// The session command is set first because SwitchView with Unknown reads
 						// it to decide which panel to show.
-						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.PlugInCmdHazard;
-						SwitchView(BusinessEnums.MainMenuAction.Unknown);
+						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+						SwitchView(BusinessEnums.MainMenuAction.None);
 						break;
-					case BusinessEnums.MainMenuAction.MonitorSensors:
-						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.MonitorSensors;
-						SwitchView(BusinessEnums.MainMenuAction.Unknown);
+					case BusinessEnums.MainMenuAction.Monitoring:
+						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+						SwitchView(BusinessEnums.MainMenuAction.None);
 						break;
 				}
 			}
@@ -295,7 +295,7 @@ namespace zenneNor
 		{
 			try
 			{
-				SwitchView(BusinessEnums.MainMenuAction.Unknown);
+				SwitchView(BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception exp)
 			{				
@@ -312,7 +312,7 @@ namespace zenneNor
 			{
 				// The configuration is made visible again before the imported values are bound
 				// into it.
-				SwitchView(BusinessEnums.MainMenuAction.Unknown);
+				SwitchView(BusinessEnums.MainMenuAction.None);
 				ucHvacActuatorConfiguration.BindData(e.ImportParams);
 			}
 			catch (Exception exp)
@@ -328,7 +328,7 @@ namespace zenneNor
 		{
 			try
 			{
-				SwitchView(BusinessEnums.MainMenuAction.Unknown);
+				SwitchView(BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception exp)
 			{				
@@ -345,7 +345,7 @@ namespace zenneNor
 			{
 				// The view is restored before the copied entities are applied to the
 				// configuration.
-				SwitchView(BusinessEnums.MainMenuAction.Unknown);
+				SwitchView(BusinessEnums.MainMenuAction.None);
 				ucHvacActuatorConfiguration.CompleteCopy(e.CopiedEntities);
 			}
 			catch (Exception exp)
@@ -361,7 +361,7 @@ namespace zenneNor
 		{
 			try
 			{
-				SwitchView(BusinessEnums.MainMenuAction.Unknown);
+				SwitchView(BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception exp)
 			{				
@@ -392,7 +392,7 @@ namespace zenneNor
 		{
 			try
 			{
-				SwitchView(BusinessEnums.MainMenuAction.Unknown);
+				SwitchView(BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception exp)
 			{				

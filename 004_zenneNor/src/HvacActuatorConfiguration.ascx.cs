@@ -129,7 +129,7 @@ namespace zenneNor
 		/// </summary>
 		internal void BindDataMain()
 		{
-			LanguageManager.UpdateProtocol(Enums.ProtocolAction.Initilazation);
+			LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
 			ucProtocol.BindData();
 
 			InitLanguage(false);
@@ -144,7 +144,7 @@ namespace zenneNor
 		/// </summary>
 		internal void BindDataRefresh()
 		{
-			LanguageManager.UpdateProtocol(Enums.ProtocolAction.DataRequest);
+			LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
 			ucProtocol.BindData();
 
 			dynamic generalApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -167,7 +167,7 @@ namespace zenneNor
 
 			BindData(true);
 
-			LanguageManager.UpdateProtocol(Enums.ProtocolAction.GUIComplete);
+			LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
 			ucProtocol.BindData();
 		}
 
@@ -838,82 +838,82 @@ namespace zenneNor
 
 			// The function code is written before the other fields, so it comes first of all the
 			// values copied here.
-			if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTconfigState = BusinessEnums.ToHvacActuatorFunction(ucValteVelFunction.SelectedValue);
 			}
 
-			if (currentBO.UCPTdefaultPos_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTdefaultPos_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTdefaultPos = rblReset.SelectedValue.Equals("1") ? Convert.ToSingle(txtReset.Text) : currentBO.UCPTdefaultPos_NullValue;
 			}
-			if (currentBO.UCPTseqRange_Min_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTseqRange_Min_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTseqRange_Min_Range = Convert.ToSingle(txtSequenzsteuerungStartwert.Text);
 			}
-			if (currentBO.UCPTseqRange_Max_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTseqRange_Max_Range_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTseqRange_Max_Range = Convert.ToSingle(txtSequenzsteuerungEndwert.Text);
 			}
-			if (currentBO.UCPTseqRange_UseOn_Auto_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTseqRange_UseOn_Auto_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTseqRange_UseOn_Auto = cbSequenzsteuerungNviHvValue.Checked;
 			}
-			if (currentBO.UCPTseqRange_UseOn_Ovrd1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTseqRange_UseOn_Ovrd1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTseqRange_UseOn_Ovrd1 = cbSequenzsteuerungNviHvOverride.Checked;
 			}
-			if (currentBO.UCPTstartingPoint_In_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTstartingPoint_In_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTstartingPoint_In_Value = Convert.ToSingle(txtStellwertStartingPointInValue.Text);
 			}
-			if (currentBO.UCPTinflexionPoint_In_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTinflexionPoint_In_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTinflexionPoint_In_Value = Convert.ToSingle(txtStellwertInflexionPointInValue.Text);
 			}
-			if (currentBO.UCPTendPoint_In_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTendPoint_In_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTendPoint_In_Value = Convert.ToSingle(txtStellwertEndPointInValue.Text);
 			}
-			if (currentBO.UCPToutRange_Min_Output_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPToutRange_Min_Output_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPToutRange_Min_Output = Convert.ToSingle(txtStellwertOutRangeMinOutput.Text);
 			}
-			if (currentBO.UCPTstartingPoint_Out_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTstartingPoint_Out_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTstartingPoint_Out_Value = Convert.ToSingle(txtStellwertStartingPointOutValue.Text);
 			}
-			if (currentBO.UCPTinflexionPoint_Out_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTinflexionPoint_Out_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTinflexionPoint_Out_Value = Convert.ToSingle(txtStellwertInflexionPointOutValue.Text);
 			}
-			if (currentBO.UCPTendPoint_Out_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPTendPoint_Out_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPTendPoint_Out_Value = Convert.ToSingle(txtStellwertEndPointOutValue.Text);
 			}
-			if (currentBO.UCPToutRange_Max_Output_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.UCPToutRange_Max_Output_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.UCPToutRange_Max_Output = Convert.ToSingle(txtStellwertOutRangeMaxOutput.Text);
 			}
 
-			if (currentBO.NviHvValue__UCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.NviHvValue__UCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.NviHvValue__UCPTmaxRcvTime = cbHeartbeatNviHvValue.Checked ? Convert.ToInt32(txtHeartbeatNviHvValue.Text) : currentBO.NviHvValue__UCPTmaxRcvTime_NullValue;
 			}
-			if (currentBO.NviHvValue__UCPTtimeoutLevel_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.NviHvValue__UCPTtimeoutLevel_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.NviHvValue__UCPTtimeoutLevel = Convert.ToSingle(txtWertGueltigkeitsdauer.Text);
 			}
 
-			if (currentBO.NvoHvValue__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.NvoHvValue__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.NvoHvValue__SCPTmaxSendTime = cbNVSendenNach.Checked ? Convert.ToInt32(txtNVSendenNach.Text) : currentBO.NvoHvValue__SCPTmaxSendTime_NullValue;
 			}
-			if (currentBO.NvoHvValue__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.NvoHvValue__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.NvoHvValue__SCPTminSendTime = cbNVNichtOefterSenden.Checked ? Convert.ToInt32(txtNVNichtOefterSenden.Text) : currentBO.NvoHvValue__SCPTminSendTime_NullValue;
 			}
-			if (currentBO.NvoHvValue__SCPTminDeltaLevel_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+			if (currentBO.NvoHvValue__SCPTminDeltaLevel_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 			{
 				currentBO.NvoHvValue__SCPTminDeltaLevel = Convert.ToSingle(txtWertaenderung.Text);
 			}
@@ -942,7 +942,7 @@ namespace zenneNor
 				throw new ValtevelFachException(LanguageManager.ProcessMessage(((HvacActuatorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
 			}
 
-			LanguageManager.UpdateProtocol(Enums.ProtocolAction.CheckData);
+			LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
 			ucProtocol.BindData();
 
 			try
@@ -1092,7 +1092,7 @@ namespace zenneNor
 			try
 			{
 				HvacActuatorConfigurationBusiness currentBO = (HvacActuatorConfigurationBusiness)(EnvironmentHelper.Session.CurrentBusinessObject);
-				if (currentBO.NviHvValue__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+				if (currentBO.NviHvValue__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 				{
 					string nvTypeToChange = ddlNviHvValueTyp.SelectedValue;
 					currentBO.ChangeNviHvValue__SCPTnvType(nvTypeToChange, EnvironmentHelper.Application.CurrentPlugInResourceFileScopes);
@@ -1110,7 +1110,7 @@ namespace zenneNor
 			try
 			{
 				HvacActuatorConfigurationBusiness currentBO = (HvacActuatorConfigurationBusiness)(EnvironmentHelper.Session.CurrentBusinessObject);
-				if (currentBO.NviHvOverride__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+				if (currentBO.NviHvOverride__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 				{
 					string nvTypeToChange = ddlNviHvOverrideTyp.SelectedValue;
 					currentBO.ChangeNviHvOverride__SCPTnvType(nvTypeToChange, EnvironmentHelper.Application.CurrentPlugInResourceFileScopes);
@@ -1128,7 +1128,7 @@ namespace zenneNor
 			try
 			{
 				HvacActuatorConfigurationBusiness currentBO = (HvacActuatorConfigurationBusiness)(EnvironmentHelper.Session.CurrentBusinessObject);
-				if (currentBO.NvoHvValue__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+				if (currentBO.NvoHvValue__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
 				{
 					string nvTypeToChange = ddlNvoHvValueTyp.SelectedValue;
 					currentBO.ChangeNvoHvValue__SCPTnvType(nvTypeToChange, EnvironmentHelper.Application.CurrentPlugInResourceFileScopes);

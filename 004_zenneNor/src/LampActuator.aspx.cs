@@ -74,15 +74,15 @@ namespace zenneNor
 
             switch (action)
             {
-                case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInformation:
+                case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
-                case zenneNor.Business.BusinessEnums.MainMenuAction.ImportFile:
+                case zenneNor.Business.BusinessEnums.MainMenuAction.Import:
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
-                case zenneNor.Business.BusinessEnums.MainMenuAction.CopyData:
+                case zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // Copy data works on the groups currently held by the configuration control,
                     // so the configuration must already be bound.
@@ -96,9 +96,9 @@ namespace zenneNor
                     // The default case chooses between the configuration and monitoring views by
                     // the current command ID. If neither call reports a match, the command ID is
                     // treated as unsupported and the access denied view is shown instead.
-                    if (!(WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.MeasuredValues,
-                            BusinessEnums.MainMenuAction.MeasuredValues,ucLampActuatorConfiguration,ucAccessDeniedInfo,ucMenu,ucBottomActionBar )||
-                     WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Monitoring,
+                    if (!(WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure,
+                            BusinessEnums.MainMenuAction.Configuration,ucLampActuatorConfiguration,ucAccessDeniedInfo,ucMenu,ucBottomActionBar )||
+                     WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor,
                      BusinessEnums.MainMenuAction.Monitoring,ucMonitoring, ucAccessDeniedInfo,ucMenu,ucBottomActionBar)))
                     {
                         ucAccessDeniedInfo.Visible = true;
@@ -107,7 +107,7 @@ namespace zenneNor
 
                     // Monitoring data is bound after the visibility decision, and only when the
                     // session's command is Monitoring, so the polling stopped above is resumed.
-                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.Monitoring)
+                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
                     {
                         ucMonitoring.BindData(true);
                     }
@@ -125,7 +125,7 @@ namespace zenneNor
         /// </summary>
         private void Get()
         {
-            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.Monitoring)
+            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
             {
                 ucMonitoring.BindData(true);
             }
@@ -141,7 +141,7 @@ namespace zenneNor
         /// </summary>
         private void Save()
         {
-            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.Monitoring)
+            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.lcaCommandIdMonitor)
             {
                 ucLampActuatorConfiguration.Save();
             }
@@ -165,15 +165,15 @@ namespace zenneNor
                     // Save runs before the plug-in is closed. If Save throws, the catch below
                     // shows the message and ClosePlugIn is skipped, so the user stays on the page
                     // with unsaved edits.
-                    case zenneNor.Business.BusinessEnums.BottomBarAction.Save:
+                    case zenneNor.Business.BusinessEnums.BottomBarAction.OK:
                         Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.BottomBarAction.Close:
+                    case zenneNor.Business.BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.SaveOnly:
+                    case BusinessEnums.BottomBarAction.Apply:
                         Save();
                         break;
                 }
@@ -194,19 +194,19 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInformation:
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInformation);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.ExportData:
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.Export:
                         // Export writes the current business object to the response, and the
                         // displayed view stays unchanged.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.Get:
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.CopyData:
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.CopyData);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters);
                         break;
                     case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
@@ -217,20 +217,20 @@ namespace zenneNor
                     case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.ImportFile:
-                        SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+                    case BusinessEnums.MainMenuAction.Import:
+                        SwitchView(BusinessEnums.MainMenuAction.Import);
                         break;
                     case BusinessEnums.MainMenuAction.About:
                         SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.MeasuredValues:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // The session command ID is set before SwitchView(None), because the
                         // default case reads it to decide which view to show.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.MeasuredValues;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                     case BusinessEnums.MainMenuAction.Monitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Monitoring;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
 

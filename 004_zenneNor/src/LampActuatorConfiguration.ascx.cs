@@ -176,7 +176,7 @@ namespace zenneNor
 
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ExecuteFocusController);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             // false skips the state bar here, because BindDataRefresh binds it right after.
@@ -186,7 +186,7 @@ namespace zenneNor
 
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Refresh);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             object currentBaseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -223,7 +223,7 @@ namespace zenneNor
 
             BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ExecuteRefresh);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -564,26 +564,26 @@ namespace zenneNor
             LampActuatorConfigurationBusiness currentBO = (LampActuatorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
             //Dimming
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToLampActuatorFunction(ucValteVelFunction.SelectedValue);
             }
-            if (currentBO.UCPTfadeTime_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.UCPTfadeTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Convert.ToSingle parses with the server's current culture, so the decimal
                 // separator follows that culture.
                 currentBO.UCPTfadeTime = Convert.ToSingle(txtFadeTime.Text);
             }
 
-            if (currentBO.NviLAPrimary__UCPTpriority_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTpriority_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviLAPrimary__UCPTpriority = Convert.ToByte(ddlPriority.SelectedValue);
             }
-            if (currentBO.NviLAPrimary__UCPTcmdSpec_Use_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTcmdSpec_Use_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NviLAPrimary__UCPTcmdSpec_Use = Convert.ToByte(rblCmdSpec.SelectedValue);
             }
-            if (currentBO.NviLAPrimary__UCPTcmdSpec_Index_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTcmdSpec_Index_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Branches on the use value just written above. When that value was not writable,
                 // it branches on the value already in the business object. It mirrors the dropdown
@@ -602,12 +602,12 @@ namespace zenneNor
                 }
             }
 
-            if (currentBO.NviLAPrimary__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.ChangeNviLAPrimaryType(ddlNviLAPrimaryTyp.SelectedValue);
             }
 
-            if (currentBO.NviLAPrimary__UCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // When the checkbox is checked, empty or non-numeric text makes Convert.ToInt32
                 // throw before validation runs. Unchecked writes the null value, which switches
@@ -615,21 +615,21 @@ namespace zenneNor
                 currentBO.NviLAPrimary__UCPTmaxRcvTime = (cbHeartbeatNviLAPrimary.Checked ? Convert.ToInt32(txtHeartbeatNviLAPrimary.Text) : currentBO.NviLAPrimary__UCPTmaxRcvTime_NullValue);
             }
 
-            if (currentBO.NviLAPrimary__UCPTtimeoutValue1_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTtimeoutValue1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             { 
                 // Convert.ToByte throws on empty text and on values outside 0..255. This happens
                 // before IsValid is checked.
                 currentBO.NviLAPrimary__UCPTtimeoutValue1 = Convert.ToByte(txtTimeoutValue1.Text);
             }
-            if (currentBO.NviLAPrimary__UCPTtimeoutValue2_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTtimeoutValue2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             { 
                 currentBO.NviLAPrimary__UCPTtimeoutValue2 = Convert.ToByte(txtTimeoutValue2.Text);
             }
-            if (currentBO.NviLAPrimary__UCPTtimeoutValue3_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTtimeoutValue3_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             { 
                 currentBO.NviLAPrimary__UCPTtimeoutValue3 = Convert.ToByte(txtTimeoutValue3.Text);
             }
-            if (currentBO.NviLAPrimary__UCPTtimeoutValue4_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+            if (currentBO.NviLAPrimary__UCPTtimeoutValue4_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             { 
                 currentBO.NviLAPrimary__UCPTtimeoutValue4 = Convert.ToByte(txtTimeoutValue4.Text);
             } 
@@ -651,7 +651,7 @@ namespace zenneNor
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((LampActuatorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Save);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             // The session's base-tech object is passed by ref and written back, so any replacement
@@ -770,7 +770,7 @@ namespace zenneNor
             try
             {
                 LampActuatorConfigurationBusiness currentBO = EnvironmentHelper.Session.CurrentBusinessObject as LampActuatorConfigurationBusiness;
-                if (currentBO.NviLAPrimary__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Read_Write))
+                if (currentBO.NviLAPrimary__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 {
                     string selectedNVType = ddlNviLAPrimaryTyp.SelectedValue;
                     currentBO.ChangeNviLAPrimaryType(selectedNVType);

@@ -112,12 +112,12 @@ namespace zenneNor
         {
             Dictionary<string, string> col = null;
             BusinessEnums.PlugInType currentType = EnvironmentHelper.Session.CurrentPlugInType;
-            EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.HvacActuatorsAndVentilationDampers;
+            EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.HvacActuator;
             try
             {
                 // The filter key goes in without square brackets, so it is matched against the
                 // value attribute as plain text.
-                col = LanguageManager.GetMessageCollection(key, false, string.Empty, "value", BusinessEnums.ToString(BusinessEnums.HvacActuatorFunction._155), false);
+                col = LanguageManager.GetMessageCollection(key, false, string.Empty, "value", BusinessEnums.ToString(BusinessEnums.HvacActuatorFunction.VentilationDamper_VavDamper), false);
             }
             finally
             {
@@ -524,7 +524,7 @@ namespace zenneNor
                 switch (protocolAction)
                 {
                     case Enums.ProtocolAction.StartCopying:
-                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Effective, dateTime, message));
+                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.OK, dateTime, message));
                         break;
 
                     case Enums.ProtocolAction.WritingCompleted:
@@ -532,7 +532,7 @@ namespace zenneNor
                         // The completed actions get an empty row on both sides, so each finished
                         // write or copy block stands apart in the log.
                         protocol.AddEmptyItem();
-                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Effective, DateTime.Now, message));
+                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.OK, DateTime.Now, message));
                         break;
 
                     case Enums.ProtocolAction.EntitiesForWriting:
@@ -544,11 +544,11 @@ namespace zenneNor
                         // Starting the plug-in clears the session log before it logs its own
                         // start.
                         protocol.Clear();
-                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Effective, DateTime.Now, message));
+                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.OK, DateTime.Now, message));
                         break;
 
                     default:
-                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Effective, DateTime.Now, message));
+                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.OK, DateTime.Now, message));
                         break;
                 }
 
@@ -563,10 +563,10 @@ namespace zenneNor
                     EntitiesDiscrepanciesState discrepanciesState = EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState;
                     if (discrepanciesState != null && discrepanciesState.State.Equals(BusinessEnums.DiscrepanciesState.Existing))
                     {
-                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Ineffective, "  " + ProcessMessage(LanguageKeys.FormatMessageKey("ProtocolAction", true), Enums.ToString(Enums.ProtocolAction.EntitiesWithDiscrepancies))));
+                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Warning, "  " + ProcessMessage(LanguageKeys.FormatMessageKey("ProtocolAction", true), Enums.ToString(Enums.ProtocolAction.EntitiesDiscrepancies))));
                         foreach (string entity in discrepanciesState.Entities)
                         {
-                            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Ineffective, "    - " + entity));
+                            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Warning, "    - " + entity));
                         }
                         protocol.AddEmptyItem();
                     }
@@ -582,20 +582,20 @@ namespace zenneNor
         {
             // Logs the entities between a header entry and an end entry. The end entry is logged
             // only if its caption is found.
-            UpdateProtocol(Enums.ProtocolAction.EntitiesForUpdate);
+            UpdateProtocol(Enums.ProtocolAction.EntitiesForWriting);
             ProtocolListe protocol = EnvironmentHelper.Session.CurrentProtocol;
             foreach (string entity in updatedEntities)
             {
                 protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Undefined, "    - " + entity));
             }
             EnvironmentHelper.Session.CurrentProtocol = protocol;
-            UpdateProtocol(Enums.ProtocolAction.EntitiesForUpdateEnd);
+            UpdateProtocol(Enums.ProtocolAction.WritingCompleted);
         }
 
         internal static void UpdateProtocol(Exception e)
         {
             ProtocolListe protocol = EnvironmentHelper.Session.CurrentProtocol;
-            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Error, DateTime.Now, ProcessMessage(LanguageKeys.FormatMessageKey("ProtocolAction", true), Enums.ToString(Enums.ProtocolAction.Exception)), e.Message));
+            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Error, DateTime.Now, ProcessMessage(LanguageKeys.FormatMessageKey("ProtocolAction", true), Enums.ToString(Enums.ProtocolAction.Error)), e.Message));
             protocol.AddEmptyItem();
             EnvironmentHelper.Session.CurrentProtocol = protocol;
         }
@@ -605,7 +605,7 @@ namespace zenneNor
             // Uses the recorded copy start time instead of the current time. The completion entry
             // at the end gets DateTime.Now.
             UpdateProtocol(Enums.ProtocolAction.StartCopying, copiedEntities.BeginTime);
-            UpdateProtocol(Enums.ProtocolAction.LinkGroupsOriginal);
+            UpdateProtocol(Enums.ProtocolAction.EntitiesForCopying);
             ProtocolListe protocol = EnvironmentHelper.Session.CurrentProtocol;
             foreach (KeyValuePair<string, string> group in copiedEntities.Groups)
             {
@@ -625,7 +625,7 @@ namespace zenneNor
                 // once per group.
                 if (!info.Path.Equals(path))
                 {
-                    protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Effective, "  - " + info.Path));
+                    protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.OK, "  - " + info.Path));
                 }
                 path = info.Path;
 
@@ -633,7 +633,7 @@ namespace zenneNor
                 {
                     if (string.IsNullOrWhiteSpace(info.ErrorText))
                     {
-                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Information, "    - " + info.DeviceName));
+                        protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Info, "    - " + info.DeviceName));
                     }
                     else
                     {
@@ -658,7 +658,7 @@ namespace zenneNor
         internal static void UpdateProtocolBrokenRules(List<string> brokenRules)
         {
             ProtocolListe protocol = EnvironmentHelper.Session.CurrentProtocol;
-            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Ineffective, DateTime.Now, ProcessMessage(LanguageKeys.FormatMessageKey("50", true), ""), ProcessMessage(brokenRules).Replace("\\n", Environment.NewLine)));
+            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Warning, DateTime.Now, ProcessMessage(LanguageKeys.FormatMessageKey("50", true), ""), ProcessMessage(brokenRules).Replace("\\n", Environment.NewLine)));
             protocol.AddEmptyItem();
             EnvironmentHelper.Session.CurrentProtocol = protocol;
         }

@@ -38,7 +38,7 @@ namespace zenneNor
             // this page edits.
             WebUtilities.InitHeader(lHeader, zenneNor.Business.BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
 
-            SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+            SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace zenneNor
 
             switch (action)
             {
-                case zenneNor.Business.BusinessEnums.MainMenuAction.Information:
+                case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
@@ -74,7 +74,7 @@ namespace zenneNor
                     ucImportFile.BindData();
                     break;
 
-                case zenneNor.Business.BusinessEnums.MainMenuAction.Copy:
+                case zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // The copy dialog offers the groups that the configuration control exposes, so
                     // that control must already be bound.
@@ -92,7 +92,7 @@ namespace zenneNor
                     // The three checks are joined with &&, so evaluation stops at the first one
                     // that returns true. If none returns true, the access-denied view is shown
                     // with NotSupportedCommandId.
-                    if (!WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.P_LightSensorConfiguration, zenneNor.Business.BusinessEnums.MainMenuAction.LightSensorConfiguration, ucLightSensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.P_LightSensorCalibration, zenneNor.Business.BusinessEnums.MainMenuAction.LightSensorCalibration, ucLightSensorCalibration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.P_LightSensorMonitoring, zenneNor.Business.BusinessEnums.MainMenuAction.LightSensorMonitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                    if (!WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.lcaCommandIdConfigure, zenneNor.Business.BusinessEnums.MainMenuAction.Configuration, ucLightSensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.lcaCommandIdCalibrate, zenneNor.Business.BusinessEnums.MainMenuAction.Calibration, ucLightSensorCalibration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.lcaCommandIdMonitor, zenneNor.Business.BusinessEnums.MainMenuAction.Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                     {
                         ucAccessDeniedInfo.Visible = true;
                         ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
@@ -102,11 +102,11 @@ namespace zenneNor
                     // view is not rebound here, so edits made before opening a dialog are kept.
                     switch (EnvironmentHelper.Session.CurrentCommandID)
                     {
-                        case zenneNor.Business.ConstCommandIds.P_LightSensorCalibration:
+                        case zenneNor.Business.ConstCommandIds.lcaCommandIdCalibrate:
                             ucLightSensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
                             break;
 
-                        case zenneNor.Business.ConstCommandIds.P_LightSensorMonitoring:
+                        case zenneNor.Business.ConstCommandIds.lcaCommandIdMonitor:
                             ucMonitoring.BindData(true);
                             break;
                     }
@@ -122,11 +122,11 @@ namespace zenneNor
         {
             switch (EnvironmentHelper.Session.CurrentCommandID)
             {
-                case zenneNor.Business.ConstCommandIds.P_LightSensorCalibration:
+                case zenneNor.Business.ConstCommandIds.lcaCommandIdCalibrate:
                     ucLightSensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
                     break;
 
-                case zenneNor.Business.ConstCommandIds.P_LightSensorMonitoring:
+                case zenneNor.Business.ConstCommandIds.lcaCommandIdMonitor:
                     ucMonitoring.BindData(true);
                     break;
 
@@ -144,10 +144,10 @@ namespace zenneNor
         {
             switch (EnvironmentHelper.Session.CurrentCommandID)
             {
-                case zenneNor.Business.ConstCommandIds.P_LightSensorCalibration:
+                case zenneNor.Business.ConstCommandIds.lcaCommandIdCalibrate:
                     break;
 
-                case zenneNor.Business.ConstCommandIds.P_LightSensorMonitoring:
+                case zenneNor.Business.ConstCommandIds.lcaCommandIdMonitor:
                     break;
 
                 default:
@@ -171,7 +171,7 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case zenneNor.Business.BusinessEnums.BottomBarAction.ApplyAndExit:
+                    case zenneNor.Business.BusinessEnums.BottomBarAction.OK:
                         Save();
                         WebUtilities.ClosePlugIn(Page);
                         break;
@@ -180,7 +180,7 @@ namespace zenneNor
                         WebUtilities.ClosePlugIn(Page);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.BottomBarAction.Save:
+                    case zenneNor.Business.BusinessEnums.BottomBarAction.Apply:
                         Save();
                         break;
                 }
@@ -207,28 +207,28 @@ namespace zenneNor
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, Page.Response);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.Get:
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.Copy:
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Copy);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.English:
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.German:
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageGerman:
                         SwitchToLanguage(Enums.Language.German);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.French:
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.Information:
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Information);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
 
                     case zenneNor.Business.BusinessEnums.MainMenuAction.About:
@@ -237,19 +237,19 @@ namespace zenneNor
 
                     // The command id must be set before SwitchView, because its default branch
                     // chooses the view from CurrentCommandID.
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.LightSensorConfiguration:
-                        EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.P_LightSensorConfiguration;
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.Configuration:
+                        EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.lcaCommandIdConfigure;
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.LightSensorCalibration:
-                        EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.P_LightSensorCalibration;
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.Calibration:
+                        EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.lcaCommandIdCalibrate;
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
                         break;
 
-                    case zenneNor.Business.BusinessEnums.MainMenuAction.LightSensorMonitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.P_LightSensorMonitoring;
-                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                    case zenneNor.Business.BusinessEnums.MainMenuAction.Monitoring:
+                        EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.lcaCommandIdMonitor;
+                        SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
                         break;
                 }
             }
@@ -263,7 +263,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace zenneNor
             {
                 // Switches back first, since SwitchView does not rebind the configuration. Then
                 // the imported values are applied on top of it.
-                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
                 ucLightSensorConfiguration.BindData(e.ImportParams);
             }
             catch (Exception ex)
@@ -290,7 +290,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -302,7 +302,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
                 // The copied entities are applied after returning to the Front view, in the same
                 // order as for an import.
                 ucLightSensorConfiguration.CompleteCopy(e.CopiedEntities);
@@ -318,7 +318,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -344,7 +344,7 @@ namespace zenneNor
         {
             try
             {
-                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Front);
+                SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

@@ -93,7 +93,7 @@ namespace zenneNor
 
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.STARTED);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             InitLanguage(false);
@@ -102,7 +102,7 @@ namespace zenneNor
 
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.UPDATE_STARTED);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             object baseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -131,7 +131,7 @@ namespace zenneNor
 
             BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.UPDATE_FINISHED);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -325,19 +325,19 @@ namespace zenneNor
             // Each field is written only with READ_WRITE permission; for any other permission the
             // business object keeps its current value, so hidden or read-only inputs never
             // overwrite it.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.READ_WRITE))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTconfigState = BusinessEnums.ToLightSensorFunction(ucValteVelFunction.SelectedValue);
 
             #region Gruppe NV - Senden nur
-            if (currentBO.NvoLsLuxLevel__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.READ_WRITE))
+            if (currentBO.NvoLsLuxLevel__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoLsLuxLevel__SCPTmaxSendTime = cbNVSendenNach.Checked ? Convert.ToSingle(txtNVSendenNach.Text) : currentBO.NvoLsLuxLevel__SCPTmaxSendTime_NullValue;
 
-            if (currentBO.NvoLsLuxLevel__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.READ_WRITE))
+            if (currentBO.NvoLsLuxLevel__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoLsLuxLevel__SCPTminSendTime = cbNVNichtOefterSenden.Checked ? Convert.ToSingle(txtNVNichtOefterSenden.Text) : currentBO.NvoLsLuxLevel__SCPTminSendTime_NullValue;
             #endregion
 
             #region Gruppe Wertaenderung, wann senden
-            if (currentBO.NvoLsLuxLevel__UCPTminDeltaLux_AccessPermission.Equals(BusinessEnums.DataAccess.READ_WRITE))
+            if (currentBO.NvoLsLuxLevel__UCPTminDeltaLux_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoLsLuxLevel__UCPTminDeltaLux = Convert.ToInt32(txtHelligkeitsdifferenz.Text);
             #endregion
         }
@@ -361,7 +361,7 @@ namespace zenneNor
                                LanguageManager.ProcessMessage(((LightSensorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SAVE_STARTED);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             try

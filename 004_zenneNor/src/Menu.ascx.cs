@@ -28,7 +28,7 @@ namespace zenneNor
                 case valtevel.BusinessEnums.MainMenuAction.Import: cssClass = "menuImage_Import"; break;
                 case valtevel.BusinessEnums.MainMenuAction.Export: cssClass = "menuImage_Export"; break;
                 case valtevel.BusinessEnums.MainMenuAction.Undo: cssClass = "menuImage_Undo"; break;
-                case valtevel.BusinessEnums.MainMenuAction.Copy: cssClass = "menuImage_Copy"; break;
+                case valtevel.BusinessEnums.MainMenuAction.CopyParameters: cssClass = "menuImage_Copy"; break;
                 case valtevel.BusinessEnums.MainMenuAction.Bindings: cssClass = "menuImage_Bindings"; break;
             }
             if (!string.IsNullOrWhiteSpace(cssClass))
@@ -289,7 +289,7 @@ namespace zenneNor
                     switch (action)
                     {
                         case valtevel.BusinessEnums.MainMenuAction.Export:
-                        case valtevel.BusinessEnums.MainMenuAction.UserManual:
+                        case valtevel.BusinessEnums.MainMenuAction.TechnicalDocumentation:
                         case valtevel.BusinessEnums.MainMenuAction.StartUndo:
                             WebUtilities.RunAsyncAction(Page, bDownload.ClientID);
                             break;
@@ -391,7 +391,7 @@ namespace zenneNor
                         if (Action != null)
                             Action(this, new Business.MainMenuEventArgs(MenuAction));
                         break;
-                    case Business.BusinessEnums.MainMenuAction.UserManual:
+                    case Business.BusinessEnums.MainMenuAction.TechnicalDocumentation:
                         // The file name is the manual path, a fixed base name and the current
                         // language code.
                         string filename = EnvironmentHelper.Application.CurrentManualPath + "cylenorDL-110." + Enums.ToString(EnvironmentHelper.Session.CurrentLanguage) + ".pdf"; 

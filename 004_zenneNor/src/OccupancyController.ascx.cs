@@ -20,7 +20,7 @@ namespace zenneNor
             // The menu is rebuilt rather than re-labelled, passing the bottom bar's status IDs so
             // menu actions can report progress there.
             this.ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, 
-                ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.GenericAntiPassback, 
+                ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.OccupancyController, 
                 BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             
             this.ucBottomActionBar.InitLanguage();
@@ -39,7 +39,7 @@ namespace zenneNor
         internal void BindData()
         {
             this.ucOccupancyControllerConfiguration.BindDataMain();
-            this.ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.GenericAntiPassback, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            this.ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.OccupancyController, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             this.ucBottomActionBar.BindData();
             WebUtilities.InitHeader(this.lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
 
@@ -74,7 +74,7 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     this.ucDeviceInformation.Visible = true;
                     this.ucDeviceInformation.BindData();
                     break;
@@ -82,7 +82,7 @@ namespace zenneNor
                     this.ucImportFile.Visible = true;
                     this.ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.Copy:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     this.ucCopyData.Visible = true;
                     // The copy view takes its groups from the configuration control, so it lists
                     // what configuration currently offers for copying.
@@ -97,13 +97,13 @@ namespace zenneNor
                     // The configuration view is tried first, so whenever both command IDs could
                     // apply, configuration wins over monitoring. Each call also controls whether
                     // the menu, bottom bar and access-denied panel are shown for its view.
-                    bool isSet = WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.OccupancyController, BusinessEnums.MainMenuAction.OccupancyController, 
+                    bool isSet = WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, 
                         ucOccupancyControllerConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar);
                     
                     // Tried only when the configuration command was not the current one, so at
                     // most one main view ends up visible.
                     if (!isSet) 
-                        isSet = WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.OccupancyControllerMonitoring, BusinessEnums.MainMenuAction.OccupancyControllerMonitoring, 
+                        isSet = WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, 
                             ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar);
                     
                     // Neither command ID matched: the panel shows only the not-supported notice,
@@ -119,7 +119,7 @@ namespace zenneNor
                     // rebound here; it keeps its current state.
                     switch ((ConstCommandIds)EnvironmentHelper.Session.CurrentCommandID)
                     {
-                        case ConstCommandIds.OccupancyControllerMonitoring:
+                        case ConstCommandIds.lcaCommandIdMonitor:
                             this.ucMonitoring.BindData(true);
                             break;
                     }
@@ -136,7 +136,7 @@ namespace zenneNor
         {
             switch ((ConstCommandIds)EnvironmentHelper.Session.CurrentCommandID)
             {
-                case ConstCommandIds.OccupancyControllerMonitoring:
+                case ConstCommandIds.lcaCommandIdMonitor:
                     this.ucMonitoring.BindData(true);
                     break;
 
@@ -154,7 +154,7 @@ namespace zenneNor
         {
             switch ((ConstCommandIds)EnvironmentHelper.Session.CurrentCommandID)
             {
-                case ConstCommandIds.OccupancyControllerMonitoring:
+                case ConstCommandIds.lcaCommandIdMonitor:
                     break;
                 default:
                     this.ucOccupancyControllerConfiguration.Save();
@@ -182,14 +182,14 @@ namespace zenneNor
                 {
                     // If Save throws, the close is skipped and the error is shown instead, so
                     // unsaved changes are not lost silently.
-                    case BusinessEnums.BottomBarAction.SaveAndClose:
+                    case BusinessEnums.BottomBarAction.OK:
                         this.Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Close:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         this.Save();
                         break;
                 }
@@ -214,35 +214,35 @@ namespace zenneNor
                         // the visible view.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject,this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         this.Get();
                         break;
-                    case BusinessEnums.MainMenuAction.Copy:
-                        this.SwitchView(BusinessEnums.MainMenuAction.Copy);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        this.SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
-                    case BusinessEnums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         this.SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         this.SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         this.SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
-                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
                     case BusinessEnums.MainMenuAction.About:
                         this.SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.OccupancyController:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // The command ID is stored in the session before switching, because the
                         // main view is chosen from the session and not from the action.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.OccupancyController;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
                         this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
-                    case BusinessEnums.MainMenuAction.OccupancyControllerMonitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.OccupancyControllerMonitoring;
+                    case BusinessEnums.MainMenuAction.Monitoring:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
                         this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }

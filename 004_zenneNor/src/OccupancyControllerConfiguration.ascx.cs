@@ -269,7 +269,7 @@ namespace zenneNor
         internal void BindDataMain()
 		{
 			// Update global protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.MainStart);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             this.ucProtocol.BindData();
 
             // Init language
@@ -286,7 +286,7 @@ namespace zenneNor
         internal void BindDataRefresh()
         {
             // Update global protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Start);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             this.ucProtocol.BindData();
 
             // Get current business object
@@ -319,7 +319,7 @@ namespace zenneNor
             this.BindData(true);
 
             // Update global protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.RefreshComplete);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             this.ucProtocol.BindData();
 		}
 
@@ -740,44 +740,44 @@ namespace zenneNor
             OccupancyControllerConfigurationBusiness currentBO = (OccupancyControllerConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
             // The function is saved first, as it decides which other entities are written.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTconfigState = BusinessEnums.ToOccupancyControllerFunction(this.ucValteVelFunction.SelectedValue);
-            if (currentBO.UCPToccEvalMode_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.UCPToccEvalMode_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.SetUCPToccEvalMode(this.cbBetriebsverhaltenLampValue.Checked, this.cbBetriebsverhaltenSetting.Checked, this.cbBetriebsverhaltenOccupancy.Checked);
-            if (currentBO.NviOcCtrlSetting__SCPTpowerupState_Function_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NviOcCtrlSetting__SCPTpowerupState_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NviOcCtrlSetting__SCPTpowerupState_Function = Convert.ToByte(this.ddlReset.SelectedValue);
-            if (currentBO.NviOcOccSensor__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NviOcOccSensor__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NviOcOccSensor__SCPTholdTime = Convert.ToInt32(this.txtNviOcOccSensorHoldTime.Text);
-            if (currentBO.NvoOcValue__UCPTlampOnOffMode_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcValue__UCPTlampOnOffMode_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcValue__UCPTlampOnOffMode = Convert.ToByte(this.ddlLichtausgangNvoOcValue.SelectedValue);
-            if (currentBO.NvoOcValue__SCPTprimeVal_Value_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcValue__SCPTprimeVal_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcValue__SCPTprimeVal_Value = Convert.ToSingle(this.txtWertBelegtNvoOcValue.Text);
-            if (currentBO.NvoOcValue__UCPTunoccValue_Value_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcValue__UCPTunoccValue_Value_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcValue__UCPTunoccValue_Value = Convert.ToSingle(this.txtWertUnbelegtNvoOcValue.Text);
-            if (currentBO.NvoOcValue__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcValue__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcValue__SCPTholdTime = Convert.ToInt32(this.txtNachlaufzeitNvoOcValue.Text);
-            if (currentBO.NvoOcValue__UCPTdynamicHold_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcValue__UCPTdynamicHold_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcValue__UCPTdynamicHold = Convert.ToByte(this.ddlDynamischNvoOcValue.SelectedValue);
 
-            if (currentBO.NvoOcSetting__UCPTctrlOnOffMode_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcSetting__UCPTctrlOnOffMode_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcSetting__UCPTctrlOnOffMode = Convert.ToByte(this.ddlSteuerausgangNvoOcSetting.SelectedValue);
-            if (currentBO.NvoOcSetting__UCPTprimeSet_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcSetting__UCPTprimeSet_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcSetting__UCPTprimeSet_Setting = Convert.ToSingle(this.txtWertBelegtNvoOcSetting.Text);
-            if (currentBO.NvoOcSetting__UCPTunoccSet_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcSetting__UCPTunoccSet_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcSetting__UCPTunoccSet_Setting = Convert.ToSingle(this.txtWertUnbelegtNvoOcSetting.Text);
-            if (currentBO.NvoOcSetting__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcSetting__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcSetting__SCPTholdTime = Convert.ToInt32(this.txtNachlaufzeitNvoOcSetting.Text);
-            if (currentBO.NvoOcSetting__UCPTdynamicHold_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcSetting__UCPTdynamicHold_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcSetting__UCPTdynamicHold = Convert.ToByte(this.ddlDynamischNvoOcSetting.SelectedValue);
 
-            if (currentBO.NvoOcOccupancy__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcOccupancy__SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcOccupancy__SCPTholdTime = Convert.ToInt32(this.txtNachlaufzeitNvoOcOccupancy.Text);
-            if (currentBO.NvoOcOccupancy__UCPTdynamicHold_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NvoOcOccupancy__UCPTdynamicHold_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOcOccupancy__UCPTdynamicHold = Convert.ToByte(this.ddlDynamischNvoOcOccupancy.SelectedValue);
 
             // Unchecked heartbeat stores the property's null marker instead of a time. This
             // mirrors the test in BindFunctionRelatedData.
-            if (currentBO.NviOcOccSensor__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.write))
+            if (currentBO.NviOcOccSensor__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NviOcOccSensor__SCPTmaxRcvTime = this.cbHeartbeatNviOcOccSensor.Checked ? Convert.ToInt32(this.txtHeartbeatNviOcOccSensor.Text) : currentBO.NviOcOccSensor__SCPTmaxRcvTime_NullValue;
         }
 
@@ -804,7 +804,7 @@ namespace zenneNor
             }
 		
             // Update global protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Save);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             this.ucProtocol.BindData();
 		
             // Save data

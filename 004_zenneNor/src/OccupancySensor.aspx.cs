@@ -43,7 +43,7 @@ namespace zenneNor
             
 
             // MenÜ based
-            this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.OccupancySensorConfiguration, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.OccupancySensor, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
 
             // BottomBar based
             this.ucBottomActionBar.InitLanguage();
@@ -67,14 +67,14 @@ namespace zenneNor
         {
             this.ucOccupancySensorConfiguration.BindDataMain();
             
-            this.ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, Business.BusinessEnums.PlugInType.OccupancySensorConfiguration, Business.BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+            this.ucMenu.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID, Business.BusinessEnums.PlugInType.OccupancySensor, Business.BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
             this.ucBottomActionBar.BindData();
 
             WebUtilities.InitHeader(this.lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
 
             // UnknownAction falls through to the default branch, which picks the configuration or
             // monitoring view from the current command ID.
-            this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+            this.SwitchView(BusinessEnums.MainMenuAction.None);
         }
         
         /// <summary>
@@ -100,7 +100,7 @@ namespace zenneNor
             switch (action)
             {
 
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     this.ucDeviceInformation.Visible = true;
                     this.ucDeviceInformation.BindData();
                     break;
@@ -110,7 +110,7 @@ namespace zenneNor
                     this.ucImportFile.BindData();
                     break;
 
-                case BusinessEnums.MainMenuAction.Copy:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     this.ucCopyData.Visible = true;
                     this.ucCopyData.BindData(this.ucOccupancySensorConfiguration.CopyDataGroups);
                     break;
@@ -125,8 +125,8 @@ namespace zenneNor
                     // Tries the configuration view first, then monitoring; when neither matches
                     // the current command ID, the access-denied panel is shown with
                     // NotSupportedCommandId.
-                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.UCP_OccupancySensorConfiguration, BusinessEnums.MainMenuAction.OccupancySensorConfiguration, this.ucOccupancySensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
-                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.OccupancySensorMonitoring, BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, this.ucOccupancySensorConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                         { 
                             this.ucAccessDeniedInfo.Visible = true;
                             ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
@@ -135,7 +135,7 @@ namespace zenneNor
                             // Runs whether or not the monitoring view was chosen above, but binds
                             // only when the session command is the monitoring one; this is what
                             // resumes live values after a view switch.
-                            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.OccupancySensorMonitoring)
+                            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
                             {
                                 this.ucMonitoring.BindData(true);
                             }
@@ -156,7 +156,7 @@ namespace zenneNor
         private void Get()
         {
 
-            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.OccupancySensorMonitoring)
+            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
             {
                 this.ucMonitoring.BindData(true);
                 return;
@@ -171,7 +171,7 @@ namespace zenneNor
         private void Save()
         {
 
-            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.OccupancySensorMonitoring)
+            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.lcaCommandIdMonitor)
             {
                 this.ucOccupancySensorConfiguration.Save();
             }
@@ -198,16 +198,16 @@ namespace zenneNor
                 // Leiste unter dem Hauptfenster
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.Apply:
+                    case BusinessEnums.BottomBarAction.OK:
                         this.Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case BusinessEnums.BottomBarAction.Close:
+                    case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
 
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.Apply:
                         this.Save();
                         break;
                 }
@@ -240,44 +240,44 @@ namespace zenneNor
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
 
-                    case BusinessEnums.MainMenuAction.Refresh:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         this.Get();
                         break;
 
-                    case BusinessEnums.MainMenuAction.Copy:
-                        this.SwitchView(BusinessEnums.MainMenuAction.Copy);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        this.SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
 
-                    case BusinessEnums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         this.SwitchToLanguage(Enums.Language.English);
                         break;
 
-                    case BusinessEnums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         this.SwitchToLanguage(Enums.Language.German);
                         break;
 
-                    case BusinessEnums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         this.SwitchToLanguage(Enums.Language.French);
                         break;
 
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
-                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
 
                     case BusinessEnums.MainMenuAction.About:
                         this.SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
 
-                    case BusinessEnums.MainMenuAction.OccupancySensorConfiguration:
+                    case BusinessEnums.MainMenuAction.Configuration:
                         // The command ID in the session selects the view, so it must be set before
                         // SwitchView runs its default branch.
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.UCP_OccupancySensorConfiguration;
-                        this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
 
                     case BusinessEnums.MainMenuAction.Monitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.OccupancySensorMonitoring;
-                        this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
 
                 }
@@ -294,7 +294,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -307,7 +307,7 @@ namespace zenneNor
 
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 // Switches back to the main view first, then applies the imported values onto the
                 // configuration.
                 this.ucOccupancySensorConfiguration.BindData(e.ImportParams);
@@ -323,7 +323,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -335,7 +335,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 // Restores the main view before finishing the copy, so the result message and
                 // protocol tab appear in the configuration view.
                 this.ucOccupancySensorConfiguration.CompleteCopy(e.CopiedEntities);
@@ -350,7 +350,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -374,7 +374,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.UnknownAction);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

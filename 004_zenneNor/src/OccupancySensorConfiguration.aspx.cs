@@ -135,7 +135,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Loaded);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             
             // Protocol
             this.ucProtocol.BindData();
@@ -153,7 +153,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Read);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             
             // Protocol
             this.ucProtocol.BindData();
@@ -191,7 +191,7 @@ namespace zenneNor
 
             this.BindData(true);
             
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.DataBinded);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
 
             // Protocol
             this.ucProtocol.BindData();
@@ -417,19 +417,19 @@ namespace zenneNor
         {
             OccupancySensorConfigurationBusiness currentBO = (OccupancySensorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTconfigState = BusinessEnums.ToOccupancySensorFunction(this.ucValteVelFunction.SelectedValue);
 
-            if (currentBO.UCPToccCmds_CmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPToccCmds_CmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPToccCmds_CmdOn = (byte)(int)BaseLNSEnums.ToOccup_T(this.ddlPraesenzbefehlEinschalten.SelectedValue);
 
-            if (currentBO.UCPToccCmds_CmdOff_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.UCPToccCmds_CmdOff_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPToccCmds_CmdOff = (byte)(int)BaseLNSEnums.ToOccup_T(this.ddlPraesenzbefehlAusschalten.SelectedValue);
 
-            if (currentBO.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.SCPTholdTime = Convert.ToInt32(this.txtHaltezeit.Text);
 
-            if (currentBO.NvoOsOccSensor__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadWrite))
+            if (currentBO.NvoOsOccSensor__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoOsOccSensor__SCPTmaxSendTime = this.cbNVSendenNach.Checked ? Convert.ToInt32(this.txtNVSendenNach.Text) : currentBO.NvoOsOccSensor__SCPTmaxSendTime_NullValue;
 
         }
@@ -452,7 +452,7 @@ namespace zenneNor
             }
 
             // Protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PreSaving);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
 
             this.ucProtocol.BindData();
 

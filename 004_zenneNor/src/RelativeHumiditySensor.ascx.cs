@@ -43,7 +43,7 @@ namespace zenneNor
 		private void SwitchToLanguage(Enums.Language language)
 		{
 			EnvironmentHelper.Session.CurrentLanguage = language;
-			this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, Business.BusinessEnums.PlugInType.HumiditySensor, Business.BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+			this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, Business.BusinessEnums.PlugInType.RelativeHumiditySensor, Business.BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
 			this.ucBottomActionBar.InitLanguage();
 			// Passes true so that the configuration view re-reads its labels without reloading the
 			// device values.
@@ -55,10 +55,10 @@ namespace zenneNor
 		internal void BindData()
 		{
 			this.ucRelativeHumiditySensorConfiguration.BindDataMain();
-			this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, Business.BusinessEnums.PlugInType.HumiditySensor, Business.BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
+			this.ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, Business.BusinessEnums.PlugInType.RelativeHumiditySensor, Business.BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
 			this.ucBottomActionBar.BindData();
 			WebUtilities.InitHeader(this.lHeader, Business.BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
-			this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+			this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 		}
 
 		/// <summary>
@@ -81,15 +81,15 @@ namespace zenneNor
 			this.ucMonitoring.StopPolling();
 			switch (action)
 			{
-			case Business.BusinessEnums.MainMenuAction.DeviceInformation:
+			case Business.BusinessEnums.MainMenuAction.DeviceInfo:
 				this.ucDeviceInformation.Visible = true;
 				this.ucDeviceInformation.BindData();
 				break;
-			case Business.BusinessEnums.MainMenuAction.ImportFile:
+			case Business.BusinessEnums.MainMenuAction.Import:
 				this.ucImportFile.Visible = true;
 				this.ucImportFile.BindData();
 				break;
-			case Business.BusinessEnums.MainMenuAction.CopyData:
+			case Business.BusinessEnums.MainMenuAction.CopyParameters:
 				this.ucCopyData.Visible = true;
 				this.ucCopyData.BindData(this.ucRelativeHumiditySensorConfiguration.CopyDataGroups);
 				break;
@@ -102,7 +102,7 @@ namespace zenneNor
 			// the first that returns true. If none returns true, the command ID belongs to no
 			// humidity view and the access-denied panel is shown.
 			default:
-				if (!WebUtilities.SetCurrentVisibleUserControls(Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CONFIGURATION, Business.BusinessEnums.MainMenuAction.Configuration, this.ucRelativeHumiditySensorConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CALIBRATION, Business.BusinessEnums.MainMenuAction.Calibration, this.ucRelativeHumiditySensorCalibration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_MONITORING, Business.BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar))
+				if (!WebUtilities.SetCurrentVisibleUserControls(Business.ConstCommandIds.lcaCommandIdConfigure, Business.BusinessEnums.MainMenuAction.Configuration, this.ucRelativeHumiditySensorConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(Business.ConstCommandIds.lcaCommandIdCalibrate, Business.BusinessEnums.MainMenuAction.Calibration, this.ucRelativeHumiditySensorCalibration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar) && !WebUtilities.SetCurrentVisibleUserControls(Business.ConstCommandIds.lcaCommandIdMonitor, Business.BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar))
 				{
 					this.ucAccessDeniedInfo.Visible = true;
 					this.ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
@@ -113,10 +113,10 @@ namespace zenneNor
 				// saved stay in place.
 				switch (EnvironmentHelper.Session.CurrentCommandID)
 				{
-				case Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CALIBRATION:
+				case Business.ConstCommandIds.lcaCommandIdCalibrate:
 					this.ucRelativeHumiditySensorCalibration.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID);
 					return;
-				case Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_MONITORING:
+				case Business.ConstCommandIds.lcaCommandIdMonitor:
 					this.ucMonitoring.BindData(true);
 					return;
 				default:
@@ -133,10 +133,10 @@ namespace zenneNor
 		{
 			switch (EnvironmentHelper.Session.CurrentCommandID)
 			{
-			case Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CALIBRATION:
+			case Business.ConstCommandIds.lcaCommandIdCalibrate:
 				this.ucRelativeHumiditySensorCalibration.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID);
 				break;
-			case Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_MONITORING:
+			case Business.ConstCommandIds.lcaCommandIdMonitor:
 				this.ucMonitoring.BindData(true);
 				break;
 			default:
@@ -153,9 +153,9 @@ namespace zenneNor
 		{
 			switch (EnvironmentHelper.Session.CurrentCommandID)
 			{
-			case Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CALIBRATION:
+			case Business.ConstCommandIds.lcaCommandIdCalibrate:
 				break;
-			case Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_MONITORING:
+			case Business.ConstCommandIds.lcaCommandIdMonitor:
 				break;
 			default:
 				this.ucRelativeHumiditySensorConfiguration.Save();
@@ -177,14 +177,14 @@ namespace zenneNor
 			{
 				switch (e.Action)
 				{
-				case Business.BusinessEnums.BottomBarAction.Ok:
+				case Business.BusinessEnums.BottomBarAction.OK:
 					this.Save();
 					WebUtilities.ClosePlugIn(this.Page);
 					break;
 				case Business.BusinessEnums.BottomBarAction.Cancel:
 					WebUtilities.ClosePlugIn(this.Page);
 					break;
-				case Business.BusinessEnums.BottomBarAction.Save:
+				case Business.BusinessEnums.BottomBarAction.Apply:
 					this.Save();
 					break;
 				}
@@ -205,47 +205,47 @@ namespace zenneNor
 			{
 				switch (e.Action)
 				{
-				case Business.BusinessEnums.MainMenuAction.ImportFile:
-					this.SwitchView(Business.BusinessEnums.MainMenuAction.ImportFile);
+				case Business.BusinessEnums.MainMenuAction.Import:
+					this.SwitchView(Business.BusinessEnums.MainMenuAction.Import);
 					break;
 				// Writes the current business object to the response as XML. The view is not
 				// switched.
-				case Business.BusinessEnums.MainMenuAction.ExportFile:
+				case Business.BusinessEnums.MainMenuAction.Export:
 					XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
 					break;
-				case Business.BusinessEnums.MainMenuAction.Reload:
+				case Business.BusinessEnums.MainMenuAction.ReadParameters:
 					this.Get();
 					break;
-				case Business.BusinessEnums.MainMenuAction.CopyData:
-					this.SwitchView(Business.BusinessEnums.MainMenuAction.CopyData);
+				case Business.BusinessEnums.MainMenuAction.CopyParameters:
+					this.SwitchView(Business.BusinessEnums.MainMenuAction.CopyParameters);
 					break;
-				case Business.BusinessEnums.MainMenuAction.English:
+				case Business.BusinessEnums.MainMenuAction.LanguageEnglish:
 					this.SwitchToLanguage(Enums.Language.English);
 					break;
-				case Business.BusinessEnums.MainMenuAction.Deutsch:
+				case Business.BusinessEnums.MainMenuAction.LanguageGerman:
 					this.SwitchToLanguage(Enums.Language.German);
 					break;
-				case Business.BusinessEnums.MainMenuAction.Francais:
+				case Business.BusinessEnums.MainMenuAction.LanguageFrench:
 					this.SwitchToLanguage(Enums.Language.French);
 					break;
-				case Business.BusinessEnums.MainMenuAction.DeviceInformation:
-					this.SwitchView(Business.BusinessEnums.MainMenuAction.DeviceInformation);
+				case Business.BusinessEnums.MainMenuAction.DeviceInfo:
+					this.SwitchView(Business.BusinessEnums.MainMenuAction.DeviceInfo);
 					break;
 				case Business.BusinessEnums.MainMenuAction.About:
 					this.SwitchView(Business.BusinessEnums.MainMenuAction.About);
 					break;
 				// The command ID is set first because SwitchView(Unknown) picks the panel from it.
 				case Business.BusinessEnums.MainMenuAction.Configuration:
-					EnvironmentHelper.Session.CurrentCommandID = Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CONFIGURATION;
-					this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+					EnvironmentHelper.Session.CurrentCommandID = Business.ConstCommandIds.lcaCommandIdConfigure;
+					this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 					break;
 				case Business.BusinessEnums.MainMenuAction.Calibration:
-					EnvironmentHelper.Session.CurrentCommandID = Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_CALIBRATION;
-					this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+					EnvironmentHelper.Session.CurrentCommandID = Business.ConstCommandIds.lcaCommandIdCalibrate;
+					this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 					break;
 				case Business.BusinessEnums.MainMenuAction.Monitoring:
-					EnvironmentHelper.Session.CurrentCommandID = Business.ConstCommandIds.CMD_HUMIDITY_SENSOR_MONITORING;
-					this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+					EnvironmentHelper.Session.CurrentCommandID = Business.ConstCommandIds.lcaCommandIdMonitor;
+					this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 					break;
 				}
 			}
@@ -259,7 +259,7 @@ namespace zenneNor
 		{
 			try
 			{
-				this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+				this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception ex)
 			{
@@ -275,7 +275,7 @@ namespace zenneNor
 		{
 			try
 			{
-				this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+				this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 				this.ucRelativeHumiditySensorConfiguration.BindData(e.ImportParams);
 			}
 			catch (Exception ex)
@@ -288,7 +288,7 @@ namespace zenneNor
 		{
 			try
 			{
-				this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+				this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception ex)
 			{
@@ -304,7 +304,7 @@ namespace zenneNor
 		{
 			try
 			{
-				this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+				this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 				this.ucRelativeHumiditySensorConfiguration.CompleteCopy(e.CopiedEntities);
 			}
 			catch (Exception ex)
@@ -317,7 +317,7 @@ namespace zenneNor
 		{
 			try
 			{
-				this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+				this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception ex)
 			{
@@ -345,7 +345,7 @@ namespace zenneNor
 		{
 			try
 			{
-				this.SwitchView(Business.BusinessEnums.MainMenuAction.Unknown);
+				this.SwitchView(Business.BusinessEnums.MainMenuAction.None);
 			}
 			catch (Exception ex)
 			{

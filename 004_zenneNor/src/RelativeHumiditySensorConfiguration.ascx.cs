@@ -134,7 +134,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.InitContents);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             InitLanguage(false);
@@ -147,7 +147,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.TransmitData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             /* Populate the current BO from database */
@@ -178,7 +178,7 @@ namespace zenneNor
             // straight away.
             BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.LoadDataFinished);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -430,7 +430,7 @@ namespace zenneNor
             // Each field is written back only when its permission is ReadAndWrite. Read-only
             // values keep whatever the business object already holds, even if a control shows
             // something else.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.ReadAndWrite))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToRelativeHumiditySensorFunction(ucValteVelFunction.SelectedValue);
             }
@@ -438,7 +438,7 @@ namespace zenneNor
             /* ============================================ */
             /* Tab - Basis - group - Sendeintervall         */
             /* ============================================ */
-            if (currentBO.NvoRhRelHumidity__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadAndWrite))
+            if (currentBO.NvoRhRelHumidity__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box stores the property's null value and not the text.
                 // BindFunctionRelatedData compares against that same null value to decide whether
@@ -446,7 +446,7 @@ namespace zenneNor
                 // that is not a number makes Convert.ToSingle throw here.
                 currentBO.NvoRhRelHumidity__SCPTmaxSendTime = cbNVSendenNach.Checked ? Convert.ToSingle(txtNVSendenNach.Text) : currentBO.NvoRhRelHumidity__SCPTmaxSendTime_NullValue;
             }
-            if (currentBO.NvoRhRelHumidity__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.ReadAndWrite))
+            if (currentBO.NvoRhRelHumidity__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoRhRelHumidity__SCPTminSendTime = cbNVNichtOefterSenden.Checked ? Convert.ToSingle(txtNVNichtOefterSenden.Text) : currentBO.NvoRhRelHumidity__SCPTminSendTime_NullValue;
             }
@@ -454,7 +454,7 @@ namespace zenneNor
             /* ============================================ */
             /* Tab - Basis - group - Wertaenderungssenden   */
             /* ============================================ */
-            if (currentBO.NvoRhRelHumidity__SCPTminDeltaRH_AccessPermission.Equals(BusinessEnums.DataAccess.ReadAndWrite))
+            if (currentBO.NvoRhRelHumidity__SCPTminDeltaRH_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // There is no checkbox for this field, so the text is always converted when the
                 // field is writable. Empty or non-numeric text throws here, before IsValid is
@@ -486,7 +486,7 @@ namespace zenneNor
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((RelativeHumiditySensorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SaveData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             // The tech session is passed by ref and written back only after the save succeeds. On

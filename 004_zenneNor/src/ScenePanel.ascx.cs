@@ -72,7 +72,7 @@ namespace zenneNor
             // bottom bar. Every other action, including None, falls to the command-based default.
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     ucDeviceInformation.Visible = true;
                     ucDeviceInformation.BindData();
                     break;
@@ -80,7 +80,7 @@ namespace zenneNor
                     ucImportFile.Visible = true;
                     ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.CopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     ucCopyData.Visible = true;
                     // The copy view is given the tab groups that the configuration last left
                     // visible, so only tabs the user may see can be copied.
@@ -94,15 +94,15 @@ namespace zenneNor
                     // Configuration is tried first and monitoring second. When neither applies to
                     // the current command ID, the access-denied view reports the command as not
                     // supported.
-                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Config, BusinessEnums.MainMenuAction.Config, ucScenePanelConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
-                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Monitoring, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                    if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, ucScenePanelConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
+                        if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                         {
                             ucAccessDeniedInfo.Visible = true;
                             ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
                         }
                     // Monitoring data is loaded only after its view has been made visible. Polling
                     // was stopped above, so this call is what starts the refresh again.
-                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.Monitoring)
+                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
                     {
                         ucMonitoring.BindData(true);
                     }
@@ -116,7 +116,7 @@ namespace zenneNor
         /// </summary>
         private void Get()
         {
-            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.Monitoring)
+            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
             {
                 ucMonitoring.BindData(true);
             }
@@ -131,7 +131,7 @@ namespace zenneNor
         /// </summary>
         private void Save()
         {
-            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.Monitoring)
+            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.lcaCommandIdMonitor)
                 ucScenePanelConfiguration.Save();
         }
 
@@ -148,14 +148,14 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.OkExit:
+                    case BusinessEnums.BottomBarAction.OK:
                         Save();
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
                     case BusinessEnums.BottomBarAction.Cancel:
                         WebUtilities.ClosePlugIn(this.Page);
                         break;
-                    case BusinessEnums.BottomBarAction.Ok:
+                    case BusinessEnums.BottomBarAction.Apply:
                         Save();
                         break;
                 }
@@ -184,33 +184,33 @@ namespace zenneNor
                         // response and leaves the current view unchanged.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
                         break;
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         Get();
                         break;
-                    case BusinessEnums.MainMenuAction.CopyData:
-                        SwitchView(BusinessEnums.MainMenuAction.CopyData);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
                         break;
-                    case BusinessEnums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         SwitchToLanguage(Enums.Language.English);
                         break;
-                    case BusinessEnums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         SwitchToLanguage(Enums.Language.German);
                         break;
-                    case BusinessEnums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         SwitchToLanguage(Enums.Language.French);
                         break;
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
-                        SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
                         break;
                     case BusinessEnums.MainMenuAction.About:
                         SwitchView(BusinessEnums.MainMenuAction.About);
                         break;
-                    case BusinessEnums.MainMenuAction.Config:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Config;
+                    case BusinessEnums.MainMenuAction.Configuration:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                     case BusinessEnums.MainMenuAction.Monitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Monitoring;
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
                         SwitchView(BusinessEnums.MainMenuAction.None);
                         break;
                 }

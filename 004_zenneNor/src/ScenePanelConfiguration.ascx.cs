@@ -95,7 +95,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Starting);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
             InitLanguage(false);
             BindDataRefresh();
@@ -108,7 +108,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Loading);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
             object tempApp = EnvironmentHelper.Application.CurrentBaseTechApplication;
             object tempSess = EnvironmentHelper.Session.CurrentBaseTechSession;
@@ -129,7 +129,7 @@ namespace zenneNor
                 UpdateSavePermission(this, new EventArgs());
             }
             BindData(true);
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Loaded);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 
@@ -256,14 +256,14 @@ namespace zenneNor
         {
             ScenePanelConfigurationBusiness currentBO = (ScenePanelConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTconfigState = BusinessEnums.ToScenePanelFunction(ucValteVelFunction.SelectedValue);
 
-            if (currentBO.UCPTsceneNmbr_1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTsceneNmbr_1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTsceneNmbr_1 = Convert.ToByte(this.txtSzene1.Text);
-            if (currentBO.UCPTsceneNmbr_2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTsceneNmbr_2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTsceneNmbr_2 = Convert.ToByte(this.txtSzene2.Text);
-            if (currentBO.UCPTsceneNmbr_3_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTsceneNmbr_3_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTsceneNmbr_3 = Convert.ToByte(this.txtSzene3.Text);
         }
 
@@ -282,7 +282,7 @@ namespace zenneNor
                 catch { }
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((ScenePanelConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Saving);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
             try
             {

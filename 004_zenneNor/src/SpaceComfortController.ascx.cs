@@ -49,15 +49,15 @@ namespace zenneNor
 			ucSpaceComfortControllerControlling.StopPolling();
 
 			switch (action) {
-				case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInformation:
+				case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo:
 					ucDeviceInformation.Visible = true;
 					ucDeviceInformation.BindData();
 					break;
-				case zenneNor.Business.BusinessEnums.MainMenuAction.ImportConfiguration:
+				case zenneNor.Business.BusinessEnums.MainMenuAction.Import:
 					ucImportFile.Visible = true;
 					ucImportFile.BindData();
 					break;
-				case zenneNor.Business.BusinessEnums.MainMenuAction.CopyData:
+				case zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters:
 					ucCopyData.Visible = true;
 					// The copy panel takes its groups from the configuration control, so copying
 					// always works on configuration data, whichever mode is active.
@@ -71,15 +71,15 @@ namespace zenneNor
 					// The configuration view is tried first and the controlling view only if that
 					// fails; if neither matches the current command id, the access denied panel is
 					// shown as NotSupportedCommandId.
-					if (!WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.cConfiguration, zenneNor.Business.BusinessEnums.MainMenuAction.ConfigurationMode, ucSpaceComfortControllerConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar)) {
-						if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.cControlling, BusinessEnums.MainMenuAction.ControllingMode, ucSpaceComfortControllerControlling, ucAccessDeniedInfo, ucMenu, ucBottomActionBar)) {
+					if (!WebUtilities.SetCurrentVisibleUserControls(zenneNor.Business.ConstCommandIds.lcaCommandIdConfigure, zenneNor.Business.BusinessEnums.MainMenuAction.Configuration, ucSpaceComfortControllerConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar)) {
+						if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdControl, BusinessEnums.MainMenuAction.Controlling, ucSpaceComfortControllerControlling, ucAccessDeniedInfo, ucMenu, ucBottomActionBar)) {
 							ucAccessDeniedInfo.Visible = true;
 							ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
 						}
 					}
 					// This runs after the visibility checks, so the controlling data is bound even
 					// when access was denied by the helper above.
-					if (EnvironmentHelper.Session.CurrentCommandID == zenneNor.Business.ConstCommandIds.cControlling) {
+					if (EnvironmentHelper.Session.CurrentCommandID == zenneNor.Business.ConstCommandIds.lcaCommandIdControl) {
 						ucSpaceComfortControllerControlling.BindData(true);
 					}
 					break;
@@ -90,10 +90,10 @@ namespace zenneNor
 			// Any command id other than controlling is handled as configuration, so an unknown id
 			// refreshes or saves the configuration view.
 			switch (EnvironmentHelper.Session.CurrentCommandID) {
-				case zenneNor.Business.ConstCommandIds.cControlling:
+				case zenneNor.Business.ConstCommandIds.lcaCommandIdControl:
 					ucSpaceComfortControllerControlling.BindData(true);
 					break;
-				case zenneNor.Business.ConstCommandIds.cConfiguration:
+				case zenneNor.Business.ConstCommandIds.lcaCommandIdConfigure:
 				default:
 					ucSpaceComfortControllerConfiguration.BindDataRefresh();
 					break;
@@ -102,10 +102,10 @@ namespace zenneNor
 
 		private void Save() {
 			switch (EnvironmentHelper.Session.CurrentCommandID) {
-				case zenneNor.Business.ConstCommandIds.cControlling:
+				case zenneNor.Business.ConstCommandIds.lcaCommandIdControl:
 					ucSpaceComfortControllerControlling.Save();
 					break;
-				case zenneNor.Business.ConstCommandIds.cConfiguration:
+				case zenneNor.Business.ConstCommandIds.lcaCommandIdConfigure:
 				default:
 					ucSpaceComfortControllerConfiguration.Save();
 					break;
@@ -123,14 +123,14 @@ namespace zenneNor
 				switch (e.Action) {
 					// If Save throws, the catch below shows the message and the plug-in is not
 					// closed, so unsaved changes are not lost silently.
-					case zenneNor.Business.BusinessEnums.BottomBarAction.SaveClose:
+					case zenneNor.Business.BusinessEnums.BottomBarAction.OK:
 						Save();
 						WebUtilities.ClosePlugIn(Page);
 						break;
-					case zenneNor.Business.BusinessEnums.BottomBarAction.Close:
+					case zenneNor.Business.BusinessEnums.BottomBarAction.Cancel:
 						WebUtilities.ClosePlugIn(Page);
 						break;
-					case zenneNor.Business.BusinessEnums.BottomBarAction.Save:
+					case zenneNor.Business.BusinessEnums.BottomBarAction.Apply:
 						Save();
 						break;
 				}
@@ -142,43 +142,43 @@ namespace zenneNor
 		protected void ucMenu_Action(object sender, MainMenuEventArgs e) {
 			try {
 				switch (e.Action) {
-					case zenneNor.Business.BusinessEnums.MainMenuAction.ImportConfiguration:
-						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.ImportConfiguration);
+					case zenneNor.Business.BusinessEnums.MainMenuAction.Import:
+						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.Import);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.ExportConfiguration:
+					case zenneNor.Business.BusinessEnums.MainMenuAction.Export:
 						// The export writes to the page response directly and leaves the current
 						// view unchanged.
 						XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, Page.Response);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.Refresh:
+					case zenneNor.Business.BusinessEnums.MainMenuAction.ReadParameters:
 						Get();
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.CopyData:
-						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.CopyData);
+					case zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters:
+						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.CopyParameters);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.English:
+					case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageEnglish:
 						SwitchToLanguage(Enums.Language.English);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.German:
+					case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageGerman:
 						SwitchToLanguage(Enums.Language.German);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.French:
+					case zenneNor.Business.BusinessEnums.MainMenuAction.LanguageFrench:
 						SwitchToLanguage(Enums.Language.French);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInformation:
-						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInformation);
+					case zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo:
+						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.DeviceInfo);
 						break;
 					case zenneNor.Business.BusinessEnums.MainMenuAction.About:
 						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.About);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.ConfigurationMode:
+					case zenneNor.Business.BusinessEnums.MainMenuAction.Configuration:
 						// The command id is stored in the session before switching, because
 						// SwitchView with None picks the view from that id.
-						EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.cConfiguration;
+						EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.lcaCommandIdConfigure;
 						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
 						break;
-					case zenneNor.Business.BusinessEnums.MainMenuAction.ControllingMode:
-						EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.cControlling;
+					case zenneNor.Business.BusinessEnums.MainMenuAction.Controlling:
+						EnvironmentHelper.Session.CurrentCommandID = zenneNor.Business.ConstCommandIds.lcaCommandIdControl;
 						SwitchView(zenneNor.Business.BusinessEnums.MainMenuAction.None);
 						break;
 				}

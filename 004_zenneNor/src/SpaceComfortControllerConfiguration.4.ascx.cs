@@ -34,7 +34,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.LOAD);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             InitLanguage(false);
@@ -43,7 +43,7 @@ namespace zenneNor
 
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.REFRESH);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             // Get receives the application and session objects, discrepancies state and filter by
@@ -85,7 +85,7 @@ namespace zenneNor
 
             // REFRESH_END is logged after binding, so messages produced during the bind appear
             // between the two protocol entries.
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.REFRESH_END);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             ucProtocol.BindData();
         }
 

@@ -790,7 +790,7 @@ namespace zenneNor
 
                 // The schedule type is changed only when the current permission for it is
                 // READ_WRITE.
-                if (spaceComfortControllerConfigurationContext.NviScOccSchedule__SCPTnvTypeListe_AccessPermission.Equals(Business.BusinessEnums.DataAccess.READ_WRITE))
+                if (spaceComfortControllerConfigurationContext.NviScOccSchedule__SCPTnvTypeListe_AccessPermission.Equals(Business.BusinessEnums.DataAccess.Save))
                 {    
                     spaceComfortControllerConfigurationContext.ChangeNviScOccSchedule__SCPTnvType(ddlNviScOccScheduleType.SelectedValue, EnvironmentHelper.Application.CurrentPlugInResourceFileScopes);
                 }

@@ -40,7 +40,7 @@ namespace zenneNor
             WebUtilities.InitHeader(lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
 
             // seleção do primeiro Menu
-            this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+            this.SwitchView(BusinessEnums.MainMenuAction.None);
         }
 
         /// <summary>
@@ -65,15 +65,15 @@ namespace zenneNor
 
             switch (action)
             {
-                case BusinessEnums.MainMenuAction.DeviceInformation:
+                case BusinessEnums.MainMenuAction.DeviceInfo:
                     this.ucDeviceInformation.Visible = true;
                     this.ucDeviceInformation.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.ImportFile:
+                case BusinessEnums.MainMenuAction.Import:
                     this.ucImportFile.Visible = true;
                     this.ucImportFile.BindData();
                     break;
-                case BusinessEnums.MainMenuAction.CopyData:
+                case BusinessEnums.MainMenuAction.CopyParameters:
                     this.ucCopyData.Visible = true;
                     // The copy view is given the groups held by the configuration control, so the
                     // configuration must already be bound before this view is opened.
@@ -88,11 +88,11 @@ namespace zenneNor
                 // applies, the access-denied view is shown as an unsupported command.
                 default:
                     if (!WebUtilities.SetCurrentVisibleUserControls(
-                        ConstCommandIds.CommandSE88,
-                        BusinessEnums.MainMenuAction.EditConfiguration,
+                        ConstCommandIds.lcaCommandIdConfigure,
+                        BusinessEnums.MainMenuAction.Configuration,
                         ucSwitchConfiguration, ucAccessDeniedInfo, ucMenu, ucBottomActionBar) &&
                         !WebUtilities.SetCurrentVisibleUserControls(
-                        ConstCommandIds.CommandSM08M,
+                        ConstCommandIds.lcaCommandIdMonitor,
                         BusinessEnums.MainMenuAction.Monitoring,
                         ucMonitoring, ucAccessDeniedInfo, ucMenu, ucBottomActionBar))
                     {
@@ -103,7 +103,7 @@ namespace zenneNor
                     }
 
                     // redirecionando a chamada da tela para a monitoração, caso ela tenha sido acionada
-                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.CommandSM08M)
+                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
                     {
                         ucMonitoring.BindData(true);
                     }
@@ -117,7 +117,7 @@ namespace zenneNor
         /// </summary>
         private void Get()
         {
-            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.CommandSM08M)
+            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
             {
                 ucMonitoring.BindData(true); 
             }
@@ -134,7 +134,7 @@ namespace zenneNor
         private void Save()
         {
             // monitoração só deve atualizar a janela de monitoração
-            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.CommandSM08M)
+            if (EnvironmentHelper.Session.CurrentCommandID != ConstCommandIds.lcaCommandIdMonitor)
             {
                 ucSwitchConfiguration.Save();                
             }
@@ -158,7 +158,7 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.BottomBarAction.Save:
+                    case BusinessEnums.BottomBarAction.OK:
                         Save();
 
                         WebUtilities.ClosePlugIn(this.Page);
@@ -168,7 +168,7 @@ namespace zenneNor
                         WebUtilities.ClosePlugIn(this.Page);
 
                         break;
-                    case BusinessEnums.BottomBarAction.Go:
+                    case BusinessEnums.BottomBarAction.Apply:
                         Save();
 
                         break;
@@ -186,38 +186,38 @@ namespace zenneNor
             {
                 switch (e.Action)
                 {
-                    case BusinessEnums.MainMenuAction.ImportFile:
-                        this.SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+                    case BusinessEnums.MainMenuAction.Import:
+                        this.SwitchView(BusinessEnums.MainMenuAction.Import);
 
                         break;
-                    case BusinessEnums.MainMenuAction.ExportFile:
+                    case BusinessEnums.MainMenuAction.Export:
                         // Writes the current business object as XML straight to the response, and
                         // the view is left unchanged.
                         XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
 
                         break;
-                    case BusinessEnums.MainMenuAction.Get:
+                    case BusinessEnums.MainMenuAction.ReadParameters:
                         this.Get();
 
                         break;
-                    case BusinessEnums.MainMenuAction.CopyData:
-                        this.SwitchView(BusinessEnums.MainMenuAction.CopyData);
+                    case BusinessEnums.MainMenuAction.CopyParameters:
+                        this.SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
 
                         break;
-                    case BusinessEnums.MainMenuAction.English:
+                    case BusinessEnums.MainMenuAction.LanguageEnglish:
                         this.SwitchToLanguage(Enums.Language.English);
 
                         break;
-                    case BusinessEnums.MainMenuAction.German:
+                    case BusinessEnums.MainMenuAction.LanguageGerman:
                         this.SwitchToLanguage(Enums.Language.German);
 
                         break;
-                    case BusinessEnums.MainMenuAction.French:
+                    case BusinessEnums.MainMenuAction.LanguageFrench:
                         this.SwitchToLanguage(Enums.Language.French);
 
                         break;
-                    case BusinessEnums.MainMenuAction.DeviceInformation:
-                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInformation);
+                    case BusinessEnums.MainMenuAction.DeviceInfo:
+                        this.SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
 
                         break;
                     case BusinessEnums.MainMenuAction.About:
@@ -226,14 +226,14 @@ namespace zenneNor
                         break;
                     // The menu choices for editing and monitoring only switch the session command,
                     // then reopen the default view, which picks the control from that command.
-                    case BusinessEnums.MainMenuAction.EditConfiguration:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CommandSE88;
-                        this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                    case BusinessEnums.MainMenuAction.Configuration:
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
 
                         break;
                     case BusinessEnums.MainMenuAction.Monitoring:
-                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.CommandSM08M;
-                        this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                        EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+                        this.SwitchView(BusinessEnums.MainMenuAction.None);
 
                         break;
                 }
@@ -248,7 +248,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -260,7 +260,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 // The default view is restored before the imported values are bound, so the
                 // configuration control is already visible when it receives them.
                 ucSwitchConfiguration.BindData(e.ImportParams);
@@ -275,7 +275,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -287,7 +287,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
                 // The copied entities are passed on only after the configuration view is visible
                 // again.
                 ucSwitchConfiguration.CompleteCopy(e.CopiedEntities);
@@ -302,7 +302,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {
@@ -326,7 +326,7 @@ namespace zenneNor
         {
             try
             {
-                this.SwitchView(BusinessEnums.MainMenuAction.Localization);
+                this.SwitchView(BusinessEnums.MainMenuAction.None);
             }
             catch (Exception ex)
             {

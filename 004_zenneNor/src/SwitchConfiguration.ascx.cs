@@ -177,7 +177,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.BindData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             this.ucProtocol.BindData();
 
             // False skips the parts that depend on the business object, because BindDataRefresh
@@ -196,7 +196,7 @@ namespace zenneNor
         /// </summary>
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.RefreshBindData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             this.ucProtocol.BindData();
 
             object currentBaseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -237,7 +237,7 @@ namespace zenneNor
 
             this.BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.RefreshedBindData);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             this.ucProtocol.BindData();
         }
 
@@ -979,19 +979,19 @@ namespace zenneNor
 
             // Every value is written only when its permission is Write, so read-only fields keep
             // the object's values whatever the controls hold.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // A function value of 255 is stored as it is, which means no function.
                 currentBO.UCPTconfigState = BusinessEnums.ToSwitchFunction(this.ucValteVelFunction.SelectedValue);
             }
 
-            if (currentBO.UCPTmemory_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTmemory_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Memory is true only when the selected value is exactly "true". No selection or
                 // any other text stores false.
                 currentBO.UCPTmemory = this.rblLichtWert.SelectedValue.Equals(true.ToString().ToLower());
             }
-            if (currentBO.UCPTswitchOnVal_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchOnVal_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Convert.ToSingle parses with the current culture, so a decimal separator the
                 // culture does not use either throws or gives a different number. An empty field
@@ -999,96 +999,96 @@ namespace zenneNor
                 currentBO.UCPTswitchOnVal = Convert.ToSingle(this.txtLichtEinschaltwert.Text);
             }
 
-            if (currentBO.UCPTdimCycle_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTdimCycle_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTdimCycle = Convert.ToSingle(this.txtLichtZykluszeit.Text);
             }
-            if (currentBO.SCPTstepValue_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.SCPTstepValue_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTstepValue = Convert.ToSingle(this.txtLichtDimmschrittweite.Text);
             }
 
-            if (currentBO.UCPTminOut_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTminOut_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTminOut = Convert.ToSingle(this.txtLichtMinDimmwert.Text);
             }
-            if (currentBO.SCPTmaxOut_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.SCPTmaxOut_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTmaxOut = Convert.ToSingle(this.txtLichtMaxDimmwert.Text);
             }
 
-            if (currentBO.UCPTslatAngleStep_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTslatAngleStep_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Convert.ToByte accepts only 0 to 255. Worked example: "300" throws
                 // OverflowException and "-1" throws as well.
                 currentBO.UCPTslatAngleStep = Convert.ToByte(this.txtLamellenschrittweite.Text);
             }
 
-            if (currentBO.SwSwitch__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.SwSwitch__SCPTnvTypeListe_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.ChangeSwSwitch__SCPTnvType(this.ddlNVType.SelectedValue, EnvironmentHelper.Application.CurrentPlugInResourceFileScopes);
             }
             // An empty selection is skipped, so the business object keeps its earlier command
             // instead of Convert.ToByte failing on empty text.
-            if (currentBO.UCPTbinaryCmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.Write) && !string.IsNullOrWhiteSpace(this.ddlBinaryCmdOn.SelectedValue))
+            if (currentBO.UCPTbinaryCmdOn_AccessPermission.Equals(BusinessEnums.DataAccess.Save) && !string.IsNullOrWhiteSpace(this.ddlBinaryCmdOn.SelectedValue))
             {
                 currentBO.UCPTbinaryCmdOn = Convert.ToByte(this.ddlBinaryCmdOn.SelectedValue);
             }
-            if (currentBO.UCPTbinaryCmdOff_AccessPermission.Equals(BusinessEnums.DataAccess.Write) && !string.IsNullOrWhiteSpace(this.ddlBinaryCmdOff.SelectedValue))
+            if (currentBO.UCPTbinaryCmdOff_AccessPermission.Equals(BusinessEnums.DataAccess.Save) && !string.IsNullOrWhiteSpace(this.ddlBinaryCmdOff.SelectedValue))
             {
                 currentBO.UCPTbinaryCmdOff = Convert.ToByte(this.ddlBinaryCmdOff.SelectedValue);
             }
-            if (currentBO.NvoSwSwitch__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.NvoSwSwitch__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box writes the null value back rather than the text. Otherwise
                 // Convert.ToInt32 parses the text with the current culture and throws on empty,
                 // non-numeric or out-of-range input.
                 currentBO.NvoSwSwitch__SCPTmaxSendTime = this.cbNVSendenNach.Checked ? Convert.ToInt32(this.txtNVSendenNach.Text) : currentBO.NvoSwSwitch__SCPTmaxSendTime_NullValue;
             }
-            if (currentBO.UCPTrelativeDimming_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTrelativeDimming_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTrelativeDimming = this.cbRelativesDimmen.Checked;
             }
 
-            if (currentBO.UCPTswitchEvents_Push1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_Push1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_Push1 = BaseLNSEnums.ToPush_Event_T(this.ddlEPush1.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_Release1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_Release1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_Release1 = BaseLNSEnums.ToPush_Event_T(this.ddlERelease1.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_Hold1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_Hold1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_Hold1 = BaseLNSEnums.ToPush_Event_T(this.ddlEHold1.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_ReleaseLate1_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_ReleaseLate1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_ReleaseLate1 = BaseLNSEnums.ToPush_Event_T(this.ddlEReleaseLate1.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_Push2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_Push2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_Push2 = BaseLNSEnums.ToPush_Event_T(this.ddlEPush2.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_Release2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_Release2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_Release2 = BaseLNSEnums.ToPush_Event_T(this.ddlERelease2.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_Hold2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_Hold2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_Hold2 = BaseLNSEnums.ToPush_Event_T(this.ddlEHold2.SelectedValue);
             }
-            if (currentBO.UCPTswitchEvents_ReleaseLate2_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTswitchEvents_ReleaseLate2_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTswitchEvents_ReleaseLate2 = BaseLNSEnums.ToPush_Event_T(this.ddlEReleaseLate2.SelectedValue);
             }
 
-            if (currentBO.UCPTshrtHldTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.UCPTshrtHldTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTshrtHldTime = Convert.ToSingle(this.txtKurztastzeit.Text);
             }
 
-            if (currentBO.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Write))
+            if (currentBO.SCPTholdTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.SCPTholdTime = Convert.ToSingle(this.txtHaltezeit.Text);
             }
@@ -1118,7 +1118,7 @@ namespace zenneNor
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((SwitchConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Write);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             this.ucProtocol.BindData();
 
             try

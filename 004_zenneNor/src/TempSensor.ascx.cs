@@ -73,15 +73,15 @@ namespace zenneNor
 			// shown.
 			switch (action)
 			{
-				case BusinessEnums.MainMenuAction.ShowDeviceInformation:
+				case BusinessEnums.MainMenuAction.DeviceInfo:
 					ucDeviceInformation.Visible = true;
 					ucDeviceInformation.BindData();
 					return;
-				case BusinessEnums.MainMenuAction.ImportFile:
+				case BusinessEnums.MainMenuAction.Import:
 					ucImportFile.Visible = true;
 					ucImportFile.BindData();
 					return;
-				case BusinessEnums.MainMenuAction.CopyData:
+				case BusinessEnums.MainMenuAction.CopyParameters:
 					ucCopyData.Visible = true;
 					ucCopyData.BindData(ucTempSensorConfiguration.CopyDataGroups);
 					return;
@@ -93,9 +93,9 @@ namespace zenneNor
 
 			// let all UCs set itself visible if user has permission
 			if (
-				!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.TempSensorConfiguration, BusinessEnums.MainMenuAction.SwitchToTempSensorConfigurationView, this.ucTempSensorConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)
-				&& !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.TempSensorCalibration, BusinessEnums.MainMenuAction.SwitchToTempSensorCalibrationView, this.ucTempSensorCalibration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)
-				&& !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.TempSensorMonitoring, BusinessEnums.MainMenuAction.SwitchToTempSensorMonitoringView, this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar))
+				!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, this.ucTempSensorConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)
+				&& !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdCalibrate, BusinessEnums.MainMenuAction.Calibration, this.ucTempSensorCalibration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)
+				&& !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar))
 			{
 				// Reached only when all three calls return false. The && chain short-circuits, so
 				// the first call that returns true ends the chain.
@@ -108,10 +108,10 @@ namespace zenneNor
 			// edits survive a view switch.
 			switch (EnvironmentHelper.Session.CurrentCommandID)
 			{
-				case ConstCommandIds.TempSensorCalibration:
+				case ConstCommandIds.lcaCommandIdCalibrate:
 					this.ucTempSensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
 					return;
-				case ConstCommandIds.TempSensorMonitoring:
+				case ConstCommandIds.lcaCommandIdMonitor:
 					this.ucMonitoring.BindData(true);
 					return;
 			}
@@ -125,10 +125,10 @@ namespace zenneNor
 		{
 			switch (EnvironmentHelper.Session.CurrentCommandID)
 			{
-				case ConstCommandIds.TempSensorCalibration:
+				case ConstCommandIds.lcaCommandIdCalibrate:
 					this.ucTempSensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
 					return;
-				case ConstCommandIds.TempSensorMonitoring:
+				case ConstCommandIds.lcaCommandIdMonitor:
 					this.ucMonitoring.BindData(true);
 					return;
 				default:
@@ -144,8 +144,8 @@ namespace zenneNor
 		{
 			switch (EnvironmentHelper.Session.CurrentCommandID)
 			{
-				case ConstCommandIds.TempSensorCalibration:
-				case ConstCommandIds.TempSensorMonitoring:
+				case ConstCommandIds.lcaCommandIdCalibrate:
+				case ConstCommandIds.lcaCommandIdMonitor:
 					return;
 				default:
 					this.ucTempSensorConfiguration.Save();
@@ -175,14 +175,14 @@ namespace zenneNor
 				{
 					// If Save throws, the catch below shows the message and the plug-in stays
 					// open, so unsaved changes are not lost by closing.
-					case BusinessEnums.BottomBarAction.Ok:
+					case BusinessEnums.BottomBarAction.OK:
 						Save();
 						WebUtilities.ClosePlugIn(this.Page);
 						break;
 					case BusinessEnums.BottomBarAction.Cancel:
 						WebUtilities.ClosePlugIn(this.Page);
 						break;
-					case BusinessEnums.BottomBarAction.Save:
+					case BusinessEnums.BottomBarAction.Apply:
 						Save();
 						break;
 				}
@@ -196,46 +196,46 @@ namespace zenneNor
 			{
 				switch (e.Action)
 				{
-					case BusinessEnums.MainMenuAction.ImportFile:
-						SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+					case BusinessEnums.MainMenuAction.Import:
+						SwitchView(BusinessEnums.MainMenuAction.Import);
 						break;
-					case BusinessEnums.MainMenuAction.ExportFile:
+					case BusinessEnums.MainMenuAction.Export:
 						// The export is written straight into the page response.
 						XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
 						break;
-					case BusinessEnums.MainMenuAction.Refresh:
+					case BusinessEnums.MainMenuAction.ReadParameters:
 						Get();
 						break;
-					case BusinessEnums.MainMenuAction.CopyData:
-						SwitchView(BusinessEnums.MainMenuAction.CopyData);
+					case BusinessEnums.MainMenuAction.CopyParameters:
+						SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
 						break;
-					case BusinessEnums.MainMenuAction.English:
+					case BusinessEnums.MainMenuAction.LanguageEnglish:
 						SwitchToLanguage(Enums.Language.English);
 						break;
-					case BusinessEnums.MainMenuAction.German:
+					case BusinessEnums.MainMenuAction.LanguageGerman:
 						SwitchToLanguage(Enums.Language.German);
 						break;
-					case BusinessEnums.MainMenuAction.French:
+					case BusinessEnums.MainMenuAction.LanguageFrench:
 						SwitchToLanguage(Enums.Language.French);
 						break;
-					case BusinessEnums.MainMenuAction.ShowDeviceInformation:
-						SwitchView(BusinessEnums.MainMenuAction.ShowDeviceInformation);
+					case BusinessEnums.MainMenuAction.DeviceInfo:
+						SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
 						break;
 					case BusinessEnums.MainMenuAction.About:
 						SwitchView(BusinessEnums.MainMenuAction.About);
 						break;
-					case BusinessEnums.MainMenuAction.SwitchToTempSensorConfigurationView:
+					case BusinessEnums.MainMenuAction.Configuration:
 						// CurrentCommandID is set before SwitchView because SwitchView chooses and
 						// binds the view from it.
-						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.TempSensorConfiguration;
+						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
 						SwitchView(BusinessEnums.MainMenuAction.None);
 						break;
-					case BusinessEnums.MainMenuAction.SwitchToTempSensorCalibrationView:
-						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.TempSensorCalibration;
+					case BusinessEnums.MainMenuAction.Calibration:
+						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdCalibrate;
 						SwitchView(BusinessEnums.MainMenuAction.None);
 						break;
-					case BusinessEnums.MainMenuAction.SwitchToTempSensorMonitoringView:
-						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.TempSensorMonitoring;
+					case BusinessEnums.MainMenuAction.Monitoring:
+						EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
 						SwitchView(BusinessEnums.MainMenuAction.None);
 						break;
 				}

@@ -117,7 +117,7 @@ namespace zenneNor
 
         internal void BindDataMain()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.MainPlugInDataReadWriteStarted);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             ucProtocol.BindData();
 
             InitLanguage(false);
@@ -127,7 +127,7 @@ namespace zenneNor
 
         internal void BindDataRefresh()
         {
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.RefreshPlugInDataReadWriteStarted);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             ucProtocol.BindData();
 
             object currentBaseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -157,7 +157,7 @@ namespace zenneNor
 
             BindData(true);
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.RefreshPlugInDataReadWriteEnded);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
 
             ucProtocol.BindData();
         }
@@ -394,17 +394,17 @@ namespace zenneNor
 
             // Each value is copied back only when its permission is exactly WriteAPValue. Values
             // the user may only read keep whatever the business object already holds.
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAPValue))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPTconfigState = BusinessEnums.ToTempSensorFunction(ucValteVelFunction.SelectedValue);
             }
 
-            if (currentBO.NvoTsTemp__UCPTdisablSndChg_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAPValue))
+            if (currentBO.NvoTsTemp__UCPTdisablSndChg_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoTsTemp__UCPTdisablSndChg = Convert.ToBoolean(ddlDisablSndChg.SelectedValue);
             }
 
-            if (currentBO.NvoTsTemp__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAPValue))
+            if (currentBO.NvoTsTemp__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // An unchecked box writes the null value, and the text is never parsed then. A
                 // checked box with empty or non-numeric text throws here, before any validation
@@ -412,12 +412,12 @@ namespace zenneNor
                 currentBO.NvoTsTemp__SCPTmaxSendTime = cbNVSendenNach.Checked ? Convert.ToSingle(txtNVSendenNach.Text) : currentBO.NvoTsTemp__SCPTmaxSendTime_NullValue;
             }
 
-            if (currentBO.NvoTsTemp__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAPValue))
+            if (currentBO.NvoTsTemp__SCPTminSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.NvoTsTemp__SCPTminSendTime = cbNVNichtOefterSenden.Checked ? Convert.ToSingle(txtNVNichtOefterSenden.Text) : currentBO.NvoTsTemp__SCPTminSendTime_NullValue;
             }
 
-            if (currentBO.NvoTsTemp__SCPTminDeltaTemp_AccessPermission.Equals(BusinessEnums.DataAccess.WriteAPValue))
+            if (currentBO.NvoTsTemp__SCPTminDeltaTemp_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // Empty text throws here, because there is no checkbox guard as with the send
                 // times.
@@ -445,7 +445,7 @@ namespace zenneNor
                 throw new ValtevelFachException(LanguageManager.ProcessMessage(((TempSensorConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject).BrokenRules));
             }
 
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.SaveStarted);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             ucProtocol.BindData();
 
             try

@@ -27,7 +27,7 @@ namespace zenneNor {
       ucMenu.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID, BusinessEnums.PlugInType.ThermoController, BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession));
       this.ucBottomActionBar.BindData();
       WebUtilities.InitHeader(this.lHeader, BusinessUtilities.GetObjectHeaderInfo(EnvironmentHelper.Session.CurrentBaseTechSession));
-      this.SwitchView(BusinessEnums.MainMenuAction.Unknown);
+      this.SwitchView(BusinessEnums.MainMenuAction.None);
     }
 
     /// <summary>
@@ -47,15 +47,15 @@ namespace zenneNor {
       this.ucMonitoring.Visible = false;
       this.ucMonitoring.StopPolling();
       switch (action) {
-        case BusinessEnums.MainMenuAction.AboutInfo:
+        case BusinessEnums.MainMenuAction.DeviceInfo:
           this.ucDeviceInformation.Visible = true;
           this.ucDeviceInformation.BindData();
           break;
-        case BusinessEnums.MainMenuAction.ImportFile:
+        case BusinessEnums.MainMenuAction.Import:
           this.ucImportFile.Visible = true;
           this.ucImportFile.BindData();
           break;
-        case BusinessEnums.MainMenuAction.CopyData:
+        case BusinessEnums.MainMenuAction.CopyParameters:
           this.ucCopyData.Visible = true;
           this.ucCopyData.BindData(ucThermoControllerConfiguration.CopyDataGroups);
           break;
@@ -67,8 +67,8 @@ namespace zenneNor {
           // Unknown falls back to the session's current command: the first call that matches shows
           // configuration or monitoring with menu and action bar. If neither matches, the
           // access-denied panel explains the command is unsupported.
-          if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.FileMenu, BusinessEnums.MainMenuAction.FileMenu, this.ucThermoControllerConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)
-            && !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.Monitoring, BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)) {
+          if (!WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdConfigure, BusinessEnums.MainMenuAction.Configuration, this.ucThermoControllerConfiguration, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)
+            && !WebUtilities.SetCurrentVisibleUserControls(ConstCommandIds.lcaCommandIdMonitor, BusinessEnums.MainMenuAction.Monitoring, this.ucMonitoring, this.ucAccessDeniedInfo, this.ucMenu, this.ucBottomActionBar)) {
             this.ucAccessDeniedInfo.Visible = true;
             this.ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
           }
@@ -76,7 +76,7 @@ namespace zenneNor {
           // Monitoring values are reset after the panel is chosen, because the earlier StopPolling
           // call has just halted it. Without this rebind the view would reappear stale.
           var currentCommand = EnvironmentHelper.Session.CurrentCommandID;
-          if (currentCommand == ConstCommandIds.Monitoring) {
+          if (currentCommand == ConstCommandIds.lcaCommandIdMonitor) {
             this.ucMonitoring.BindData(true);
           }
           break;
@@ -89,7 +89,7 @@ namespace zenneNor {
     /// </summary>
     private void Get() {
       var currentCommand = EnvironmentHelper.Session.CurrentCommandID;
-      if (currentCommand == ConstCommandIds.Monitoring) {
+      if (currentCommand == ConstCommandIds.lcaCommandIdMonitor) {
         this.ucMonitoring.BindData(true);
       }
       else {
@@ -102,7 +102,7 @@ namespace zenneNor {
     /// </summary>
     private void Save() {
       var currentCommand = EnvironmentHelper.Session.CurrentCommandID;
-      if (currentCommand != ConstCommandIds.Monitoring) {
+      if (currentCommand != ConstCommandIds.lcaCommandIdMonitor) {
         this.ucThermoControllerConfiguration.Save();
       }
     }
@@ -136,44 +136,44 @@ namespace zenneNor {
     protected void ucMenu_Action(object sender, MainMenuEventArgs e) {
       try {
         switch (e.Action) {
-          case BusinessEnums.MainMenuAction.ImportFile:
-            SwitchView(BusinessEnums.MainMenuAction.ImportFile);
+          case BusinessEnums.MainMenuAction.Import:
+            SwitchView(BusinessEnums.MainMenuAction.Import);
             break;
           // Export writes the current business object to the response and does not change the
           // view.
-          case BusinessEnums.MainMenuAction.ExportXML:
+          case BusinessEnums.MainMenuAction.Export:
             XmlUtilities.ExportXMLValues(EnvironmentHelper.Session.CurrentBusinessObject, this.Page.Response);
             break;
-          case BusinessEnums.MainMenuAction.Get:
+          case BusinessEnums.MainMenuAction.ReadParameters:
             this.Get();
             break;
-          case BusinessEnums.MainMenuAction.CopyData:
-            SwitchView(BusinessEnums.MainMenuAction.CopyData);
+          case BusinessEnums.MainMenuAction.CopyParameters:
+            SwitchView(BusinessEnums.MainMenuAction.CopyParameters);
             break;
-          case BusinessEnums.MainMenuAction.UiLanguageEnglish:
+          case BusinessEnums.MainMenuAction.LanguageEnglish:
             SwitchToLanguage(Enums.Language.English);
             break;
-          case BusinessEnums.MainMenuAction.UiLanguageGerman:
+          case BusinessEnums.MainMenuAction.LanguageGerman:
             SwitchToLanguage(Enums.Language.German);
             break;
-          case BusinessEnums.MainMenuAction.UiLanguageFrench:
+          case BusinessEnums.MainMenuAction.LanguageFrench:
             SwitchToLanguage(Enums.Language.French);
             break;
-          case BusinessEnums.MainMenuAction.AboutInfo:
-            SwitchView(BusinessEnums.MainMenuAction.AboutInfo);
+          case BusinessEnums.MainMenuAction.DeviceInfo:
+            SwitchView(BusinessEnums.MainMenuAction.DeviceInfo);
             break;
           case BusinessEnums.MainMenuAction.About:
             SwitchView(BusinessEnums.MainMenuAction.About);
             break;
           // The command id is set before switching so that the Unknown fallback in SwitchView
           // picks this view.
-          case BusinessEnums.MainMenuAction.FileMenu:
-            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.FileMenu;
-            SwitchView(BusinessEnums.MainMenuAction.Unknown);
+          case BusinessEnums.MainMenuAction.Configuration:
+            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdConfigure;
+            SwitchView(BusinessEnums.MainMenuAction.None);
             break;
           case BusinessEnums.MainMenuAction.Monitoring:
-            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.Monitoring;
-            SwitchView(BusinessEnums.MainMenuAction.Unknown);
+            EnvironmentHelper.Session.CurrentCommandID = ConstCommandIds.lcaCommandIdMonitor;
+            SwitchView(BusinessEnums.MainMenuAction.None);
             break;
         }
       }
@@ -184,7 +184,7 @@ namespace zenneNor {
 
     protected void ucDeviceInformation_Close(object sender, EventArgs e) {
       try {
-        this.SwitchView(BusinessEnums.MainMenuAction.Unknown);
+        this.SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex) {
         Dialog.InfoBox(this.Page, ex.Message);
@@ -197,7 +197,7 @@ namespace zenneNor {
     /// </summary>
     protected void ucImportFile_Import(object sender, ImportEventArgs e) {
       try {
-        this.SwitchView(BusinessEnums.MainMenuAction.Unknown);
+        this.SwitchView(BusinessEnums.MainMenuAction.None);
         this.ucThermoControllerConfiguration.BindData(e.ImportParams);
       }
       catch (Exception ex) {
@@ -207,7 +207,7 @@ namespace zenneNor {
 
     protected void ucImportFile_Cancel(object sender, EventArgs e) {
       try {
-        this.SwitchView(BusinessEnums.MainMenuAction.Unknown);
+        this.SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex) {
         Dialog.InfoBox(this.Page, ex.Message);
@@ -220,7 +220,7 @@ namespace zenneNor {
     /// </summary>
     protected void ucCopyData_Copy(object sender, CopyDataEventArgs e) {
       try {
-        SwitchView(BusinessEnums.MainMenuAction.Unknown);
+        SwitchView(BusinessEnums.MainMenuAction.None);
         this.ucThermoControllerConfiguration.CompleteCopy(e.CopiedEntities);
       }
       catch (Exception ex) {
@@ -230,7 +230,7 @@ namespace zenneNor {
 
     protected void ucCopyData_Cancel(object sender, EventArgs e) {
       try {
-        SwitchView(BusinessEnums.MainMenuAction.Unknown);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex) {
         Dialog.InfoBox(this.Page, ex.Message);
@@ -252,7 +252,7 @@ namespace zenneNor {
 
     protected void ucAbout_Close(object sender, EventArgs e) {
       try {
-        SwitchView(BusinessEnums.MainMenuAction.Unknown);
+        SwitchView(BusinessEnums.MainMenuAction.None);
       }
       catch (Exception ex) {
         Dialog.InfoBox(this.Page, ex.Message);

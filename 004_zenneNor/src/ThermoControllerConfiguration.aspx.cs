@@ -287,7 +287,7 @@ namespace zenneNor
         internal void BindDataMain()
         {
             //Protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Show);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.PlugInStarted);
             this.ucProtocol.BindData();
             //BindData
             this.InitLanguage(false);
@@ -301,7 +301,7 @@ namespace zenneNor
         internal void BindDataRefresh()
         {
             //Protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Fetch);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartReading);
             this.ucProtocol.BindData();
             //BindData
             object application = EnvironmentHelper.Application.CurrentBaseTechApplication;
@@ -334,7 +334,7 @@ namespace zenneNor
             // True makes BindData also show broken rules on the freshly fetched object.
             this.BindData(true);
             //Protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.RefreshDone);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.ReadingCompleted);
             this.ucProtocol.BindData();
         }
         private void BindData(bool processBrokenRules)
@@ -865,63 +865,63 @@ namespace zenneNor
             ThermoControllerConfigurationBusiness currentBO = (ThermoControllerConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
 
             // UCPTconfigState
-            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTconfigState_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTconfigState = BusinessEnums.ToThermoControllerFunction(this.ucValteVelFunction.SelectedValue);
 
             // Betriebsverhalten
-            if (currentBO.NviThCtrlSetting__SCPTpowerupState_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.NviThCtrlSetting__SCPTpowerupState_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NviThCtrlSetting__SCPTpowerupState_Function = System.Convert.ToByte(this.ddlBetriebsverhalten.SelectedValue);
 
             // Heartbeat NviThOccupancy
-            if (currentBO.NviThOccupancy__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.NviThOccupancy__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NviThOccupancy__SCPTmaxRcvTime = this.cbHeartbeatNviThOccupancy.Checked ? System.Convert.ToInt32(this.txtHeartbeatNviThOccupancy.Text) : currentBO.NviThOccupancy__SCPTmaxRcvTime_NullValue;
 
             // Heartbeat NviThOutdoorLux
-            if (currentBO.NviThOutdoorLux__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.NviThOutdoorLux__SCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NviThOutdoorLux__SCPTmaxRcvTime = this.cbHeartbeatNviThOutdoorLux.Checked ? System.Convert.ToInt32(this.txtHeartbeatNviThOutdoorLux.Text) : currentBO.NviThOutdoorLux__SCPTmaxRcvTime_NullValue;
 
             // Sollwerte
-            if (currentBO.UCPTtempHyst_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTtempHyst_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTtempHyst = System.Convert.ToSingle(this.txtSollwerteHysterese.Text);
-            if (currentBO.SCPTsetPnts_Occupied_Heat_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.SCPTsetPnts_Occupied_Heat_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.SCPTsetPnts_Occupied_Heat = System.Convert.ToSingle(this.txtSollwerteHeizen.Text);
-            if (currentBO.SCPTsetPnts_Occupied_Cool_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.SCPTsetPnts_Occupied_Cool_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.SCPTsetPnts_Occupied_Cool = System.Convert.ToSingle(this.txtSollwerteKuehlen.Text);
-            if (currentBO.UCPTluxHystHigh_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTluxHystHigh_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTluxHystHigh = System.Convert.ToSingle(this.txtSolarenWaermeeintragRelevantHelligkeit.Text);
-            if (currentBO.UCPThystOnDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPThystOnDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPThystOnDelay = System.Convert.ToSingle(this.txtSolarenWaermeeintragRelevantZeit.Text);
-            if (currentBO.UCPTluxHystLow_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTluxHystLow_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTluxHystLow = System.Convert.ToSingle(this.txtSolarenWaermeeintragIrrelevantHelligkeit.Text);
-            if (currentBO.UCPThystOffDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPThystOffDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPThystOffDelay = System.Convert.ToInt32(this.txtSolarenWaermeeintragIrrelevantZeit.Text);
 
             // Stellwerte - Heizen
-            if (currentBO.UCPTthermoCtrlConfig_Heat_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Heat_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Heat_Function = System.Convert.ToByte(this.ddlStellwerteHeizenSende.SelectedValue);
-            if (currentBO.UCPTthermoCtrlConfig_Heat_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Heat_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Heat_Setting = System.Convert.ToSingle(this.txtStellwerteHeizenPosition.Text);
-            if (currentBO.UCPTthermoCtrlConfig_Heat_Rotation_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Heat_Rotation_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Heat_Rotation = System.Convert.ToSingle(this.txtStellwerteHeizenLamellenwinkel.Text);
 
             // Stellwerte - Kühlen 
-            if (currentBO.UCPTthermoCtrlConfig_Cool_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Cool_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Cool_Function = System.Convert.ToByte(ddlStellwerteKuehlenSende.SelectedValue);
-            if (currentBO.UCPTthermoCtrlConfig_Cool_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Cool_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Cool_Setting = System.Convert.ToSingle(this.txtStellwerteKuehlenPosition.Text);
-            if (currentBO.UCPTthermoCtrlConfig_Cool_Rotation_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Cool_Rotation_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Cool_Rotation = System.Convert.ToSingle(this.txtStellwerteKuehlenLamellenwinkel.Text);
 
             // Stellwerte - Thermo 
-            if (currentBO.UCPTthermoCtrlConfig_Off_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Off_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Off_Function = System.Convert.ToByte(this.ddlStellwerteThermoSende.SelectedValue);
-            if (currentBO.UCPTthermoCtrlConfig_Off_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Off_Setting_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Off_Setting = System.Convert.ToSingle(this.txtStellwerteThermoPosition.Text);
-            if (currentBO.UCPTthermoCtrlConfig_Off_Rotation_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.UCPTthermoCtrlConfig_Off_Rotation_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTthermoCtrlConfig_Off_Rotation = System.Convert.ToSingle(this.txtStellwerteThermoLamellenwinkel.Text);
 
             // NV Sendeintervall
-            if (currentBO.NvoThSetting__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Edit))
+            if (currentBO.NvoThSetting__SCPTmaxSendTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.NvoThSetting__SCPTmaxSendTime = cbStellwerteNVSendenNach.Checked ? System.Convert.ToSingle(txtStellwerteNVSendenNach.Text) : currentBO.NvoThSetting__SCPTmaxSendTime_NullValue;
         }
 
@@ -945,7 +945,7 @@ namespace zenneNor
             }
 
             // Protocol
-            LanguageManager.UpdateProtocol(Enums.ProtocolAction.Update);
+            LanguageManager.UpdateProtocol(Enums.ProtocolAction.StartWriting);
             this.ucProtocol.BindData();
 
             // Save-Operation

@@ -299,7 +299,7 @@ namespace zenneNor {
             this.lSystemCooling.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
             this.lPrimSystem.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("162", true), "");
             this.lSecSystem.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("163", true), "");
-            LanguageManager.InitLanguageOfControl(this.ddlValteVelSystemPrimHeating, BusinessEnums.PlugInType.ValteVelGW4SpaceComfortController);
+            LanguageManager.InitLanguageOfControl(this.ddlValteVelSystemPrimHeating, BusinessEnums.PlugInType.SpaceComfortController);
             // Only the primary heating list gets the general plug-in initialization. The other
             // three lists are filtered by the current primary selections, so they must be built in
             // this order: primary cooling, then secondary heating, then secondary cooling.
@@ -323,7 +323,7 @@ namespace zenneNor {
             // The session plug-in type is switched for the lookup and restored in finally, so
             // later code in the same request still sees the caller's type even if initialization
             // throws.
-            EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.ValteVelGW4SpaceComfortController;
+            EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.SpaceComfortController;
             try {
                 if (onlyPrimHeating) {
                     // Primary cooling entries depend only on the primary heating value, for
@@ -492,7 +492,7 @@ namespace zenneNor {
             BusinessEnums.PlugInType storedPlugInType = EnvironmentHelper.Session.CurrentPlugInType;
             try {
                 // Load for this control especially the correct PlugIn section
-                EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.ValteVelGW4SpaceComfortController;
+                EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.SpaceComfortController;
 
                 // Transfer current ECFE Nvs to ECFE Entities and there to NVs
                 BusinessUtilities.ChangeToNVTypes(

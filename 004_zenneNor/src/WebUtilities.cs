@@ -148,7 +148,7 @@ namespace zenneNor
 
         private static string CreatePlugInURL(BusinessEnums.PlugInType pluginType, string network, string path, string uc)
         {
-            string url = "/Default.aspx?Lan=" + Enums.ToString(EnvironmentHelper.Session.CurrentLanguage) + "&PlugInType=" + BusinessEnums.ToString(pluginType, false) + "&Network=" + network + "&Path=" + path + "&CmdId=" + Convert.ToInt32(ConstCommandIds.Onload).ToString() + "&ClassId=28&uc=" + uc;
+            string url = "/Default.aspx?Lan=" + Enums.ToString(EnvironmentHelper.Session.CurrentLanguage) + "&PlugInType=" + BusinessEnums.ToString(pluginType, false) + "&Network=" + network + "&Path=" + path + "&CmdId=" + Convert.ToInt32(ConstCommandIds.lcaCommandIdConfigure).ToString() + "&ClassId=28&uc=" + uc;
             return url;
         }
 
@@ -456,7 +456,7 @@ namespace zenneNor
             control.Visible = visible;
             if (visible)
             {
-                if (action.Equals(BusinessEnums.MainMenuAction.MenuBack))
+                if (action.Equals(BusinessEnums.MainMenuAction.None))
                 {
                     menu.Visible = true;
                     actionBar.Visible = true;
@@ -466,11 +466,11 @@ namespace zenneNor
                     control.Visible = false;
                     ((dynamic)accessDeniedInfo).Visible = true;
                     // Zugriffsinformationen setzen ...
-                    ((dynamic)accessDeniedInfo).BindData(Enums.AccessDeniedBy.User);
+                    ((dynamic)accessDeniedInfo).BindData(Enums.AccessDeniedBy.Credentials);
                 }
                 else
                 {
-                    if (action.Equals(BusinessEnums.MainMenuAction.LoadDB) || action.Equals(BusinessEnums.MainMenuAction.LoadDataFromDB) || action.Equals(BusinessEnums.MainMenuAction.ExportData))
+                    if (action.Equals(BusinessEnums.MainMenuAction.ReadParameters) || action.Equals(BusinessEnums.MainMenuAction.ReadParameters) || action.Equals(BusinessEnums.MainMenuAction.Export))
                     {
                         if (!BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession).Equals(BusinessEnums.Mode.Connected))
                         {
@@ -478,7 +478,7 @@ namespace zenneNor
                             // Zugriffsinformationen setzen ...
                             ((dynamic)accessDeniedInfo).Visible = true;
                             // Zugriffsinformationen setzen ...
-                            ((dynamic)accessDeniedInfo).BindData(Enums.AccessDeniedBy.Connect);
+                            ((dynamic)accessDeniedInfo).BindData(Enums.AccessDeniedBy.OffNetMode);
                         }
                         else
                         {
@@ -506,8 +506,8 @@ namespace zenneNor
 
         public static void InitControlAccessPermission(WebControl control, BusinessEnums.DataAccess accessPermission)
         {
-            InitControlAccessPermission(control, (!accessPermission.Equals(BusinessEnums.DataAccess.none)));
-            control.Enabled = accessPermission.Equals(BusinessEnums.DataAccess.rw);
+            InitControlAccessPermission(control, (!accessPermission.Equals(BusinessEnums.DataAccess.None)));
+            control.Enabled = accessPermission.Equals(BusinessEnums.DataAccess.Save);
         }
 
         public static void InitControlAccessPermission(WebControl control, WebControl sourcvalteVelAccessPermission)
@@ -605,12 +605,12 @@ namespace zenneNor
 
         public static bool IsEnabledByAccessPermission(BusinessEnums.DataAccess accessPermission, ValteVelFunctionEntity ecFunctionEntity)
         {
-            return (accessPermission.Equals(BusinessEnums.DataAccess.rw) && ecFunctionEntity.AccessEnabled);
+            return (accessPermission.Equals(BusinessEnums.DataAccess.Save) && ecFunctionEntity.AccessEnabled);
         }
 
         public static bool IsEnabledByAccessPermission(BusinessEnums.DataAccess accessPermission)
         {
-            return accessPermission.Equals(BusinessEnums.DataAccess.rw);
+            return accessPermission.Equals(BusinessEnums.DataAccess.Save);
         }
 
         public static void InitTabsByInternalDependencies(TabPanel tab, bool visible)
@@ -696,7 +696,7 @@ namespace zenneNor
 
         public static void GridViewRowSelectedOpenURL(Page oPage, BaseLNSDatabase db, string dataItem)
         {
-            var parameters = new string[] { WebUtilities.CreatePlugInURL(BusinessEnums.PlugInType.MasterData, db.NetworkName, db.GetCylenorDLPath(dataItem), BusinessEnums.ToString(BusinessEnums.PlugInCredentials.Read))	
+            var parameters = new string[] { WebUtilities.CreatePlugInURL(BusinessEnums.PlugInType.cylenorDL110, db.NetworkName, db.GetCylenorDLPath(dataItem), BusinessEnums.ToString(BusinessEnums.PlugInCredentials.Guest))	
             };
             var script = "onGridViewRowSelectedOpenURL('{0}')";
             ScriptManager.RegisterStartupScript(oPage, oPage.GetType(), "GridViewRowSelectedOpenURL__" + Guid.NewGuid().ToString(), string.Format(script, parameters), true);
@@ -919,7 +919,7 @@ namespace zenneNor
             response.Clear();
             response.ClearHeaders();
             response.AppendHeader("content-disposition", "attachment; filename=" + System.IO.Path.GetFileName(file));
-            response.ContentType = Enums.ToString(Enums.HttpContentType.Plain);
+            response.ContentType = Enums.ToString(Enums.HttpContentType.Text);
             response.WriteFile(file);
             response.End();
         }
@@ -969,7 +969,7 @@ namespace zenneNor
                 case BusinessEnums.NodeType.Device:
                     result = "../Styles/Img/ImgNodes/AppDevice.ico";
                     break;
-                case BusinessEnums.NodeType.Object:
+                case BusinessEnums.NodeType.LonMarkObject:
                     result = "../Styles/Img/ImgNodes/LonmarkObject.ico";
                     break;
             }

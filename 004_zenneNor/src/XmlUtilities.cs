@@ -62,7 +62,7 @@ namespace zenneNor
 
             plugInName = plugInName + "__" + deviceInfo.DeviceName + "__" + (entireDevice ? "ALL__" : string.Empty) + DateTime.Now.ToString("yyyyMMdd") + ".xml";
 
-            WebUtilities.DownloadFile(response, Enums.HttpContentType.text, plugInName, XmlUtilities.ConvertXMLtoString(xml));
+            WebUtilities.DownloadFile(response, Enums.HttpContentType.Text, plugInName, XmlUtilities.ConvertXMLtoString(xml));
         }
 
         /// <summary>

@@ -245,7 +245,7 @@ namespace zenneNor
                 // finally block restores it even when binding throws, so later steps in the
                 // session keep the original type.
                 BusinessEnums.PlugInType pre = EnvironmentHelper.Session.CurrentPlugInType;
-                EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.DL110OCToolPlugIn;
+                EnvironmentHelper.Session.CurrentPlugInType = BusinessEnums.PlugInType.cylenorDL110;
 
                 // This assumes the current business object is a BaseLNSDatabase; any other type
                 // makes the cast return null and the next access throw.
