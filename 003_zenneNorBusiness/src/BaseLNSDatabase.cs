@@ -25,6 +25,12 @@ namespace zenneNor.Business
         /// <summary>Neuron ID of a device that has none yet.</summary>
         private const string EmptyNeuronId = "000000000000";
 
+        /// <summary>Program ID of the cylenorDL device (device file SL331110EC_03.XIF).</summary>
+        internal const string ProgramIdCylenorDL = "8000E655008A0403";
+
+        /// <summary>Program ID of the BACnet gateway LGATE-950 (device file SC133950EC_E1_FT.XIF).</summary>
+        internal const string ProgramIdBACnetGateway = "80000C5E03010402";
+
         #endregion Constants
 
         #region Fields
@@ -139,16 +145,6 @@ namespace zenneNor.Business
             get { return _servicePinNeuronId; }
             set { _servicePinNeuronId = value; }
         }
-
-        /// <summary>
-        /// Program ID of the cylenorDL device, read from its device file (XIF) in the Xif folder.
-        /// </summary>
-        internal static string ProgramIdCylenorDL = string.Empty;
-
-        /// <summary>
-        /// Program ID of the BACnet gateway device, read from its device file (XIF).
-        /// </summary>
-        internal static string ProgramIdBACnetGateway = string.Empty;
 
         #endregion Properties
 
