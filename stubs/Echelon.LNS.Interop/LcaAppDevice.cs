@@ -68,6 +68,16 @@ namespace Echelon.LNS.Interop
             return device;
         }
 
+        /// <summary>Creates a device from a device template (see Add(name, programId, templateName, channelName)).</summary>
+        public LcaAppDevice Add(string name, LcaDeviceTemplate template)
+        {
+            if (template == null)
+            {
+                throw LcaErrors.Error(LcaErrors.InvalidValue, "Keine Gerätevorlage angegeben.");
+            }
+            return Add(name, template.ProgramId, template.Name, "Channel 1");
+        }
+
         /// <summary>Deletes the device (and its bindings) from the network.</summary>
         public void Remove(string name)
         {
@@ -271,8 +281,64 @@ namespace Echelon.LNS.Interop
     {
     }
 
+    /// <summary>Device template (imported from a device interface file, XIF): name and program ID.</summary>
     public partial class LcaDeviceTemplate : LcaObject
     {
+        public string ProgramId { get; set; } = string.Empty;
+
+        /// <summary>The interface file the template was imported from.</summary>
+        public string XifPath { get; set; } = string.Empty;
+    }
+
+    /// <summary>Device templates of a system.</summary>
+    public partial class LcaDeviceTemplates : LcaCollection<LcaDeviceTemplate>
+    {
+        private readonly LcaSystem _owner;
+
+        internal LcaDeviceTemplates(LcaSystem owner)
+        {
+            _owner = owner;
+        }
+
+        /// <summary>
+        /// Imports a device interface file (XIF): the template is named after the file (without extension) and takes the
+        /// program ID from the file's first line that holds 8 colon-separated hex bytes (80:00:E6:55:00:8A:04:03) or
+        /// 16 hex digits. A template of that name that exists already is returned as it is.
+        /// </summary>
+        public LcaDeviceTemplate Import(string xifFilePath)
+        {
+            if (string.IsNullOrWhiteSpace(xifFilePath) || !System.IO.File.Exists(xifFilePath))
+            {
+                throw LcaErrors.Error(LcaErrors.PathNotFound, "Die Gerätedatei '" + xifFilePath + "' wurde nicht gefunden.");
+            }
+            string name = System.IO.Path.GetFileNameWithoutExtension(xifFilePath);
+            LcaDeviceTemplate template = Find(name);
+            if (template != null) return template;
+            string programId = null;
+            foreach (string line in System.IO.File.ReadAllLines(xifFilePath))
+            {
+                string text = line.Trim();
+                System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text, "^([0-9A-Fa-f]{2}(:[0-9A-Fa-f]{2}){7}|[0-9A-Fa-f]{16})\\b");
+                if (match.Success)
+                {
+                    programId = match.Groups[1].Value.Replace(":", string.Empty).ToUpperInvariant();
+                    break;
+                }
+            }
+            if (programId == null)
+            {
+                throw LcaErrors.Error(LcaErrors.InvalidValue, "Die Gerätedatei '" + xifFilePath + "' enthält keine Programm-ID.");
+            }
+            template = new LcaDeviceTemplate();
+            template.SetNameSilently(name);
+            template.ProgramId = programId;
+            template.XifPath = xifFilePath;
+            template.Parent = _owner;
+            Items.Add(template);
+            _owner.Record(() => Items.Remove(template));
+            _owner.NetworkChanged();
+            return template;
+        }
     }
 
     public partial class LcaDetailInfo : LcaObject

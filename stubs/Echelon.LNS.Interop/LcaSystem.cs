@@ -33,6 +33,7 @@ namespace Echelon.LNS.Interop
         private int _depth;
         private readonly LcaSubsystems _subsystems;
         private readonly LcaTemplateLibrary _templateLibrary = new LcaTemplateLibrary();
+        private readonly LcaDeviceTemplates _deviceTemplates;
 
         public LcaSystem()
         {
@@ -44,6 +45,7 @@ namespace Echelon.LNS.Interop
             all.Parent = this;
             _subsystems.Items.Add(all);
             _templateLibrary.Parent = this;
+            _deviceTemplates = new LcaDeviceTemplates(this);
         }
 
         public override short ClassId { get { return ClassIdSystem; } }
@@ -69,6 +71,9 @@ namespace Echelon.LNS.Interop
         public LcaSubsystems Subsystems { get { return _subsystems; } }
 
         public LcaTemplateLibrary TemplateLibrary { get { return _templateLibrary; } }
+
+        /// <summary>Device templates imported from device interface files (XIF).</summary>
+        public LcaDeviceTemplates DeviceTemplates { get { return _deviceTemplates; } }
 
         internal bool InTransaction { get { return _depth > 0; } }
 

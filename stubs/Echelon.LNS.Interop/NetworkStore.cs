@@ -186,6 +186,15 @@ namespace Echelon.LNS.Interop
                 template.Parent = system.TemplateLibrary;
                 system.TemplateLibrary.ConnectDescTemplates.Items.Add(template);
             }
+            foreach (XElement item in root.Elements("DeviceTemplate"))
+            {
+                LcaDeviceTemplate template = new LcaDeviceTemplate();
+                template.SetNameSilently((string)item.Attribute("Name"));
+                template.ProgramId = (string)item.Attribute("ProgramId") ?? string.Empty;
+                template.XifPath = (string)item.Attribute("XifPath") ?? string.Empty;
+                template.Parent = system;
+                system.DeviceTemplates.Items.Add(template);
+            }
             foreach (XElement item in root.Elements("Subsystem"))
             {
                 LcaSubsystem subsystem = ReadSubsystem(item, system);
@@ -393,6 +402,13 @@ namespace Echelon.LNS.Interop
                     new XAttribute("BroadcastOptions", template.BroadcastOptions),
                     new XAttribute("AliasOptions", template.AliasOptions),
                     new XAttribute("PropertyOptions", template.PropertyOptions)));
+            }
+            foreach (LcaDeviceTemplate template in system.DeviceTemplates.Items)
+            {
+                root.Add(new XElement("DeviceTemplate",
+                    new XAttribute("Name", template.Name),
+                    new XAttribute("ProgramId", template.ProgramId),
+                    new XAttribute("XifPath", template.XifPath)));
             }
             foreach (LcaSubsystem subsystem in system.Subsystems.Items.Where(k => !k.IsAll))
             {
