@@ -202,6 +202,18 @@ namespace zenneNor.Business
             return false;
         }
 
+        /// <summary>
+        /// The database folder; a relative root path counts from the application folder.
+        /// </summary>
+        private static string GetDatabasePath(string rootPath, string dbName)
+        {
+            if (!Path.IsPathRooted(rootPath))
+            {
+                rootPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, rootPath);
+            }
+            return Path.Combine(rootPath, dbName);
+        }
+
         private static void VerifyNewDatabaseName(LcaNetworks networks, string dbName)
         {
             if (string.IsNullOrWhiteSpace(dbName) || dbName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || dbName.Contains("/") || dbName.Contains("\\") || dbName.Contains("."))
@@ -255,7 +267,7 @@ namespace zenneNor.Business
                 LcaNetworks networks = application.Networks;
                 VerifyNewDatabaseName(networks, dbName);
 
-                LcaNetwork network = (LcaNetwork)networks.Add(dbName, Path.Combine(rootPath, dbName), true);
+                LcaNetwork network = (LcaNetwork)networks.Add(dbName, GetDatabasePath(rootPath, dbName), true);
                 network.Open();
                 BaseLNSDatabase database = new BaseLNSDatabase(network);
                 LcaSystem system = database.System;
@@ -318,7 +330,7 @@ namespace zenneNor.Business
                     throw new ValtevelFachException(LanguageKeys.FormatMessageKey("68"));
                 }
                 LcaNetwork network = (LcaNetwork)networks.Import(networkFile, dbName);
-                network.DatabasePath = Path.Combine(rootPath, dbName);
+                network.DatabasePath = GetDatabasePath(rootPath, dbName);
                 if (!BaseLNSSession.NetworkExtensionExist(network, BusinessEnums.ExtensionType.CreatedByDirectorAppCylenorDL))
                 {
                     BaseLNSSession.NetworkExtensionSetValue(network, BusinessEnums.ExtensionType.CreatedByDirectorAppCylenorDL, DateTime.Now.ToString("s"));
@@ -553,9 +565,10 @@ namespace zenneNor.Business
                 system.StartTransaction();
                 try
                 {
+                    bool applicationless = IsApplicationless(appDevice);
                     appDevice.NeuronId = neuronId;
                     appDevice.Commission();
-                    LoadAppIfMissing(appDevice, appFilePath);
+                    LoadAppIfMissing(appDevice, applicationless, appFilePath);
                     system.CommitTransaction();
                 }
                 catch
@@ -586,8 +599,9 @@ namespace zenneNor.Business
                 system.StartTransaction();
                 try
                 {
+                    bool applicationless = IsApplicationless(appDevice);
                     appDevice.Replace(neuronId);
-                    LoadAppIfMissing(appDevice, appFilePath);
+                    LoadAppIfMissing(appDevice, applicationless, appFilePath);
                     system.CommitTransaction();
                 }
                 catch
@@ -613,11 +627,19 @@ namespace zenneNor.Business
         }
 
         /// <summary>
-        /// State 3 (applicationless): the device has no application, so the application file is loaded.
+        /// State 3: the device has no application yet.
         /// </summary>
-        private static void LoadAppIfMissing(LcaAppDevice appDevice, string appFilePath)
+        private static bool IsApplicationless(LcaAppDevice appDevice)
         {
-            if (appDevice.State.Equals((short)3))
+            return appDevice.State.Equals((short)3);
+        }
+
+        /// <summary>
+        /// A device that had no application gets the application file loaded.
+        /// </summary>
+        private static void LoadAppIfMissing(LcaAppDevice appDevice, bool applicationless, string appFilePath)
+        {
+            if (applicationless)
             {
                 appDevice.Load(appFilePath);
             }
