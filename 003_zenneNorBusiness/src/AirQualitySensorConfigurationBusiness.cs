@@ -1,5 +1,4 @@
 using Echelon.LNS.Interop;
-using EConResource;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

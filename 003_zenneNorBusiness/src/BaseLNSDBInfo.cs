@@ -1,5 +1,4 @@
 using Echelon.LNS.Interop;
-using BusinessEnums = zenneNor.Business.Enums;
 
 namespace zenneNor.Business
 {

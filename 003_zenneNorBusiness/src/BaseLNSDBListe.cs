@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Echelon.LNS.Interop;
-using BusinessEnums = zenneNor.Business.Enums;
 
 namespace zenneNor.Business
 {

@@ -1,7 +1,6 @@
 using Echelon.LNS.Interop;
 using System;
 using System.Collections.Generic;
-using BusinessEnums = zenneNor.Business.Enums;
 
 namespace zenneNor.Business
 {

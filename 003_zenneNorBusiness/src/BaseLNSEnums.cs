@@ -673,6 +673,15 @@ namespace zenneNor.Business
 
 		#region enums ******************************************
 		/// <summary>
+		/// The stored byte for "no value" (the NUL members below use the same 255).
+		/// </summary>
+		public const byte NO_VALUE = 255;
+		public enum Output_Mapping_Function_T : byte
+		{
+			OMF_ON_TRUE = 0x00,
+			OMF_NUL_IGNORE_EVENT = 0xFF,
+		}
+		/// <summary>
 		/// The NUL members use 255 because a byte can hold no value above it, so no real code can
 		/// overlap.
 		/// </summary>

@@ -1,4 +1,3 @@
-using zenneNor.Resources;
 using System;
 
 namespace zenneNor.Business

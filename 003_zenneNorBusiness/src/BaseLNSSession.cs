@@ -647,7 +647,7 @@ namespace zenneNor.Business
                                         // preconfiguration group is ignored. The preconfiguration
                                         // group must contain at least one element, or First()
                                         // throws.
-                                        isPreconfiguration = BusinessUtilities.GetSinglePreconfigurationValue(xmlValuesPreconfiguration.First(), BusinessEnums.PlugInType.eConfig) == "1";
+                                        isPreconfiguration = BusinessUtilities.GetSinglePreconfigurationValue(xmlValuesPreconfiguration.First(), BusinessEnums.PlugInType.DoBindings) == "1";
                                     }
                                     else if (extensionType.Equals(BusinessEnums.ExtensionType.LastAutomBindingsList) && isPreconfiguration)
                                     {
@@ -1909,7 +1909,7 @@ namespace zenneNor.Business
             return returnValue;
         }
 
-        private LcaLonMarkObjects GetLonMarkObjects()
+        internal LcaLonMarkObjects GetLonMarkObjects()
         {
             LcaLonMarkObjects returnValue = null;
 

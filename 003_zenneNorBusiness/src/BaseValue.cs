@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Echelon.LNS.Interop;
-using zenneNor.Resources;
 
 namespace zenneNor.Business
 {
@@ -314,7 +313,7 @@ namespace zenneNor.Business
         /// <param name="programID">Binäre Seriennummer des Geräte-Typ</param>
         /// <param name="configNodesPlugIn">Config-Dateienliste für die PlugIns</param>
         /// <returns>Eine auf Programmbaustein-Abhängigkeit gefilterte Config-Dateienliste</returns>
-        internal static IEnumerable<XElement> VerifyLNSInit(string programID, IEnumerable<XElement> configNodesPlugIn, Dictionary<string, string> groups)
+        internal static IEnumerable<XElement> VerifyLNSInit(string programID, IEnumerable<XElement> configNodesPlugIn, Dictionary<string, string> groups = null)
         {
             IEnumerable<XElement> configNodes = null;
 
@@ -514,7 +513,7 @@ namespace zenneNor.Business
         /// <param name="rangeKeys">Liste der Schlüssel für den entsprechende Meldungstext.</param>
         /// <param name="considerNullValue">True, Wert NullValue wird in die Prüfung eingebunden.</param>
         /// <returns>True, die Prüfung auf die korrekte Werte-Bereich, wurde positiv geprüft.</returns>
-        internal bool CheckRange(out List<string> rangeKeys, bool considerNullValue)
+        internal bool CheckRange(out List<string> rangeKeys, bool considerNullValue = false)
         {
             bool result = true;
             rangeKeys = new List<string>();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Xml.Linq;
 using Echelon.LNS.Interop;
-using zenneNor.Presentation;
 
 namespace zenneNor.Business
 {
@@ -43,7 +42,7 @@ namespace zenneNor.Business
                 baseTechApplication = BaseLNSApplication.Create(initParams);
             }
 
-            BaseLNSSession.Init(((BaseLNSApplication)baseTechApplication).Networks, initParams, (short)BusinessEnums.DBPlugIn.ValteVelInput, ref baseTechSession);
+            BaseLNSSession.Init(((BaseLNSApplication)baseTechApplication).Networks, initParams, 28, ref baseTechSession);
 
             LcaConfigProperties configPropertiesLMO = ((BaseLNSSession)baseTechSession).GetConfigProperties(configData.SecureMode, ref entitiesDiscrepanciesState, ref programID);
 

@@ -33,6 +33,8 @@ namespace zenneNor.Business
             GroupController = 16,
             LampActuator = 17,
             SunblindActuator = 18,
+            // Not a plug-in: the "create the automatic bindings" flag in the LastPreconfiguration extension
+            DoBindings = 900,
             cylenorDL110 = 1000,
             cylenorDL110MR = 1001,
             DirectorAppCylenorDL110 = 30000
@@ -316,7 +318,7 @@ namespace zenneNor.Business
             Fixed = 2
         }
 
-        internal static ValteVelFunctionAccess ToValteVelFunctionAccess(string value)
+        internal static ValteVelFunctionAccess ToValteVelFunctionAccess(this string value)
         {
             ValteVelFunctionAccess result;
             if (!Enum.TryParse(value, out result)) result = ValteVelFunctionAccess.Undefined;
@@ -1070,7 +1072,7 @@ namespace zenneNor.Business
         }
 
         // Enum values in Loytec ValteVel function .xml file
-        internal static short ToShort(LMOType value)
+        internal static short ToShort(this LMOType value)
         {
             return (short)value;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using Echelon.LNS.Interop;
-using zenneNor.Presentation;
 
 namespace zenneNor.Business
 {

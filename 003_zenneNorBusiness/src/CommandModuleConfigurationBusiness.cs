@@ -528,7 +528,7 @@ namespace zenneNor.Business
                 }
                 if (!string.IsNullOrWhiteSpace(_invalidValue_UCPTconfigState))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("52", true, new[] { _invalidValue_UCPTconfigState }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("52", true, _invalidValue_UCPTconfigState));
                     _invalidValue_UCPTconfigState = string.Empty;
                     result = false;
                 }
@@ -542,8 +542,8 @@ namespace zenneNor.Business
                 // The meaning of that flag is defined in BaseValue.
                 if (!_NvoCmSpaceTemp__SCPTmaxSendTime_BV.CheckRange(out limits, true))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("45", true, new[] { Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("45", true, Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }
@@ -554,8 +554,8 @@ namespace zenneNor.Business
                 List<string> limits;
                 if (!_UCPTstptRange_Min_Range_BV.CheckRange(out limits, false))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("1", false, new[] { Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("1", false, Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }
@@ -566,8 +566,8 @@ namespace zenneNor.Business
                 List<string> limits;
                 if (!_UCPTstptRange_Max_Range_BV.CheckRange(out limits, false))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("4", false, new[] { Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("4", false, Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }
@@ -578,8 +578,8 @@ namespace zenneNor.Business
                 List<string> limits;
                 if (!_UCPTstptRange_Step_BV.CheckRange(out limits, false))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("5", false, new[] { Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("5", false, Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }
@@ -600,8 +600,8 @@ namespace zenneNor.Business
                 List<string> limits;
                 if (!_UCPTfanConfig_Stage1_BV.CheckRange(out limits, true))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("19", false, new[] { "1", Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("19", false, "1", Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }
@@ -620,8 +620,8 @@ namespace zenneNor.Business
                 List<string> limits;
                 if (!_UCPTfanConfig_Stage2_BV.CheckRange(out limits, true))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("19", false, new[] { "2", Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("19", false, "2", Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }
@@ -632,8 +632,8 @@ namespace zenneNor.Business
                 List<string> limits;
                 if (!_UCPTfanConfig_Stage3_BV.CheckRange(out limits, true))
                 {
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("19", false, new[] { "3", Convert.ToString(val) }));
-                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, new object[] { limits }));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("19", false, "3", Convert.ToString(val)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, limits));
                     result = false;
                 }
             }

@@ -1,4 +1,3 @@
-using zenneNor.Meta;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

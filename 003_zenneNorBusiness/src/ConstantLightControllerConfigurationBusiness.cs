@@ -65,7 +65,7 @@ namespace zenneNor.Business
                 baseTechApplication = BaseLNSApplication.Create(initParams);
 
             BaseLNSSession.Init(((BaseLNSApplication)baseTechApplication).Networks, initParams,
-                (short)BaseLNSEnums.LcaObjectType.NODEOBJECT, ref baseTechSession);
+                28, ref baseTechSession);
 
             //Properties for current LNS Object
             LcaConfigProperties config = ((BaseLNSSession)baseTechSession).GetConfigProperties(configData.SecureMode, ref entitiesDiscrepanciesState, ref programID);
@@ -293,7 +293,7 @@ namespace zenneNor.Business
             get
             {
                 // When the setting is missing the getter returns Undefined, not 0.
-                byte configState = (byte)BusinessEnums.DeceiveValue.Undefined;
+                byte configState = (byte)BusinessEnums.ConstantLightControllerFunction.UserDefined;
 
                 if (_UCPTconfigState_BV != null)
                     configState = BusinessEnums.ToConstantLightControllerFunction(Convert.ToString(_UCPTconfigState_BV.Value));
@@ -674,7 +674,7 @@ namespace zenneNor.Business
             get
             {
                 // When the power-up state is missing the getter returns Undefined, not 0.
-                byte powerupState = (byte)BusinessEnums.DeceiveValue.Undefined;
+                byte powerupState = (byte)BusinessEnums.ConstantLightControllerFunction.UserDefined;
 
                 if (_NviClcSetting__SCPTpowerupState_Function_BV != null)
                     powerupState = Convert.ToByte(_NviClcSetting__SCPTpowerupState_Function_BV.Value);
@@ -1430,9 +1430,9 @@ namespace zenneNor.Business
                 if (_UCPTtrackOnMan_BV == null)
                     return false;
 
-                // The getter returns true only when the stored byte equals Enabled. The setter
+                // The getter returns true only when the stored byte equals BOOL_TRUE. The setter
                 // stores true as 1 and false as 0.
-                return Convert.ToByte(_UCPTtrackOnMan_BV.Value).Equals((byte)BusinessEnums.ConstantLightControllerTrackOnMan.Enabled);
+                return Convert.ToByte(_UCPTtrackOnMan_BV.Value).Equals((byte)BaseLNSEnums.Boolean_T.BOOL_TRUE);
             }
             set
             {
@@ -1767,7 +1767,7 @@ namespace zenneNor.Business
                     // is kept in invalidValue for the error message, the function is reset to
                     // Undefined, and the function entities are fetched again so the dependent
                     // settings follow the reset value.
-                    UCPTconfigState = (byte)BusinessEnums.DeceiveValue.Undefined;
+                    UCPTconfigState = (byte)BusinessEnums.ConstantLightControllerFunction.UserDefined;
                     ValteVelFunctionEntity.FetchValteVelFunctionEntities(UCPTconfigState, false, this, _functionsFile, _filter);
                 }
             }

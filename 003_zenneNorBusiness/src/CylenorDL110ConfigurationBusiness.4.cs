@@ -1,8 +1,6 @@
 namespace zenneNor.Business
 {
     using System;
-    using zenneNor.Base.Service.Util;
-    using ValteVel;
 
     public partial class CylenorDL110ConfigurationBusiness
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using zenneNor.BaseLNSDevice;
 
 namespace zenneNor.Business
 {
@@ -109,7 +108,7 @@ namespace zenneNor.Business
                     // field is missing. Choosing it unmaps the output: object 0 and function 0xFF.
                     if (value.Equals(0xFF))
                     {
-                        UCPToutputMapping_Object5 = Convert.ToUInt16(0);
+                        UCPToutputMapping_Object5 = Convert.ToByte(0);
                         UCPToutputMapping_Function5 = Convert.ToByte(0xFF);
                     }
                     else
@@ -563,7 +562,7 @@ namespace zenneNor.Business
                     // function 0xFF.
                     if (value.Equals(0xFF))
                     {
-                        UCPToutputMapping_Object6 = Convert.ToUInt16(0);
+                        UCPToutputMapping_Object6 = Convert.ToByte(0);
                         UCPToutputMapping_Function6 = Convert.ToByte(0xFF);
                     }
                     else
@@ -969,7 +968,7 @@ namespace zenneNor.Business
                     // function 0xFF.
                     if (value.Equals(0xFF))
                     {
-                        UCPToutputMapping_Object7 = Convert.ToUInt16(0);
+                        UCPToutputMapping_Object7 = Convert.ToByte(0);
                         UCPToutputMapping_Function7 = Convert.ToByte(0xFF);
                     }
                     else

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Reflection.Emit;
-using RenlaRo.CI.ConfigurationPlugs.LIB;
 
 namespace zenneNor.Business
 {

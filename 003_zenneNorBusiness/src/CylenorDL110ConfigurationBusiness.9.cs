@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Xml.XPath;
 using Echelon.LNS.Interop;
-using UCP_API;
 
 namespace zenneNor.Business
 {

@@ -173,7 +173,7 @@ namespace zenneNor.Business
 			// BaseLNSValueListe.Create call below.
 			IEnumerable<XElement> fileScopes = BaseValue.VerifyLNSInit(deviceProperties, programID, ((BaseLNSSession)((BaseLNSSession)baseTechSession)).Path, file1.Elements());
 			// Fetch preconfiguration
-			_preconfiguration = ((BaseLNSSession)((BaseLNSSession)baseTechSession)).AppDeviceExtensionGetValueAsXML(BusinessEnums.ExtensionType.LoadablePreconfiguration);
+			_preconfiguration = ((BaseLNSSession)((BaseLNSSession)baseTechSession)).AppDeviceExtensionGetValueAsXML(BusinessEnums.ExtensionType.LastPreconfiguration);
             
             // Fetch LNS values
             _UCPTconfigState_BVL = BaseLNSValueListe.Create("UCPTconfigState", deviceProperties, fileScopes, file2, loggedUser);

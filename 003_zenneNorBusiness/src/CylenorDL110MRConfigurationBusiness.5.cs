@@ -1,4 +1,3 @@
-using Echelon.LNS.DataModel;
 using System;
 
 namespace zenneNor.Business {

@@ -1,6 +1,5 @@
 namespace zenneNor.Business
 {
-    using ValteVel;
     using System;
 
     public partial class CylenorDL110MRConfigurationBusiness

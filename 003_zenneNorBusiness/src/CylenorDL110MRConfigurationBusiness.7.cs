@@ -1,10 +1,6 @@
 using System;
 
-using LonTalk;
 
-using BaseLNS;
-using ECA;
-using ECA.Basic;
 
 namespace zenneNor.Business
 {

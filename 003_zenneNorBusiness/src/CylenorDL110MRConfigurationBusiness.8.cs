@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using zenneNor.Attributes;
-using zenneNor.LNS;
 
 namespace zenneNor.Business
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Xml.Linq;
 using Echelon.LNS.Interop;
-using ExceptionLogger;
 
 namespace zenneNor.Business
 {

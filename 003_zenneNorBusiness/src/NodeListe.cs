@@ -24,11 +24,11 @@ namespace zenneNor.Business
             {
                 foreach (KeyValuePair<string, string> item in generalValues)
                 {
-                    Add(NodeInfo.Create(Valtevel.Business.BusinessEnums.ToNodeType(item.Key), item.Key, item.Value));
+                    Add(NodeInfo.Create(BusinessEnums.ToNodeType(item.Key), item.Key, item.Value));
                 }
             }
 
-            Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession = baseTechSession as Valtevel.PlugIns.LNS.BaseLNSSession;
+            BaseLNSSession baseLNSSession = baseTechSession as BaseLNSSession;
             if (baseLNSSession != null)
             {
                 try
@@ -52,7 +52,7 @@ namespace zenneNor.Business
         /// </summary>
         private void FetchLNS(object baseTechSession, string nodeFilter, CompatibleDeviceListe compatibleDevices)
         {
-            Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession = baseTechSession as Valtevel.PlugIns.LNS.BaseLNSSession;
+            BaseLNSSession baseLNSSession = baseTechSession as BaseLNSSession;
             if (baseLNSSession != null)
             {
                 try
@@ -60,13 +60,13 @@ namespace zenneNor.Business
                     baseLNSSession.System.StartTransaction();
                     // The filter is either one of the general node types or a subsystem path,
                     // which is looked up directly in the top-level subsystems.
-                    switch (Valtevel.Business.BusinessEnums.ToNodeType(nodeFilter))
+                    switch (BusinessEnums.ToNodeType(nodeFilter))
                     {
-                        case Valtevel.Business.BusinessEnums.NodeType.GeneralThisDevice:
+                        case BusinessEnums.NodeType.GeneralThisDevice:
                             FetchLNSDevice(baseLNSSession, compatibleDevices);
                             break;
 
-                        case Valtevel.Business.BusinessEnums.NodeType.GeneralEntireProject:
+                        case BusinessEnums.NodeType.GeneralEntireProject:
                             FetchLNSNetwork(baseLNSSession, compatibleDevices);
                             break;
 
@@ -97,11 +97,11 @@ namespace zenneNor.Business
         /// <summary>
         /// Knoten- und Subsystemhierarchie für LNS-Netzwerk
         /// </summary>
-        private void FetchLNSNetwork(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, CompatibleDeviceListe compatibleDevices)
+        private void FetchLNSNetwork(BaseLNSSession baseLNSSession, CompatibleDeviceListe compatibleDevices)
         {
             if (baseLNSSession != null)
             {
-                NodeInfo nodeNetwork = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Network, baseLNSSession.Network.Name, baseLNSSession.Network.Name);
+                NodeInfo nodeNetwork = NodeInfo.Create(BusinessEnums.NodeType.Network, baseLNSSession.Network.Name, baseLNSSession.Network.Name);
                 nodeNetwork.Nodes.AddRange(FetchLNSSubsystemsAsTree(baseLNSSession, baseLNSSession.System.Subsystems as Echelon.LNS.Interop.LcaSubsystems, compatibleDevices));
                 Add(nodeNetwork);
             }
@@ -124,7 +124,7 @@ namespace zenneNor.Business
                     name = subsystem.Name;
                     if (!IsIgnoredSubsystem(name))
                     {
-                        Add(NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Subsystem, subsystem.Path, name));
+                        Add(NodeInfo.Create(BusinessEnums.NodeType.Subsystem, subsystem.Path, name));
                         // The list stays flat: each subsystem is added before its children, so
                         // parents always come before their descendants.
                         FetchLNSSubsystemsAsList((Echelon.LNS.Interop.LcaSubsystems)subsystem.Subsystems);
@@ -136,7 +136,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Erstellt hierarchisch-geschachtelte Subsystemliste
         /// </summary>
-        private NodeListe FetchLNSSubsystemsAsTree(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaSubsystems subsystems, CompatibleDeviceListe compatibleDevices)
+        private NodeListe FetchLNSSubsystemsAsTree(BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaSubsystems subsystems, CompatibleDeviceListe compatibleDevices)
         {
             NodeListe nodes = new NodeListe();
 
@@ -152,7 +152,7 @@ namespace zenneNor.Business
                     name = subsystem.Name;
                     if (!IsIgnoredSubsystem(name))
                     {
-                        nodeSubsystem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Subsystem, subsystem.Path, name);
+                        nodeSubsystem = NodeInfo.Create(BusinessEnums.NodeType.Subsystem, subsystem.Path, name);
                         nodeSubsystem.Nodes.AddRange(FetchLNSDevices(baseLNSSession, (Echelon.LNS.Interop.LcaAppDevices)subsystem.AppDevices, subsystem.Path, compatibleDevices));
                         nodeSubsystem.Nodes.AddRange(FetchLNSSubsystemsAsTree(baseLNSSession, (Echelon.LNS.Interop.LcaSubsystems)subsystem.Subsystems, compatibleDevices));
                         // A subsystem with no compatible device anywhere below it is left out of
@@ -170,7 +170,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Knoten- und Subsystemhierarchie für einen einzelnen LNS-Subsystem
         /// </summary>
-        private void FetchLNSSubsystem(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, string nodeFilter, CompatibleDeviceListe compatibleDevices)
+        private void FetchLNSSubsystem(BaseLNSSession baseLNSSession, string nodeFilter, CompatibleDeviceListe compatibleDevices)
         {
             Echelon.LNS.Interop.LcaSubsystems subsystems = (Echelon.LNS.Interop.LcaSubsystems)baseLNSSession.System.Subsystems;
             if (subsystems != null && !string.IsNullOrWhiteSpace(nodeFilter))
@@ -180,7 +180,7 @@ namespace zenneNor.Business
                 Echelon.LNS.Interop.LcaSubsystem subsystem = (Echelon.LNS.Interop.LcaSubsystem)subsystems[nodeFilter];
                 if (subsystem != null)
                 {
-                    NodeInfo nodeSubsystem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Subsystem, subsystem.Path, subsystem.Name);
+                    NodeInfo nodeSubsystem = NodeInfo.Create(BusinessEnums.NodeType.Subsystem, subsystem.Path, subsystem.Name);
                     nodeSubsystem.Nodes.AddRange(FetchLNSDevices(baseLNSSession, (Echelon.LNS.Interop.LcaAppDevices)subsystem.AppDevices, subsystem.Path, compatibleDevices));
                     nodeSubsystem.Nodes.AddRange(FetchLNSSubsystemsAsTree(baseLNSSession, (Echelon.LNS.Interop.LcaSubsystems)subsystem.Subsystems, compatibleDevices));
                     if (nodeSubsystem.Nodes.Count > 0)
@@ -194,7 +194,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Holt die Geräte unter einem LNS-Subsystem
         /// </summary>
-        private NodeListe FetchLNSDevices(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaAppDevices appDevices, string path, CompatibleDeviceListe compatibleDevices)
+        private NodeListe FetchLNSDevices(BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaAppDevices appDevices, string path, CompatibleDeviceListe compatibleDevices)
         {
             NodeListe nodes = new NodeListe();
 
@@ -213,7 +213,7 @@ namespace zenneNor.Business
                     if (compatibleDevices.Where(k => k.ID.Equals(appDevice.ProgramId)).Any())
                     {
                         nodeItemPath = string.Format("{0}.{1}", path, appDevice.Name);
-                        nodeItem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Device, nodeItemPath, appDevice.Name);
+                        nodeItem = NodeInfo.Create(BusinessEnums.NodeType.Device, nodeItemPath, appDevice.Name);
                         if (baseLNSSession.IsLNSLonMarkObjectMapped)
                         {
                             lnsInterface = appDevice.Interface as Echelon.LNS.Interop.LcaInterface;
@@ -232,7 +232,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Holt die Geräte unter den LNS-Subsystemen (bekannt anhand des ausgewählten Gerätes)
         /// </summary>
-        private void FetchLNSDevice(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, CompatibleDeviceListe compatibleDevices)
+        private void FetchLNSDevice(BaseLNSSession baseLNSSession, CompatibleDeviceListe compatibleDevices)
         {
             if (baseLNSSession.AppDevice != null)
             {
@@ -243,7 +243,7 @@ namespace zenneNor.Business
                 {
                     // The path is built as "<subsystem path>.<device name>", the same form
                     // FetchLNSDevices uses, so both ways of listing give equal values.
-                    NodeInfo nodeDevice = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Device, subsystem.Path + '.' + baseLNSSession.AppDevice.Name, baseLNSSession.AppDevice.Name);
+                    NodeInfo nodeDevice = NodeInfo.Create(BusinessEnums.NodeType.Device, subsystem.Path + '.' + baseLNSSession.AppDevice.Name, baseLNSSession.AppDevice.Name);
                     if (baseLNSSession.IsLNSLonMarkObjectMapped)
                     {
                         Echelon.LNS.Interop.LcaInterface lnsInterface = baseLNSSession.AppDevice.Interface as Echelon.LNS.Interop.LcaInterface;
@@ -276,7 +276,7 @@ namespace zenneNor.Business
                     if (compatibleDevices.Where(k => k.ID.Equals(programID) && k.ObjectIdx.Equals(i)).Any())
                     {
                         nodeItemPath = string.Format("{0}.{1}", path, lonMarkObject.Name);
-                        nodeItem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.LMO, nodeItemPath, lonMarkObject.Name);
+                        nodeItem = NodeInfo.Create(BusinessEnums.NodeType.LonMarkObject, nodeItemPath, lonMarkObject.Name);
                         nodes.Add(nodeItem);
                     }
                 }
@@ -289,9 +289,9 @@ namespace zenneNor.Business
         /// <summary>
         /// Knoten- und Subsystemhierarchie für LNS-Netzwerk
         /// </summary>
-        private void FetchLNS(object baseTechSession, Valtevel.Business.BusinessEnums.LMOType lmoType)
+        private void FetchLNS(object baseTechSession, BusinessEnums.LMOType lmoType)
         {
-            Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession = baseTechSession as Valtevel.PlugIns.LNS.BaseLNSSession;
+            BaseLNSSession baseLNSSession = baseTechSession as BaseLNSSession;
             if (baseLNSSession != null)
             {
                 try
@@ -317,11 +317,11 @@ namespace zenneNor.Business
         /// <summary>
         /// Knoten- und Subsystemhierarchie für LNS-Netzwerk
         /// </summary>
-        private void FetchLNSNetwork(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, List<string> compatibleDevices, Valtevel.Business.BusinessEnums.LMOType lmoType)
+        private void FetchLNSNetwork(BaseLNSSession baseLNSSession, List<string> compatibleDevices, BusinessEnums.LMOType lmoType)
         {
             if (baseLNSSession != null)
             {
-                NodeInfo nodeNetwork = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Network, baseLNSSession.Network.Name, baseLNSSession.Network.Name);
+                NodeInfo nodeNetwork = NodeInfo.Create(BusinessEnums.NodeType.Network, baseLNSSession.Network.Name, baseLNSSession.Network.Name);
                 nodeNetwork.Nodes.AddRange(FetchLNSSubsystemsAsTree(baseLNSSession, baseLNSSession.System.Subsystems as Echelon.LNS.Interop.LcaSubsystems, compatibleDevices, lmoType));
                 if (nodeNetwork.Nodes.Count > 0)
                 {
@@ -333,7 +333,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Erstellt hierarchisch-geschachtelte Subsystemliste
         /// </summary>
-        private NodeListe FetchLNSSubsystemsAsTree(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaSubsystems subsystems, List<string> compatibleDevices, Valtevel.Business.BusinessEnums.LMOType lmoType)
+        private NodeListe FetchLNSSubsystemsAsTree(BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaSubsystems subsystems, List<string> compatibleDevices, BusinessEnums.LMOType lmoType)
         {
             NodeListe nodes = new NodeListe();
 
@@ -349,7 +349,7 @@ namespace zenneNor.Business
                     name = subsystem.Name;
                     if (!IsIgnoredSubsystem(name))
                     {
-                        nodeSubsystem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Subsystem, subsystem.Path, name);
+                        nodeSubsystem = NodeInfo.Create(BusinessEnums.NodeType.Subsystem, subsystem.Path, name);
                         nodeSubsystem.Nodes.AddRange(FetchLNSDevices(baseLNSSession, (Echelon.LNS.Interop.LcaAppDevices)subsystem.AppDevices, subsystem.Path, compatibleDevices, baseLNSSession.DeviceUID, lmoType));
                         nodeSubsystem.Nodes.AddRange(FetchLNSSubsystemsAsTree(baseLNSSession, (Echelon.LNS.Interop.LcaSubsystems)subsystem.Subsystems, compatibleDevices, lmoType));
                         if (nodeSubsystem.Nodes.Count > 0)
@@ -365,7 +365,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Holt die Geräte unter einem LNS-Subsystem
         /// </summary>
-        private NodeListe FetchLNSDevices(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaAppDevices appDevices, string path, List<string> compatibleDevices, string targetDeviceUID, Valtevel.Business.BusinessEnums.LMOType lmoType)
+        private NodeListe FetchLNSDevices(BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaAppDevices appDevices, string path, List<string> compatibleDevices, string targetDeviceUID, BusinessEnums.LMOType lmoType)
         {
             NodeListe nodes = new NodeListe();
 
@@ -382,7 +382,7 @@ namespace zenneNor.Business
                     if (compatibleDevices.Contains(appDevice.ProgramId))
                     {
                         nodeItemPath = string.Format("{0}.{1}", path, appDevice.Name);
-                        nodeItem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.Device, nodeItemPath, appDevice.Name);
+                        nodeItem = NodeInfo.Create(BusinessEnums.NodeType.Device, nodeItemPath, appDevice.Name);
                         lnsInterface = appDevice.Interface as Echelon.LNS.Interop.LcaInterface;
                         if (lnsInterface != null)
                         {
@@ -404,7 +404,7 @@ namespace zenneNor.Business
         /// <summary>
         /// Holt die LonMark-Objekte unter dem LNS-Gerät
         /// </summary>
-        private NodeListe FetchLNSLonMarkObjects(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaLonMarkObjects lonMarkObjects, string path, string programID, string targetDeviceUID, Valtevel.Business.BusinessEnums.LMOType lmoType)
+        private NodeListe FetchLNSLonMarkObjects(BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaLonMarkObjects lonMarkObjects, string path, string programID, string targetDeviceUID, BusinessEnums.LMOType lmoType)
         {
             NodeListe nodes = new NodeListe();
             if (lonMarkObjects != null)
@@ -424,7 +424,7 @@ namespace zenneNor.Business
                         nodeItemPath = string.Format("{0}.{1}", path, lonMarkObject.Name);
                         if (NodeIsFree(baseLNSSession, lonMarkObject, targetDeviceUID, out isBindingsNode))
                         {
-                            nodeItem = NodeInfo.Create(Valtevel.Business.BusinessEnums.NodeType.LMONode, nodeItemPath, lonMarkObject.Name, isBindingsNode);
+                            nodeItem = NodeInfo.Create(BusinessEnums.NodeType.LonMarkObject, nodeItemPath, lonMarkObject.Name, isBindingsNode);
                             nodes.Add(nodeItem);
                         }
                     }
@@ -436,14 +436,14 @@ namespace zenneNor.Business
         /// <summary>
         /// Prüft, ob der Knoten frei ist oder nicht (Freie Knoten haben Bindings auf nicht verfügbare Geräte im Projekt)
         /// </summary>
-        private static bool NodeIsFree(Valtevel.PlugIns.LNS.BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaLonMarkObject lonMarkObject, string targetDeviceUID, out bool isBindingsNode)
+        private static bool NodeIsFree(BaseLNSSession baseLNSSession, Echelon.LNS.Interop.LcaLonMarkObject lonMarkObject, string targetDeviceUID, out bool isBindingsNode)
         {
             bool isFree = true;
             isBindingsNode = false;
 
             // A node without a binding extension, without a first child element, or without a
             // DeviceUID attribute counts as free and not bound.
-            XElement extensionElement = Valtevel.PlugIns.LNS.BaseLNSSession.AppDeviceExtensionGetValueAsXML(lonMarkObject, Valtevel.Business.BusinessEnums.ExtensionType.LonMarkObjectBinding);
+            XElement extensionElement = BaseLNSSession.AppDeviceExtensionGetValueAsXML(lonMarkObject, BusinessEnums.ExtensionType.LastExternalBindingsList);
             if (extensionElement != null)
             {
                 // Only the first child element is checked; further binding entries are ignored.
@@ -478,13 +478,13 @@ namespace zenneNor.Business
         /// <summary>
         /// Füllt die Zielliste mit der Baumstruktur (Netzwerk, Subsystem, Gerät) und natürlich den Geräten (für LNS)
         /// </summary>
-        private void CopyLNS(Valtevel.PlugIns.LNS.BaseLNSApplication baseLNSApplication, Valtevel.PlugIns.LNS.BaseLNSSession sourceBaseLNSSession, ConfigData configData, ref CopiedEntityListe copiedEntities, byte partialCopyMaxDeviceCount, LoginProfile loggedUser, Boolean copyEntireDevice, Boolean copyNameLMOs)
+        private void CopyLNS(BaseLNSApplication baseLNSApplication, BaseLNSSession sourceBaseLNSSession, ConfigData configData, ref CopiedEntityListe copiedEntities, byte partialCopyMaxDeviceCount, LoginProfile loggedUser, Boolean copyEntireDevice, Boolean copyNameLMOs)
         {
             // At least one group must be chosen before anything is copied, even when the whole
             // device is copied.
             if (copiedEntities.Groups.Count < 1)
             {
-                throw new Valtevel.ValtevelFachException(Valtevel.LanguageKeys.FormatMessageKey("31", true));
+                throw new ValtevelFachException(LanguageKeys.FormatMessageKey("31", true));
             }
 
             if (baseLNSApplication != null && sourceBaseLNSSession != null)
@@ -500,12 +500,12 @@ namespace zenneNor.Business
                         RemoveItem(sourceNode);
                         if (this.Count < 1)
                         {
-                            throw new Valtevel.ValtevelFachException(Valtevel.LanguageKeys.FormatMessageKey("25", true));
+                            throw new ValtevelFachException(LanguageKeys.FormatMessageKey("25", true));
                         }
 
                         string processedNode = string.Empty; //Subsystem- oder Gerätepfad
                         XElement copyingSettings = configData.File1;
-                        Valtevel.PlugIns.LNS.BaseLNSSession targetBaseLNSSession = null;
+                        BaseLNSSession targetBaseLNSSession = null;
                         string sourcePath = string.Empty; //Gerätepfad
                         Boolean lastTargetDeviceAreSame = false;
                         Boolean errorExists = false;
@@ -517,7 +517,7 @@ namespace zenneNor.Business
                         {
                             try
                             {
-                                sourcePath = Valtevel.PlugIns.LNS.BaseLNSSession.ExtractDevicePath(item.Value, item.NodeType);
+                                sourcePath = BaseLNSSession.ExtractDevicePath(item.Value, item.NodeType);
 
                                 // After a failed target, further items with the same device path
                                 // are marked done and skipped, so one broken device is recorded
@@ -563,10 +563,10 @@ namespace zenneNor.Business
                                 // counter never rises, so nothing stops the loop early.
                                 if (transactionCount > (copyEntireDevice ? 1 : partialCopyMaxDeviceCount)) { break; }
 
-                                targetBaseLNSSession = Valtevel.PlugIns.LNS.BaseLNSSession.Init(baseLNSApplication.Networks, sourceBaseLNSSession.ClassId, item.Value);
+                                targetBaseLNSSession = BaseLNSSession.Init(baseLNSApplication.Networks, sourceBaseLNSSession.ClassId, item.Value);
 
                                 //Einstellungen kopieren
-                                Valtevel.PlugIns.LNS.BaseLNSConfigurationProperty.CopyTo(sourceBaseLNSSession, targetBaseLNSSession, copyingSettings, (copyEntireDevice ? null : copiedEntities.Groups), loggedUser);
+                                BaseLNSConfigurationProperty.CopyTo(sourceBaseLNSSession, targetBaseLNSSession, copyingSettings, (copyEntireDevice ? null : copiedEntities.Groups), loggedUser);
                                 if (copyEntireDevice)
                                 {
                                     // Automatic bindings left on the target are cleared before the
@@ -582,12 +582,12 @@ namespace zenneNor.Business
 
                                 // Success and failure both add an entry and mark the item done, so
                                 // every target appears exactly once in copiedEntities.
-                                copiedEntities.Add(Valtevel.PlugIns.LNS.BaseLNSSession.ConvertToCopiedEntityInfo(item.Value, sourceBaseLNSSession.ClassId));
+                                copiedEntities.Add(BaseLNSSession.ConvertToCopiedEntityInfo(item.Value, sourceBaseLNSSession.ClassId));
                                 item.Done = true;
                             }
                             catch (Exception ex)
                             {
-                                CopiedEntityInfo errorEntity = Valtevel.PlugIns.LNS.BaseLNSSession.ConvertToCopiedEntityInfo(item.Value, sourceBaseLNSSession.ClassId);
+                                CopiedEntityInfo errorEntity = BaseLNSSession.ConvertToCopiedEntityInfo(item.Value, sourceBaseLNSSession.ClassId);
                                 errorEntity.ErrorText = ex.Message;
                                 copiedEntities.Add(errorEntity);
                                 copiedEntities.ContainErrors = true;
@@ -635,8 +635,8 @@ namespace zenneNor.Business
         private void CopyLMOs(Echelon.LNS.Interop.LcaNetworks networks, string sourcePath, string targetPath, Dictionary<int, string> sourceLMOs, Dictionary<int, string> targetLMOs, SoftwareConfigurationObjectListe sourceConfigLMOs, LoginProfile loggedUser, Boolean copyNameLMOs)
         {
             KeyValuePair<int, string> item;
-            Valtevel.PlugIns.LNS.BaseLNSSession sourceBaseLNSSession = null;
-            Valtevel.PlugIns.LNS.BaseLNSSession targetBaseLNSSession = null;
+            BaseLNSSession sourceBaseLNSSession = null;
+            BaseLNSSession targetBaseLNSSession = null;
             // Source and target function blocks are matched by their position in the two
             // dictionaries, not by key, so both devices need the same block order.
             for (int index = 1; index < sourceLMOs.Count; index++)
@@ -646,8 +646,8 @@ namespace zenneNor.Business
                 // copied, and each one uses its own configuration file.
                 if (sourceConfigLMOs.Where(k => k.Index.Equals(item.Key)).Any())
                 {
-                    sourceBaseLNSSession = Valtevel.PlugIns.LNS.BaseLNSSession.Init(networks, 28, sourcePath + "." + item.Value);
-                    targetBaseLNSSession = Valtevel.PlugIns.LNS.BaseLNSSession.Init(networks, 28, targetPath + "." + targetLMOs.ElementAt(index).Value);
+                    sourceBaseLNSSession = BaseLNSSession.Init(networks, 28, sourcePath + "." + item.Value);
+                    targetBaseLNSSession = BaseLNSSession.Init(networks, 28, targetPath + "." + targetLMOs.ElementAt(index).Value);
                     // Renaming happens before the configuration is copied, so the target block has
                     // the source name when the settings are written.
                     if (copyNameLMOs)
@@ -656,7 +656,7 @@ namespace zenneNor.Business
                     }
 
                     //Aktualisierung der Konfiguration im Projekt
-                    Valtevel.PlugIns.LNS.BaseLNSConfigurationProperty.CopyTo(sourceBaseLNSSession, targetBaseLNSSession, sourceConfigLMOs.Where(k => k.Index.Equals(item.Key)).First().ConfigFile, null, loggedUser);
+                    BaseLNSConfigurationProperty.CopyTo(sourceBaseLNSSession, targetBaseLNSSession, sourceConfigLMOs.Where(k => k.Index.Equals(item.Key)).First().ConfigFile, null, loggedUser);
                 }
             }
         }
@@ -664,26 +664,26 @@ namespace zenneNor.Business
         /// <summary>
         /// Kopieren der Datenpunktauswahl und der Bindungen
         /// </summary>
-        private void CopyExtensions(Valtevel.PlugIns.LNS.BaseLNSSession sourceBaseLNSSession, Valtevel.PlugIns.LNS.BaseLNSSession targetBaseLNSSession, SoftwareConfigurationObjectListe scol)
+        private void CopyExtensions(BaseLNSSession sourceBaseLNSSession, BaseLNSSession targetBaseLNSSession, SoftwareConfigurationObjectListe scol)
         {
             XElement sourceExtension;
             Boolean lastPreconfiguration = false;
             IEnumerable<XElement> lastPreConfigurationAutomBinding = null;
 
             // The source's generated automatic bindings are stored on the target as its last
-            // preconfiguration. Bindings are copied only when that preconfiguration's Job value is
+            // preconfiguration. Bindings are copied only when that preconfiguration's DoBindings value is
             // "1".
-            sourceExtension = sourceBaseLNSSession.AppDeviceExtensionGetValueAsXML(Valtevel.Business.BusinessEnums.ExtensionType.GeneratedAutomBinding);
+            sourceExtension = sourceBaseLNSSession.AppDeviceExtensionGetValueAsXML(BusinessEnums.ExtensionType.LastPreconfiguration);
             if (sourceExtension != null)
             {
-                targetBaseLNSSession.AppDeviceExtensionSetValue(Valtevel.Business.BusinessEnums.ExtensionType.LastPreconfiguration, sourceExtension + string.Empty);
+                targetBaseLNSSession.AppDeviceExtensionSetValue(BusinessEnums.ExtensionType.LastPreconfiguration, sourceExtension + string.Empty);
                 lastPreConfigurationAutomBinding = sourceExtension.Elements();
-                lastPreconfiguration = Valtevel.Business.BusinessUtilities.GetSinglePreconfigurationValue(sourceExtension, Valtevel.Business.BusinessEnums.PlugInType.Job).Equals("1");
+                lastPreconfiguration = BusinessUtilities.GetSinglePreconfigurationValue(sourceExtension, BusinessEnums.PlugInType.DoBindings).Equals("1");
             }
 
             if (lastPreconfiguration)
             {
-                sourceExtension = sourceBaseLNSSession.AppDeviceExtensionGetValueAsXML(Valtevel.Business.BusinessEnums.ExtensionType.Binding);
+                sourceExtension = sourceBaseLNSSession.AppDeviceExtensionGetValueAsXML(BusinessEnums.ExtensionType.LastAutomBindingsList);
                 if (sourceExtension != null)
                 {
                     targetBaseLNSSession.CreateBindings(sourceExtension.Elements(), lastPreConfigurationAutomBinding, scol, false);
@@ -713,12 +713,12 @@ namespace zenneNor.Business
         /// <summary>
         /// Holt die Objekte
         /// </summary>
-        public static NodeListe Get(Valtevel.Business.BusinessEnums.TechType techType, object baseTechSession, Dictionary<string, string> generalValues)
+        public static NodeListe Get(BusinessEnums.TechType techType, object baseTechSession, Dictionary<string, string> generalValues)
         {
             try
             {
                 NodeListe result = new NodeListe();
-                if (techType == Valtevel.Business.BusinessEnums.TechType.LNS)
+                if (techType == BusinessEnums.TechType.LNS)
                 {
                     result.FetchLNS(baseTechSession, generalValues);
                 }
@@ -728,19 +728,19 @@ namespace zenneNor.Business
             {
                 // Every error is wrapped in one general data-access exception, and the original is
                 // kept as the inner exception.
-                throw Valtevel.ValtevelException.CreateValtevelException(new Valtevel.ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.Get");
+                throw ValtevelException.CreateValtevelException(new ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.Get");
             }
         }
 
         /// <summary>
         /// Holt die Objekte
         /// </summary>
-        public static NodeListe Get(Valtevel.Business.BusinessEnums.TechType techType, object baseTechSession, Valtevel.Business.BusinessEnums.LMOType lmoType)
+        public static NodeListe Get(BusinessEnums.TechType techType, object baseTechSession, BusinessEnums.LMOType lmoType)
         {
             try
             {
                 NodeListe result = new NodeListe();
-                if (techType == Valtevel.Business.BusinessEnums.TechType.LNS)
+                if (techType == BusinessEnums.TechType.LNS)
                 {
                     result.FetchLNS(baseTechSession, lmoType);
                 }
@@ -748,19 +748,19 @@ namespace zenneNor.Business
             }
             catch (Exception ex)
             {
-                throw Valtevel.ValtevelException.CreateValtevelException(new Valtevel.ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.Get");
+                throw ValtevelException.CreateValtevelException(new ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.Get");
             }
         }
 
         /// <summary>
         /// Holt die Objekte
         /// </summary>
-        public static NodeListe Get(Valtevel.Business.BusinessEnums.TechType techType, object baseTechSession, string nodeFilter, CompatibleDeviceListe compatibleDevices)
+        public static NodeListe Get(BusinessEnums.TechType techType, object baseTechSession, string nodeFilter, CompatibleDeviceListe compatibleDevices)
         {
             try
             {
                 NodeListe result = new NodeListe();
-                if (techType == Valtevel.Business.BusinessEnums.TechType.LNS)
+                if (techType == BusinessEnums.TechType.LNS)
                 {
                     result.FetchLNS(baseTechSession, nodeFilter, compatibleDevices);
                 }
@@ -768,28 +768,28 @@ namespace zenneNor.Business
             }
             catch (Exception ex)
             {
-                throw Valtevel.ValtevelException.CreateValtevelException(new Valtevel.ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.Get");
+                throw ValtevelException.CreateValtevelException(new ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.Get");
             }
         }
 
         /// <summary>
         /// Füllt die Zielliste mit der Baumstruktur (Netzwerk, Subsystem, Gerät) und natürlich den Geräten
         /// </summary>
-        public void CopyTo(Valtevel.Business.BusinessEnums.TechType techType, object baseTechApplication, object baseTechSession, ConfigData configData, ref CopiedEntityListe copiedEntities, byte partialCopyMaxDeviceCount, LoginProfile loggedUser, Boolean copyEntireDevice, Boolean copyNameLMOs)
+        public void CopyTo(BusinessEnums.TechType techType, object baseTechApplication, object baseTechSession, ConfigData configData, ref CopiedEntityListe copiedEntities, byte partialCopyMaxDeviceCount, LoginProfile loggedUser, Boolean copyEntireDevice, Boolean copyNameLMOs)
         {
             try
             {
-                if (techType == Valtevel.Business.BusinessEnums.TechType.LNS)
+                if (techType == BusinessEnums.TechType.LNS)
                 {
                     // Other technology types do nothing, and the list is returned or left
                     // unchanged.
-                    CopyLNS(baseTechApplication as Valtevel.PlugIns.LNS.BaseLNSApplication, baseTechSession as Valtevel.PlugIns.LNS.BaseLNSSession, configData, ref copiedEntities, partialCopyMaxDeviceCount, loggedUser, copyEntireDevice, copyNameLMOs);
+                    CopyLNS(baseTechApplication as BaseLNSApplication, baseTechSession as BaseLNSSession, configData, ref copiedEntities, partialCopyMaxDeviceCount, loggedUser, copyEntireDevice, copyNameLMOs);
                 }
                 return;
             }
             catch (Exception ex)
             {
-                throw Valtevel.ValtevelException.CreateValtevelException(new Valtevel.ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.CopyTo");
+                throw ValtevelException.CreateValtevelException(new ValtevelTechException("Fehler beim Datenzugriff", ex), "NodeListe.CopyTo");
             }
         }
 

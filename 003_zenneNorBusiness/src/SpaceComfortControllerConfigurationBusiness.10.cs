@@ -436,28 +436,28 @@ namespace zenneNor.Business {
                     }
                 } else {
                     // Disabling writes 0 directly; the getter reports unused only if this value's
-                    // string form matches NP_NONE.
+                    // string form matches NPM_OFF.
                     UCPTnightPrgMode = 0;
                 }
             }
 
             get {
-                // The mode is compared through its string form against NP_NONE, so any other
+                // The mode is compared through its string form against NPM_OFF, so any other
                 // stored mode, including one not in the allowed list, counts as night purge in
                 // use.
-                return !BaseLNSEnums.IsEqualTo(UCPTnightPrgMode.ToString(), BaseLNSEnums.Night_Purge_Mode_T.NP_NONE);
+                return !BaseLNSEnums.IsEqualTo(UCPTnightPrgMode.ToString(), BaseLNSEnums.Night_Purge_Mode_T.NPM_OFF);
             }
         }
 
         public bool IsAirQualityUsed {
             private set {
                 // Enabling always writes mode 2, with no check against allowed values; disabling
-                // writes 0, which the getter treats as unused only if it matches AQ_NONE.
+                // writes 0, which the getter treats as unused only if it matches AQM_OFF.
                 UCPTairQualMode = value ? (byte)2 : (byte)0;
             }
 
             get {
-                return !BaseLNSEnums.IsEqualTo(UCPTairQualMode.ToString(), BaseLNSEnums.Aq_Mode_T.AQ_NONE);
+                return !BaseLNSEnums.IsEqualTo(UCPTairQualMode.ToString(), BaseLNSEnums.Aq_Mode_T.AQM_OFF);
             }
         }
 

@@ -29,7 +29,7 @@ namespace zenneNor.Business
 				}
 				if (!string.IsNullOrWhiteSpace(_invalidValue_UCPTconfigState))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("52", true, _invalidValue_UCPTconfigState));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("52", true, _invalidValue_UCPTconfigState));
 					// The pending value is cleared once reported, so the next call re-evaluates
 					// CheckValteVelFunction instead of repeating a stale message.
 					_invalidValue_UCPTconfigState = string.Empty;
@@ -59,8 +59,8 @@ namespace zenneNor.Business
 				}
 				if (!_SCPTsetPnts_Occupied_Cool_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("36", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("36", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -75,8 +75,8 @@ namespace zenneNor.Business
 				}
 				if (!_SCPTsetPnts_Standby_Cool_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("37", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("37", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -90,8 +90,8 @@ namespace zenneNor.Business
 				}
 				if (!_SCPTsetPnts_Unoccupied_Cool_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("38", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("38", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -106,8 +106,8 @@ namespace zenneNor.Business
 				}
 				if (!_UCPTprotSetptCool_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("39", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("39", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -117,8 +117,8 @@ namespace zenneNor.Business
 				object currValue = _SCPTsetPnts_Occupied_Heat_BV.Value;
 				if (!_SCPTsetPnts_Occupied_Heat_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("32", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("32", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -135,8 +135,8 @@ namespace zenneNor.Business
 				}
 				if (!_SCPTsetPnts_Standby_Heat_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("33", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("33", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -150,8 +150,8 @@ namespace zenneNor.Business
 				}
 				if (!_SCPTsetPnts_Unoccupied_Heat_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("34", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("34", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -166,8 +166,8 @@ namespace zenneNor.Business
 				}
 				if (!_UCPTprotSetptHeat_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("35", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("35", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -182,8 +182,8 @@ namespace zenneNor.Business
 				}
 				if (!_UCPTprotSetptFrost_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("40", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("40", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -192,8 +192,8 @@ namespace zenneNor.Business
 				object currValue = _NviScManOADamper__UCPTautoOffTime_BV.Value;
 				if (!_NviScManOADamper__UCPTautoOffTime_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("64", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("64", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -202,8 +202,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTfanOnAirSupply_BV.Value;
 				if (!_UCPTfanOnAirSupply_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("207", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("207", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -213,8 +213,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTeconParams_Setpt_BV.Value;
 				if (!_UCPTeconParams_Setpt_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("215", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("215", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -223,8 +223,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTeconParams_Min_BV.Value;
 				if (!_UCPTeconParams_Min_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("216", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("216", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -238,8 +238,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTiaqSetpoint_BV.Value;
 				if (!_UCPTiaqSetpoint_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("141", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("141", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -248,8 +248,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTairQualParams2_V_Min_BV.Value;
 				if (!_UCPTairQualParams2_V_Min_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("142", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("142", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -258,8 +258,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTairQualParams2_V_Max_BV.Value;
 				if (!_UCPTairQualParams2_V_Max_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("143", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("143", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -269,7 +269,7 @@ namespace zenneNor.Business
 			// range line after it.
 			if (UCPTairQualParams2_V_Min >= UCPTairQualParams2_V_Max)
 			{
-				_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("146"));
+				_brokenRules.Add(LanguageKeys.FormatMessageKey("146"));
 				result = false;
 			}
 
@@ -278,8 +278,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTairQualParams2_Proportional_Gain_BV.Value;
 				if (!_UCPTairQualParams2_Proportional_Gain_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("145", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("145", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -288,8 +288,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTairQualDelay_BV.Value;
 				if (!_UCPTairQualDelay_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("144", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("144", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -298,8 +298,8 @@ namespace zenneNor.Business
 				object currValue = _NviScSpaceIAQ__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScSpaceIAQ__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("161", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("161", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -312,8 +312,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTheatXp_BV.Value;
 				if (!_UCPTheatXp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("88", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("88", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -322,8 +322,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTheatTi_BV.Value;
 				if (!_UCPTheatTi_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("89", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("89", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -332,8 +332,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTheatLimitExp_BV.Value;
 				if (!_UCPTheatLimitExp_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("133", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("133", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -342,8 +342,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTheatAuxDelay_BV.Value;
 				if (!_UCPTheatAuxDelay_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("134", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("134", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -353,8 +353,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTcoolXp_BV.Value;
 				if (!_UCPTcoolXp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("90", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("90", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -363,8 +363,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTcoolTi_BV.Value;
 				if (!_UCPTcoolTi_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("91", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("91", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -373,8 +373,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTcoolLimitExp_BV.Value;
 				if (!_UCPTcoolLimitExp_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("135", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("135", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -383,8 +383,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTcoolAuxDelay_BV.Value;
 				if (!_UCPTcoolAuxDelay_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("136", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("136", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -393,8 +393,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTfanOnCondens_BV.Value;
 				if (!_UCPTfanOnCondens_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("183", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("183", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -403,8 +403,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTstartOpt_Max_Time_BV.Value;
 				if (!_UCPTstartOpt_Max_Time_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("47", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("47", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -413,8 +413,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTstartOpt_Heat_Weekend_Ext_BV.Value;
 				if (!_UCPTstartOpt_Heat_Weekend_Ext_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("48", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("48", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -428,8 +428,8 @@ namespace zenneNor.Business
 					object currValue = _UCPTstartOptParams_HeatRate_LowTemp_BV.Value;
 					if (!_UCPTstartOptParams_HeatRate_LowTemp_BV.CheckRange(out listRangeAllowed))
 					{
-						_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("112", false, Convert.ToString(currValue)));
-						_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+						_brokenRules.Add(LanguageKeys.FormatMessageKey("112", false, Convert.ToString(currValue)));
+						_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 						result = false;
 					}
 				}
@@ -438,8 +438,8 @@ namespace zenneNor.Business
 					object currValue = _UCPTstartOptParams_CoolRate_HighTemp_BV.Value;
 					if (!_UCPTstartOptParams_CoolRate_HighTemp_BV.CheckRange(out listRangeAllowed))
 					{
-						_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("113", false, Convert.ToString(currValue)));
-						_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+						_brokenRules.Add(LanguageKeys.FormatMessageKey("113", false, Convert.ToString(currValue)));
+						_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 						result = false;
 					}
 				}
@@ -451,8 +451,8 @@ namespace zenneNor.Business
                 object currValue = _UCPTstartOptRates_HeatRate_BV.Value;
                 if (!_UCPTstartOptRates_HeatRate_BV.CheckRange(out listRangeAllowed))
                 {
-                    _brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("112", false, Convert.ToString(currValue)));
-                    _brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("112", false, Convert.ToString(currValue)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
                     result = false;
                 }
             }
@@ -461,8 +461,8 @@ namespace zenneNor.Business
                 object currValue = _UCPTstartOptRates_CoolRate_BV.Value;
                 if (!_UCPTstartOptRates_CoolRate_BV.CheckRange(out listRangeAllowed))
                 {
-                    _brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("113", false, Convert.ToString(currValue)));
-                    _brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("113", false, Convert.ToString(currValue)));
+                    _brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
                     result = false;
                 }
             }
@@ -471,8 +471,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdeltaTempNightP_BV.Value;
 				if (!_UCPTdeltaTempNightP_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("109", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("109", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -481,8 +481,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTfanOnNightPurge_BV.Value;
 				if (!_UCPTfanOnNightPurge_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("127", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("127", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -493,8 +493,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTsettingHystHigh_Setting_BV.Value;
 				if (!_UCPTsettingHystHigh_Setting_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("124", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("124", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -503,8 +503,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTsettingHystLow_Setting_BV.Value;
 				if (!_UCPTsettingHystLow_Setting_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("124", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("124", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -513,8 +513,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTsummerComp_Min_Temp_BV.Value;
 				if (!_UCPTsummerComp_Min_Temp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("22", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("22", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -530,8 +530,8 @@ namespace zenneNor.Business
 				}
 				if (!_UCPTsummerComp_Max_Temp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("23", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("23", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -540,8 +540,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTsummerComp_Max_Offset_BV.Value;
 				if (!_UCPTsummerComp_Max_Offset_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("24", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("24", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -550,8 +550,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTwinterComp_Min_Temp_BV.Value;
 				if (!_UCPTwinterComp_Min_Temp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("16", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("16", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -567,8 +567,8 @@ namespace zenneNor.Business
 				}
 				if (!_UCPTwinterComp_Max_Temp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("17", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("17", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -577,8 +577,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTwinterComp_Max_Offset_BV.Value;
 				if (!_UCPTwinterComp_Max_Offset_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("18", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("18", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -591,8 +591,8 @@ namespace zenneNor.Business
 				object currValue = _SCPTbypassTime_BV.Value;
 				if (!_SCPTbypassTime_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("63", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("63", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -601,8 +601,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTminRuntime_BV.Value;
 				if (!_UCPTminRuntime_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("55", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("55", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -612,8 +612,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTfanHyst_BV.Value;
 				if (!_UCPTfanHyst_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("56", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("56", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -622,8 +622,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTfanGradiation_Hyst_BV.Value;
 				if (!_UCPTfanGradiation_Hyst_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("56", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("56", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -648,8 +648,8 @@ namespace zenneNor.Business
 				{
 					// The trailing argument is the stage number, which is inserted into the shared
 					// stage message "57".
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("57", false, Convert.ToString(currValue), "1"));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("57", false, Convert.ToString(currValue), "1"));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -671,8 +671,8 @@ namespace zenneNor.Business
 				}
 				if (!_UCPTfanGradiation_Stage2_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("57", false, Convert.ToString(currValue), "2"));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("57", false, Convert.ToString(currValue), "2"));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -682,8 +682,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTfanGradiation_Stage3_BV.Value;
 				if (!_UCPTfanGradiation_Stage3_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("57", false, Convert.ToString(currValue), "3"));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("57", false, Convert.ToString(currValue), "3"));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -692,8 +692,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdutyCycle_OnTime_BV.Value;
 				if (!_UCPTdutyCycle_OnTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("226", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("226", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -702,8 +702,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdutyCycle_OccOffTime_BV.Value;
 				if (!_UCPTdutyCycle_OccOffTime_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("227", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("227", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -712,8 +712,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdutyCycle_UnoccOffTime_BV.Value;
 				if (!_UCPTdutyCycle_UnoccOffTime_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("228", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("228", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -722,8 +722,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdutyCycle_RunLevel_BV.Value;
 				if (!_UCPTdutyCycle_RunLevel_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("229", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("229", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -735,8 +735,8 @@ namespace zenneNor.Business
 				object currValue = _NviScSpaceTemp__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScSpaceTemp__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("78", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("78", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -745,8 +745,8 @@ namespace zenneNor.Business
 				object currValue = _NviScOutdoorTemp__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScOutdoorTemp__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("79", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("79", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -755,8 +755,8 @@ namespace zenneNor.Business
 				object currValue = _NviScOutdoorTemp__UCPTtimeOutTemp_BV.Value;
 				if (!_NviScOutdoorTemp__UCPTtimeOutTemp_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("9", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("9", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -765,8 +765,8 @@ namespace zenneNor.Business
 				object currValue = _NviScDischAirTmp__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScDischAirTmp__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("80", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("80", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -775,8 +775,8 @@ namespace zenneNor.Business
 				object currValue = _NviScSpaceTemp__UCPTmaxRcvTime_BV.Value;
 				if (!_NviScSpaceTemp__UCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("118", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("118", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -789,8 +789,8 @@ namespace zenneNor.Business
 				object currValue = _NviScSupplAirTmp__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScSupplAirTmp__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("186", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("186", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -799,8 +799,8 @@ namespace zenneNor.Business
 				object currValue = _NviScOccupancy__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScOccupancy__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("81", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("81", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -809,8 +809,8 @@ namespace zenneNor.Business
 				object currValue = _NviScDewPoint__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScDewPoint__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("82", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("82", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -819,8 +819,8 @@ namespace zenneNor.Business
 				object currValue = _NviScEnrgyHldOff__SCPTmaxRcvTime_BV.Value;
 				if (!_NviScEnrgyHldOff__SCPTmaxRcvTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("83", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("83", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -830,8 +830,8 @@ namespace zenneNor.Business
 				object currValue = _SCPTminDeltaLevel_BV.Value;
 				if (!_SCPTminDeltaLevel_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("1", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("1", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -842,8 +842,8 @@ namespace zenneNor.Business
 				object currValue = _NvoScHeatOutput__SCPTmaxSendTime_BV.Value;
 				if (!_NvoScHeatOutput__SCPTmaxSendTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("45", true, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("45", true, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -854,8 +854,8 @@ namespace zenneNor.Business
 				object currValue = _SCPTmaxSendTime_BV.Value;
 				if (!_SCPTmaxSendTime_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("45", true, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("45", true, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -867,8 +867,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdischargeConfig_Heat_Limit_BV.Value;
 				if (!_UCPTdischargeConfig_Heat_Limit_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("155", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("155", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -877,8 +877,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdischargeConfig_Cool_Limit_BV.Value;
 				if (!_UCPTdischargeConfig_Cool_Limit_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("156", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("156", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -887,8 +887,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTdischargeConfig_Proportional_Gain_BV.Value;
 				if (!_UCPTdischargeConfig_Proportional_Gain_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("157", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("157", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -900,8 +900,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTelecHeatLimit_BV.Value;
 				if (!_UCPTelecHeatLimit_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("195", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("195", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -910,8 +910,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTelecRegCooling_Cooling_Time_BV.Value;
 				if (!_UCPTelecRegCooling_Cooling_Time_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("199", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("199", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -920,8 +920,8 @@ namespace zenneNor.Business
 				object currValue = _UCPTelecRegCooling_Run_Level_BV.Value;
 				if (!_UCPTelecRegCooling_Run_Level_BV.CheckRange(out listRangeAllowed))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("203", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("203", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}
@@ -930,8 +930,8 @@ namespace zenneNor.Business
 				object currValue = _NviScElHeatEnbl__SCPTpwrUpState_Value_BV.Value;
 				if (!_NviScElHeatEnbl__SCPTpwrUpState_Value_BV.CheckRange(out listRangeAllowed, true))
 				{
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("190", false, Convert.ToString(currValue)));
-					_brokenRules.Add(zenneNor.LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("190", false, Convert.ToString(currValue)));
+					_brokenRules.Add(LanguageKeys.FormatMessageKey("2", true, listRangeAllowed));
 					result = false;
 				}
 			}

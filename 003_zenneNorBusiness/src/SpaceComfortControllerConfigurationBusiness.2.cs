@@ -69,7 +69,6 @@ namespace zenneNor.Business
 		private BaseValue _NviScElHeatEnbl__SCPTpwrUpState_Value_BV;
 		private BaseValue _NviScElHeatEnbl__SCPTpwrUpState_State_BV;
 
-		public Int32 SCPTmaxSendTime { get; set; }
 
 
 

@@ -1,8 +1,4 @@
 using System;
-using zenneNor.Driver;
-using zenneNor.Driver.LonWorksHelper;
-using zenneNor.Commands;
-using zenneNor.Extensions;
 
 namespace zenneNor.Business
 {

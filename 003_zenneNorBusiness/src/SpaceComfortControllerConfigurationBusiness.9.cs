@@ -1,7 +1,5 @@
-using BusinessEnums;
+using static zenneNor.Business.BusinessEnums;
 using System;
-using BusinessBaseClasses;
-using BaseLNS.BaseLNSEnums;
 
 namespace zenneNor.Business
 {

@@ -26,11 +26,9 @@ namespace zenneNor.Business
         private BaseLNSValueListe _UCPTairQualParams2_BVL;
         private BaseLNSValueListe _UCPTsettingHystHigh_BVL;
         private BaseLNSValueListe _UCPTsettingHystLow_BVL;
-        private BaseLNSValueListe _NvoScTermLoad__UCPTtermLoadSeq_BVL;
         private BaseLNSValueListe _UCPTdischargeConfig_BVL;
         private BaseLNSValueListe _UCPTsupplyAirSeq_BVL;
         private BaseLNSValueListe _UCPTelecRegCooling_BVL;
-        private BaseLNSValueListe _NviScElHeatEnbl__SCPTpwrUpState_BVL;
         private BaseLNSValueListe _UCPTeconParams_BVL;
         private BaseLNSValueListe _UCPTdutyCycle_BVL;
 
@@ -59,9 +57,7 @@ namespace zenneNor.Business
         private BaseValue _UCPTprotSetptFrost_BV;
 
         #endregion
-        private BaseValue _NviScSetpoint__UCPTsetptMode_BV;
         private BaseValue _UCPToffsetOnStdby_BV;
-        private BaseValue _NviScManOADamper__UCPTautoOffTime_BV;
         private BaseValue _UCPTfanOnAirSupply_BV;
 
         #region private BaseValue UCPTeconParams 
@@ -79,7 +75,6 @@ namespace zenneNor.Business
 
         #region private BaseValue maxRcvTime 
 
-        private BaseValue _NviScSpaceIAQ__SCPTmaxRcvTime_BV;
 
         #endregion
         private BaseValue _UCPTheatXp_BV;
@@ -171,80 +166,46 @@ namespace zenneNor.Business
         private BaseValue _UCPTdutyCycle_RunLevel_BV;
 
         #endregion
-        private BaseValue _NviScSpaceTemp__SCPTmaxRcvTime_BV;
-        private BaseValue _NviScOutdoorTemp__SCPTmaxRcvTime_BV;
-        private BaseValue _NviScOutdoorTemp__UCPTtimeOutTemp_BV;
-        private BaseValue _NviScDischAirTmp__SCPTmaxRcvTime_BV;
-        private BaseValue _NviScSpaceTemp__UCPTmaxRcvTime_BV;
-        private BaseValue _NviScSupplAirTmp__SCPTmaxRcvTime_BV;
-        private BaseValue _NviScOccupancy__SCPTmaxRcvTime_BV;
-        private BaseValue _NviScDewPoint__SCPTmaxRcvTime_BV;
-        private BaseValue _NviScEnrgyHldOff__SCPTmaxRcvTime_BV;
         private BaseValue _SCPTminDeltaLevel_BV;
-        private BaseValue _NvoScHeatOutput__SCPTmaxSendTime_BV;
-        private BaseValue _NvoScHeatOutput__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScSecHeatOut__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScAuxHeatOut__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScCoolOutput__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScSecCoolOut__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScAuxCoolOut__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScFanSpeed__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScDamper__UCPTsccCtrlValue_BV;
-        private BaseValue _NvoScHeatOutput__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScHeatOutput__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScHeatOutput__SCPTnvTypeListe;
 
         #endregion
-        private BaseValue _NvoScSecHeatOut__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScSecHeatOut__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScSecHeatOut__SCPTnvTypeListe;
 
         #endregion
-        private BaseValue _NvoScAuxHeatOut__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScAuxHeatOut__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScAuxHeatOut__SCPTnvTypeListe;
 
         #endregion
-        private BaseValue _NvoScCoolOutput__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScCoolOutput__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScCoolOutput__SCPTnvTypeListe;
 
         #endregion
-        private BaseValue _NvoScSecCoolOut__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScSecCoolOut__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScSecCoolOut__SCPTnvTypeListe;
 
         #endregion
-        private BaseValue _NvoScAuxCoolOut__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScAuxCoolOut__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScAuxCoolOut__SCPTnvTypeListe;
 
         #endregion
-        private BaseValue _NvoScDamper__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NvoScDamper__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NvoScDamper__SCPTnvTypeListe;
 
         #endregion
         private BaseValue _SCPTmaxSendTime_BV;
 
         #region private BaseValue NvoScTermLoad 
 
-        private BaseValue _NvoScTermLoad__UCPTtermLoadSeq_Heating_BV;
-        private BaseValue _NvoScTermLoad__UCPTtermLoadSeq_Cooling_BV;
 
         #endregion
 
@@ -255,12 +216,9 @@ namespace zenneNor.Business
         private BaseValue _UCPTdischargeConfig_Proportional_Gain_BV;
 
         #endregion
-        private BaseValue _NviScOccSchedule__UCPTdefOccState_BV;
-        private BaseValue _NviScOccSchedule__SCPTnvType_BV;
 
         #region private BaseLNSSCPTnvTypeListe _NviScOccSchedule__SCPTnvTypeListe
 
-        private BaseLNSSCPTnvTypeListe _NviScOccSchedule__SCPTnvTypeListe;
 
         #endregion
 
@@ -288,8 +246,6 @@ namespace zenneNor.Business
 
         #region private BaseValue _NviScElHeatEnbl__SCPTpwrUpState... 
 
-        private BaseValue _NviScElHeatEnbl__SCPTpwrUpState_Value_BV;
-        private BaseValue _NviScElHeatEnbl__SCPTpwrUpState_State_BV;
 
         #endregion
 
@@ -306,11 +262,6 @@ namespace zenneNor.Business
 
         #endregion
 
-        /// <summary>
-        /// Filled from CheckValteVelFunction at the end of FetchLNS.
-        /// </summary>
-        private string _invalidValue_UCPTconfigState;
-        private string _filter;
         #endregion
 
         #endregion
@@ -319,43 +270,8 @@ namespace zenneNor.Business
 
         #region public byte UCPTconfigState... 
 
-        public byte UCPTconfigState { get; set; }
 
         #endregion
-        public float UCPTprotSetptCool { get; set; }
-        public float UCPTprotSetptHeat { get; set; }
-        public float UCPTprotSetptFrost { get; set; }
-        public byte UCPToffsetOnStdby { get; set; }
-        public float UCPTfanOnAirSupply { get; set; }
-        public byte UCPTairQualMode { get; set; }
-        public float UCPTiaqSetpoint { get; set; }
-        public float UCPTairQualDelay { get; set; }
-        public float UCPTheatXp { get; set; }
-        public int UCPTheatTi { get; set; }
-        public float UCPTheatLimitExp { get; set; }
-        public int UCPTheatAuxDelay { get; set; }
-        public float UCPTcoolXp { get; set; }
-        public int UCPTcoolTi { get; set; }
-        public float UCPTcoolLimitExp { get; set; }
-        public int UCPTcoolAuxDelay { get; set; }
-        public byte UCPTcondensProt { get; set; }
-        public float UCPTfanOnCondens { get; set; }
-        public byte UCPTnightPrgMode { get; set; }
-        public float UCPTdeltaTempNightP { get; set; }
-        public float UCPTfanOnNightPurge { get; set; }
-        public byte UCPTfanMode { get; set; }
-        public byte UCPTdiscLevels { get; set; }
-        public float UCPTminRuntime { get; set; }
-        public float UCPTfanHyst { get; set; }
-        public byte UCPTwinterCompLvl { get; set; }
-        public int SCPTbypassTime { get; set; }
-        public int SCPTminDeltaLevel { get; set; }
-        public int SCPTmaxSendTime { get; set; }
-        public byte UCPTelecHeatSeq { get; set; }
-        public float UCPTelecHeatLimit { get; set; }
-        public byte UCPThvacSequences { get; set; }
-        public int UCPTvalveLockTime { get; set; }
-        public byte UCPTfanSequences { get; set; }
         #endregion
 
         #region Methodes
@@ -386,7 +302,7 @@ namespace zenneNor.Business
 
             // Opens or reuses the network session for the room-climate controller function. The
             // session comes back through ref so the caller can hold it across calls.
-            BaseLNSSession.Init(((BaseLNSApplication)baseTechApplication).Networks, initParams, (short)zenneNor.Business.BaseLNSSession.ValteVelFunctionIdentifiers.UDC_CTRL_SCC, ref baseTechSession);
+            BaseLNSSession.Init(((BaseLNSApplication)baseTechApplication).Networks, initParams, 28, ref baseTechSession);
 
             // Reads the device's configuration properties and fills programID and
             // entitiesDiscrepanciesState through ref. Every step below depends on configProps and

@@ -41,7 +41,7 @@ namespace zenneNor.Business
         /// </summary>
         /// <param name="values">Der <see cref="byte[]"/>.</param>
         /// <returns>Der <see cref="byte[]"/>.</returns>
-        internal static byte[] GetBits(byte[] values)
+        internal static byte[] GetBits(this byte[] values)
         {
             if (values == null)
             {
@@ -72,7 +72,7 @@ namespace zenneNor.Business
         /// <param name="value">Der <see cref="byte"/>.</param>
         /// <param name="length">Der <see cref="byte"/>.</param>
         /// <returns>Der <see cref="byte[]"/>.</returns>
-        internal static byte[] GetBits(byte value, byte length)
+        internal static byte[] GetBits(this byte value, byte length)
         {
             // The array is allocated before the range check, so a length of 0 gives an empty array
             // and then the throw.
@@ -136,7 +136,7 @@ namespace zenneNor.Business
         /// <param name="offset">Der <see cref="int"/>.</param>
         /// <param name="length">Der <see cref="int"/>.</param>
         /// <returns>Der <see cref="byte"/>.</returns>
-        internal static byte GetValueFromBits(byte[] values, int offset, int length)
+        internal static byte GetValueFromBits(this byte[] values, int offset, int length)
         {
             if (values == null)
             {
@@ -162,7 +162,7 @@ namespace zenneNor.Business
         /// </summary>
         /// <param name="values">Der <see cref="byte[]"/>.</param>
         /// <returns>Der <see cref="byte[]"/>.</returns>
-        internal static byte[] GetValuesFromBits(byte[] values)
+        internal static byte[] GetValuesFromBits(this byte[] values)
         {
             if (values == null)
             {
@@ -241,7 +241,7 @@ namespace zenneNor.Business
         /// <param name="values">Der <see cref="string"/>.</param>
         /// <param name="delimiter">Der <see cref="char"/>.</param>
         /// <returns>Der <see cref="List{string}"/>.</returns>
-        public static List<string> ConvertDelimiterSeparatedValuesToList(string values, char delimiter)
+        public static List<string> ConvertDelimiterSeparatedValuesToList(this string values, char delimiter)
         {
             List<string> result = new List<string>();
             // Null, empty or whitespace input gives an empty list, not a list holding one empty
@@ -1112,7 +1112,7 @@ namespace zenneNor.Business
 
             if (baseTechSession is BaseLNSSession session)
             {
-                XElement preconfiguration = session.AppDeviceExtensionGetValueAsXML(BusinessEnums.ExtensionType.Plugin);
+                XElement preconfiguration = session.AppDeviceExtensionGetValueAsXML(BusinessEnums.ExtensionType.LastPreconfiguration);
                 if (preconfiguration != null)
                 {
                     int plugInIndex = session.GetCurrentLonMarkObjectGroupIndex();
