@@ -211,9 +211,21 @@ namespace Echelon.LNS.Interop
             NetworkChanged();
         }
 
-        /// <summary>Loads an application image (e.g. an .APB file path): the device then has an application (State 2 unless commissioned).</summary>
+        /// <summary>
+        /// Loads an application image (.APB file; its program ID line must match the device's ProgramId): the device
+        /// then has an application (State 2 unless commissioned).
+        /// </summary>
         public void Load(string applicationImagePath)
         {
+            if (string.IsNullOrWhiteSpace(applicationImagePath) || !System.IO.File.Exists(applicationImagePath))
+            {
+                throw LcaErrors.Error(LcaErrors.PathNotFound, "Die Applikationsdatei '" + applicationImagePath + "' wurde nicht gefunden.");
+            }
+            string programId = NetworkStore.ReadProgramId(applicationImagePath);
+            if (programId != null && !string.Equals(programId, ProgramId, StringComparison.OrdinalIgnoreCase))
+            {
+                throw LcaErrors.Error(LcaErrors.InvalidValue, "Die Applikation '" + applicationImagePath + "' (" + programId + ") passt nicht zum Gerät '" + Name + "' (" + ProgramId + ").");
+            }
             string oldImage = ApplicationImage;
             short oldState = State;
             ApplicationImage = applicationImagePath ?? string.Empty;
@@ -303,7 +315,7 @@ namespace Echelon.LNS.Interop
         /// <summary>
         /// Imports a device interface file (XIF): the template is named after the file (without extension) and takes the
         /// program ID from the file's first line that holds 8 colon-separated hex bytes (80:00:E6:55:00:8A:04:03) or
-        /// 16 hex digits. A template of that name that exists already is returned as it is.
+        /// 16 hex digits. A template of that name or program ID that exists already is returned as it is.
         /// </summary>
         public LcaDeviceTemplate Import(string xifFilePath)
         {
@@ -312,23 +324,13 @@ namespace Echelon.LNS.Interop
                 throw LcaErrors.Error(LcaErrors.PathNotFound, "Die Gerätedatei '" + xifFilePath + "' wurde nicht gefunden.");
             }
             string name = System.IO.Path.GetFileNameWithoutExtension(xifFilePath);
-            LcaDeviceTemplate template = Find(name);
-            if (template != null) return template;
-            string programId = null;
-            foreach (string line in System.IO.File.ReadAllLines(xifFilePath))
-            {
-                string text = line.Trim();
-                System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text, "^([0-9A-Fa-f]{2}(:[0-9A-Fa-f]{2}){7}|[0-9A-Fa-f]{16})\\b");
-                if (match.Success)
-                {
-                    programId = match.Groups[1].Value.Replace(":", string.Empty).ToUpperInvariant();
-                    break;
-                }
-            }
+            string programId = NetworkStore.ReadProgramId(xifFilePath);
             if (programId == null)
             {
                 throw LcaErrors.Error(LcaErrors.InvalidValue, "Die Gerätedatei '" + xifFilePath + "' enthält keine Programm-ID.");
             }
+            LcaDeviceTemplate template = Find(name) ?? Items.FirstOrDefault(k => string.Equals(k.ProgramId, programId, StringComparison.OrdinalIgnoreCase));
+            if (template != null) return template;
             template = new LcaDeviceTemplate();
             template.SetNameSilently(name);
             template.ProgramId = programId;

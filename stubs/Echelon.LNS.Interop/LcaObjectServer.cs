@@ -199,18 +199,50 @@ namespace Echelon.LNS.Interop
         /// <summary>Neuron ID of the last simulated service pin message.</summary>
         public string LastServicePinNeuronId { get; private set; }
 
-        /// <summary>Raised by ServicePin with the Neuron ID of the device that sent the service pin message.</summary>
-        public event Action<string> OnServicePin;
+        private Action<string> _onServicePin;
+        private System.Threading.Timer _servicePinTimer;
 
         /// <summary>
-        /// Simulates a service pin message from a new (not yet known) device: returns a Neuron ID that no device
-        /// of any loaded network uses.
+        /// Raised with the Neuron ID of a device that sent a service pin message: by ServicePin(), or from outside the
+        /// process by a line "&lt;network name&gt;[;&lt;neuron id&gt;]" in the file ServicePin.txt of the networks folder
+        /// (checked every 0.5 s while the event has subscribers; the file is deleted when read).
         /// </summary>
-        public string ServicePin()
+        public event Action<string> OnServicePin
         {
-            string neuronId = NetworkStore.NewNeuronId();
+            add
+            {
+                lock (this)
+                {
+                    _onServicePin += value;
+                    if (_servicePinTimer == null)
+                    {
+                        _servicePinTimer = new System.Threading.Timer(k => NetworkStore.PollServicePinFile(), null, 500, 500);
+                    }
+                }
+            }
+            remove
+            {
+                lock (this)
+                {
+                    _onServicePin -= value;
+                    if (_onServicePin == null && _servicePinTimer != null)
+                    {
+                        _servicePinTimer.Dispose();
+                        _servicePinTimer = null;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Simulates a service pin message: from the device with neuronId, or (no argument) from a new device whose
+        /// Neuron ID no device of any loaded network uses. Returns the Neuron ID and raises OnServicePin.
+        /// </summary>
+        public string ServicePin(string neuronId = null)
+        {
+            if (string.IsNullOrWhiteSpace(neuronId)) neuronId = NetworkStore.NewNeuronId();
             LastServicePinNeuronId = neuronId;
-            Action<string> handler = OnServicePin;
+            Action<string> handler = _onServicePin;
             if (handler != null) handler(neuronId);
             return neuronId;
         }

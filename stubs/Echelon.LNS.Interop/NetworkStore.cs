@@ -158,6 +158,50 @@ namespace Echelon.LNS.Interop
             }
         }
 
+        /// <summary>Reads and deletes ServicePin.txt of the networks folder: one service pin per line "network[;neuronId]".</summary>
+        internal static void PollServicePinFile()
+        {
+            string[] lines;
+            lock (Sync)
+            {
+                if (Folder == null) return;
+                string file = Path.Combine(Folder, "ServicePin.txt");
+                if (!File.Exists(file)) return;
+                try
+                {
+                    lines = File.ReadAllLines(file);
+                    File.Delete(file);
+                }
+                catch (IOException)
+                {
+                    return;
+                }
+            }
+            foreach (string line in lines.Where(k => !string.IsNullOrWhiteSpace(k)))
+            {
+                string[] parts = line.Split(';');
+                LcaNetwork network = EnsureLoaded().Find(parts[0].Trim());
+                if (network != null)
+                {
+                    network.ServicePin(parts.Length > 1 ? parts[1].Trim() : null);
+                }
+            }
+        }
+
+        /// <summary>The program ID of an interface or application file: first line with 8 colon-separated hex bytes or 16 hex digits.</summary>
+        internal static string ReadProgramId(string file)
+        {
+            foreach (string line in File.ReadAllLines(file))
+            {
+                System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(line.Trim(), "^([0-9A-Fa-f]{2}(:[0-9A-Fa-f]{2}){7}|[0-9A-Fa-f]{16})\\b");
+                if (match.Success)
+                {
+                    return match.Groups[1].Value.Replace(":", string.Empty).ToUpperInvariant();
+                }
+            }
+            return null;
+        }
+
         #region Reading
 
         internal static LcaNetwork Read(XElement root, string file)
