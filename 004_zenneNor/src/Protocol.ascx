@@ -4,6 +4,7 @@
     <asp:GridView ID="gvProtocol" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"
         OnRowDataBound="gvProtocol_RowDataBound" OnPageIndexChanging="gvProtocol_PageIndexChanging">
         <Columns>
+            <asp:BoundField DataField="Text" />
             <asp:TemplateField>
                 <ItemTemplate>
                     <div id="divStatusImg" runat="server" class="protocolStatus"></div>
@@ -12,7 +13,6 @@
                 </ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="Time" />
-            <asp:BoundField DataField="Text" />
             <asp:BoundField DataField="Details" />
         </Columns>
     </asp:GridView>
