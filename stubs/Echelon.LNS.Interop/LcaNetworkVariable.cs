@@ -2,6 +2,7 @@
 // type, bindings) and configuration properties (raw values in the database and on the device).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace Echelon.LNS.Interop
@@ -149,8 +150,9 @@ namespace Echelon.LNS.Interop
         }
 
         /// <summary>
-        /// The text of the value: as stored in the network file (Formatted), else the raw bytes as a big-endian
-        /// unsigned number (up to 4 bytes) or as hex bytes separated by blanks.
+        /// The text of the value: as stored in the network file (Formatted) until the value is written; else formatted
+        /// from the raw bytes by the type: SNVT_switch "value state" (value 0.5 % steps), scaled numbers for the types in
+        /// Scales, other values of up to 4 bytes as a big-endian unsigned number, longer ones as hex bytes.
         /// </summary>
         public string FormattedValue
         {
@@ -158,15 +160,40 @@ namespace Echelon.LNS.Interop
             {
                 if (_nv.Formatted != null) return _nv.Formatted;
                 byte[] raw = _nv.Raw;
+                string typeName = _nv.TypeSpec.TypeName;
+                CultureInfo invariant = CultureInfo.InvariantCulture;
+                if (typeName == "SNVT_switch" && raw.Length == 2)
+                {
+                    return (raw[0] * 0.5).ToString("0.0", invariant) + " " + (sbyte)raw[1];
+                }
+                Tuple<bool, double, string> scale;
+                if (typeName != null && Scales.TryGetValue(typeName, out scale) && raw.Length == 2)
+                {
+                    int value = (raw[0] << 8) | raw[1];
+                    if (scale.Item1 && value > 0x7FFF) value -= 0x10000;
+                    return (value * scale.Item2).ToString(scale.Item3, invariant);
+                }
                 if (raw.Length > 0 && raw.Length <= 4)
                 {
                     long value = 0;
                     foreach (byte b in raw) value = (value << 8) | b;
-                    return value.ToString();
+                    return value.ToString(invariant);
                 }
                 return string.Join(" ", raw.Select(k => k.ToString("X2")));
             }
         }
+
+        /// <summary>2-byte numeric types: signed, factor, format.</summary>
+        internal static readonly Dictionary<string, Tuple<bool, double, string>> Scales = new Dictionary<string, Tuple<bool, double, string>>
+        {
+            { "SNVT_temp_p", Tuple.Create(true, 0.01, "0.00") },
+            { "SNVT_lev_percent", Tuple.Create(true, 0.005, "0.000") },
+            { "SNVT_lux", Tuple.Create(false, 1.0, "0") },
+            { "SNVT_ppm", Tuple.Create(false, 1.0, "0") },
+            { "SNVT_time_sec", Tuple.Create(false, 0.1, "0.0") },
+            { "SNVT_count", Tuple.Create(false, 1.0, "0") },
+            { "SNVT_power", Tuple.Create(false, 0.1, "0.0") },
+        };
 
         internal static byte[] ToBytes(object value)
         {
