@@ -689,8 +689,11 @@ namespace zenneNor.Business
 		{
 			AIT_AIR_QUALITY = 0x00,
 			AIT_REL_HUMIDITY = 0x01,
+			Voltage0_10V = 0x02,
 			AIT_TEMP_SENSOR = 0x03,
 			AIT_SETPOINT = 0x04,
+			Pressure = 0x05,
+			Contact = 0x06,
 			AIT_NUL = 0xFF,
 		}
 		public enum Aq_Mode_T : byte

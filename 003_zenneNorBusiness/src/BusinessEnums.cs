@@ -833,7 +833,10 @@ namespace zenneNor.Business
             Controlling = 14,
             Calibration = 15,
             Monitoring = 16,
-            Bindings = 17
+            Bindings = 17,
+            // menu entries of Menu.ascx.cs: Undo shows the reading status first, StartUndo posts back like Export
+            Undo = 18,
+            StartUndo = 19
         }
 
         /// <summary>
@@ -862,7 +865,9 @@ namespace zenneNor.Business
         {
             Undefined = -1,
             OnNet = 0,
-            OffNet = 1
+            OffNet = 1,
+            // Menu items with a "visible" list are shown only in this mode; LNS reports only 0 or 1
+            MainHhandheld = 2
         }
 
         /// <summary>

@@ -39,6 +39,10 @@ namespace zenneNor.Business {
 		/// <summary>
 		/// Values from 10000 up appear to be set aside for custom commands.
 		/// </summary>
-		lcaCommandIdUserStart = 10000
+		lcaCommandIdUserStart = 10000,
+		/// <summary>
+		/// No command id given: a missing CmdId in the query string converts to 0.
+		/// </summary>
+		IDNichtDefiniert = 0
 	}
 }

@@ -39,7 +39,7 @@ namespace zenneNor
       this.tcMain_Bindings.ActiveTab = this.t1;
       this.ucBindingsRooms.ShowAsyncLoader();
       this.ucBindingsEnergyModeSched.ShowAsyncLoader();
-      this.ucBindingsRooms.BindData(BusinessEnums.LMOType.V2EConventionalLoad);
+      this.ucBindingsRooms.BindData(BusinessEnums.LMOType.Room);
     }
 
     #endregion
@@ -77,7 +77,7 @@ namespace zenneNor
     {
       try
       {
-        this.ucBindingsEnergyModeSched.BindData(BusinessEnums.LMOType.V2EEnergyModeSched);
+        this.ucBindingsEnergyModeSched.BindData(BusinessEnums.LMOType.EnergyModeSched);
       }
       catch (Exception ex)
       {

@@ -107,7 +107,7 @@ namespace zenneNor
     internal void UpdateSavePermission()
     {
       bool blnAllowSaving = EnvironmentHelper.Application.CurrentPlugInConfigData.SecureMode ? EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState == null ? true : 
-        !EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState.State.Equals(BusinessEnums.DiscrepanciesState.ConnectionError) : true;
+        !EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState.State.Equals(BusinessEnums.DiscrepanciesState.Canceled) : true;
       this.bApply.Enabled = this.bOK.Enabled = blnAllowSaving;
     }
 

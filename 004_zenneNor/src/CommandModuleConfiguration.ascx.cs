@@ -603,7 +603,7 @@ namespace zenneNor
 
             if (currentBO.NvoCmSpaceTemp__SCPTmaxSendTime_IsAvailable)
             {
-                if (tempMode.Equals(BaseLNSEnums.Temp_Mode_T.MODE_INVALID))
+                if (tempMode.Equals(BaseLNSEnums.Temp_Mode_T.TM_NUL))
                 {
                     // An invalid temperature mode shows the null value, which turns sending off,
                     // whatever the device holds.
@@ -627,7 +627,7 @@ namespace zenneNor
                 {
                     // When access and function allow it, the checkbox can be edited only in
                     // comfort mode.
-                    cbNVSendenNach.Enabled = tempMode.Equals(BaseLNSEnums.Temp_Mode_T.MODE_COMFORT);
+                    cbNVSendenNach.Enabled = tempMode.Equals(BaseLNSEnums.Temp_Mode_T.TM_SEPARATE);
                 }
                 else
                 {
@@ -671,7 +671,7 @@ namespace zenneNor
             if (setRange)
             {
                 BusinessEnums.FanType fanType = BusinessEnums.ToFanType(ddlLuefterAnzahlStufen.SelectedValue);
-                if (fanType.Equals(BusinessEnums.FanType.FAN_2_SPEED_OFF) || fanType.Equals(BusinessEnums.FanType.FAN_3_INDEPENDENT_SPEEDS_OFF))
+                if (fanType.Equals(BusinessEnums.FanType.Stage2) || fanType.Equals(BusinessEnums.FanType.Stage3))
                 {
                     // With two stages, or three with independent speeds, stage 1 may not start
                     // above stage 2, so the stage 1 maximum becomes the current stage 2 text. For
@@ -706,7 +706,7 @@ namespace zenneNor
             {
                 BusinessEnums.FanType fanType = BusinessEnums.ToFanType(ddlLuefterAnzahlStufen.SelectedValue);
 
-                if (fanType.Equals(BusinessEnums.FanType.FAN_3_INDEPENDENT_SPEEDS_OFF))
+                if (fanType.Equals(BusinessEnums.FanType.Stage3))
                 {
                     // Only with three independent speeds is stage 2 capped by stage 3. Other fan
                     // types get their original range back from the business object.
@@ -719,7 +719,7 @@ namespace zenneNor
 
                 // The clamp runs only for fan types where stage 2 is in use. With one stage, the
                 // stage 2 value is left as it is even if it is above the restored maximum.
-                if (fanType.Equals(BusinessEnums.FanType.FAN_2_SPEED_OFF) || fanType.Equals(BusinessEnums.FanType.FAN_3_INDEPENDENT_SPEEDS_OFF))
+                if (fanType.Equals(BusinessEnums.FanType.Stage2) || fanType.Equals(BusinessEnums.FanType.Stage3))
                 {
                     if (Convert.ToSingle(txtLuefterStartwertStufe2.Text) > currentBO.UCPTfanConfig_Stage2_MaxValue)
                     {
@@ -740,18 +740,18 @@ namespace zenneNor
             WebUtilities.InitControlInternalDependencies(trGruppeLuefter7, false);
             switch (BusinessEnums.ToFanType(ddlLuefterAnzahlStufen.SelectedValue))
             {
-                case BusinessEnums.FanType.FAN_1_SPEED_OFF:
+                case BusinessEnums.FanType.Stage1:
                     {
                         WebUtilities.InitControlInternalDependencies(trGruppeLuefter5, true);
                         break;
                     }
-                case BusinessEnums.FanType.FAN_2_SPEED_OFF:
+                case BusinessEnums.FanType.Stage2:
                     {
                         WebUtilities.InitControlInternalDependencies(trGruppeLuefter5, true);
                         WebUtilities.InitControlInternalDependencies(trGruppeLuefter6, true);
                         break;
                     }
-                case BusinessEnums.FanType.FAN_3_INDEPENDENT_SPEEDS_OFF:
+                case BusinessEnums.FanType.Stage3:
                     {
                         WebUtilities.InitControlInternalDependencies(trGruppeLuefter5, true);
                         WebUtilities.InitControlInternalDependencies(trGruppeLuefter6, true);
@@ -818,7 +818,7 @@ namespace zenneNor
             // two-speed fan, the stage 3 text box is ignored even if it holds a value.
             switch (currentBO.FanType)
             {
-                case BusinessEnums.FanType.FAN_1_SPEED_OFF:
+                case BusinessEnums.FanType.Stage1:
                     {
                         if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
@@ -826,7 +826,7 @@ namespace zenneNor
                         }
                         break;
                     }
-                case BusinessEnums.FanType.FAN_2_SPEED_OFF:
+                case BusinessEnums.FanType.Stage2:
                     {
                         if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {
@@ -838,7 +838,7 @@ namespace zenneNor
                         }
                         break;
                     }
-                case BusinessEnums.FanType.FAN_3_INDEPENDENT_SPEEDS_OFF:
+                case BusinessEnums.FanType.Stage3:
                     {
                         if (currentBO.UCPTfanConfig_Stage1_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                         {

@@ -163,10 +163,10 @@ namespace zenneNor
           // gives "2".
           switch (constantLightControllerCalibration.BindingsState)
           {
-            case BusinessEnums.CalibrationBindingsState.FirstInputBindingInvalid:
+            case BusinessEnums.CalibrationBindingsState.OnlyLampValue:
               errorText = "1";
               break;
-            case BusinessEnums.CalibrationBindingsState.SecondInputBindingInvalid:
+            case BusinessEnums.CalibrationBindingsState.OnlyWndLampValue:
               errorText = "2";
               break;
             default:

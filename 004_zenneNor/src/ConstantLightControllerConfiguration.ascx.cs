@@ -1063,7 +1063,7 @@ namespace zenneNor
 
                     // With no function selected, only the access is re-applied and the field
                     // values stay; any other function reloads its values.
-                    if (selectedValteVelFunction.Equals((byte)BusinessEnums.ConstantLightControllerFunction.None))
+                    if (selectedValteVelFunction.Equals((byte)BusinessEnums.ConstantLightControllerFunction.UserDefined))
                     {
                         InitControlsFunctionRelatedAccess(currentBO);
                     }

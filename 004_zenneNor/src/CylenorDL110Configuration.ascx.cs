@@ -256,7 +256,7 @@ namespace zenneNor
 	                lAnalogInputMinValueSufix.Text = lAnalogInputMaxValueSufix.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("55", true));
 		                break;
 
-                case BaseLNSEnums.Analog_Input_Type_T.CO2ppm:
+                case BaseLNSEnums.Analog_Input_Type_T.AIT_AIR_QUALITY:
 	                lAnalogInputMinValueSufix.Text = lAnalogInputMaxValueSufix.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("60", true));
                         break;
 
@@ -288,11 +288,11 @@ namespace zenneNor
             // out value decides which text is shown. Neither known type applies in that case, so
             // the label keeps its earlier text.
             BusinessEnums.TryConvertToWallModuleType(ddlWallModuleType.SelectedValue, out wallModuleType);
-            if (wallModuleType.Equals(BusinessEnums.WallModuleType.NotDefined))
+            if (wallModuleType.Equals(BusinessEnums.WallModuleType.DWM01))
             {
                 lWallModuleInfo.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("52"));
             }
-            else if (wallModuleType.Equals(BusinessEnums.WallModuleType.WithoutDisplay))
+            else if (wallModuleType.Equals(BusinessEnums.WallModuleType.DWM11rH))
             {
                 lWallModuleInfo.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("53"));
             }
@@ -754,7 +754,7 @@ namespace zenneNor
         {
             // Only the Climasense_ER module has the fan symbol and fan menu. All other display
             // rows are available for P, O and ER. The type rows themselves are never changed here.
-            bool enabled = BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.Climasense_ER);
+            bool enabled = BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM21rH);
 
             foreach (System.Web.UI.HtmlControls.HtmlTableRow row in tbl2.Rows)
             {
@@ -772,14 +772,14 @@ namespace zenneNor
                         // The info row is only shown for an undefined module or one without a
                         // display, which are the only cases InitLanguageWallModuleInfo has text
                         // for.
-                        row.Visible = BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.NotDefined)
-                            || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.WithoutDisplay);
+                        row.Visible = BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM01)
+                            || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM11rH);
                     }
                     else
                     {
-                        WebUtilities.InitControlInternalDependencies(row, BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.Climasense_P)
-                            || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.Climasense_O)
-                            || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.Climasense_ER));
+                        WebUtilities.InitControlInternalDependencies(row, BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM20)
+                            || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM21)
+                            || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM21rH));
                     }
                 }
             }
@@ -795,8 +795,8 @@ namespace zenneNor
 
             // The info text is only refreshed for the two types whose row is visible. For other
             // types the old text stays, but its row is hidden.
-            if (BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.NotDefined)
-                || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.WithoutDisplay))
+            if (BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM01)
+                || BusinessEnums.IsEqualTo(value, BusinessEnums.WallModuleType.DWM11rH))
             {
                 InitLanguageWallModuleInfo();
             }
@@ -807,7 +807,7 @@ namespace zenneNor
             // With no multisensor, every row except the type selector is hidden. The IR rows are
             // then enabled again only for the IR sensor type, so the IR setting is never offered
             // without that hardware.
-            bool enabled = !BusinessEnums.IsEqualTo(value, BusinessEnums.MultisensorType.WithoutMultisensor);
+            bool enabled = !BusinessEnums.IsEqualTo(value, BusinessEnums.MultisensorType.None);
 
             foreach (System.Web.UI.HtmlControls.HtmlTableRow row in tbl3.Rows)
             {
@@ -822,7 +822,7 @@ namespace zenneNor
 
             // The IR rows follow only the IR type. They are handled after the loop, so this
             // setting wins over the general visibility set above.
-            enabled = BusinessEnums.IsEqualTo(value, BusinessEnums.MultisensorType.WithIrSensor);
+            enabled = BusinessEnums.IsEqualTo(value, BusinessEnums.MultisensorType.DMS20IR);
             WebUtilities.InitControlInternalDependencies(trGruppeMultisensorIR1, enabled);
             WebUtilities.InitControlInternalDependencies(trGruppeMultisensorIR2, enabled);
         }
@@ -950,7 +950,7 @@ namespace zenneNor
                     case BaseLNSEnums.Analog_Input_Type_T.Voltage0_10V:
                         txtAnalogInputMaxValue.Text = "100";
                         break;
-                    case BaseLNSEnums.Analog_Input_Type_T.CO2ppm:
+                    case BaseLNSEnums.Analog_Input_Type_T.AIT_AIR_QUALITY:
                         txtAnalogInputMaxValue.Text = "40";
                         break;
                     default:
@@ -970,13 +970,13 @@ namespace zenneNor
             // The range row needs a defined input type. The min/max rows also need the type to be
             // something other than Contact. The info rows need a defined type that is not
             // Pressure.
-            var enabled = !item.Equals(BaseLNSEnums.Analog_Input_Type_T.NotDefined);
+            var enabled = !item.Equals(BaseLNSEnums.Analog_Input_Type_T.AIT_NUL);
             WebUtilities.InitControlInternalDependencies(trGruppeAnalogInput3, enabled);
             enabled = enabled && !item.Equals(BaseLNSEnums.Analog_Input_Type_T.Contact);
             WebUtilities.InitControlInternalDependencies(trGruppeAnalogInput4, enabled);
             WebUtilities.InitControlInternalDependencies(trGruppeAnalogInput5, enabled);
 
-            enabled = !item.Equals(BaseLNSEnums.Analog_Input_Type_T.NotDefined) &&
+            enabled = !item.Equals(BaseLNSEnums.Analog_Input_Type_T.AIT_NUL) &&
                       !item.Equals(BaseLNSEnums.Analog_Input_Type_T.Pressure);
             WebUtilities.InitControlInternalDependencies(trGruppeAnalogInput6, enabled);
             WebUtilities.InitControlInternalDependencies(trGruppeAnalogInput7, enabled);
@@ -1010,7 +1010,7 @@ namespace zenneNor
                             = Convert.ToSingle(100);
                         break;
 
-                    case BaseLNSEnums.Analog_Input_Type_T.CO2ppm:
+                    case BaseLNSEnums.Analog_Input_Type_T.AIT_AIR_QUALITY:
                         currentBO.UCPTanalogInputConfig_Min_Value_MaxValue
                             = currentBO.UCPTanalogInputConfig_Max_Value_MaxValue
                             = Convert.ToSingle(80);
@@ -1053,7 +1053,7 @@ namespace zenneNor
         private void BindK1(CylenorDL110ConfigurationBusiness currentBO, bool setDefaultValues)
         {
             // K1
-            var enabled = currentBO.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE));
+            var enabled = currentBO.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
             WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig03, enabled);
             WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig04, enabled);
             if (currentBO.UCPThvacOutConfig_IO_Spec1_IsAvailable)
@@ -1074,7 +1074,7 @@ namespace zenneNor
             {
                 WebUtilities.SelectValue(this.ddlHvacOutConfig1, Convert.ToString(currentBO.DigitalOutputUsage_F1));
 
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig13, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig14, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec2_IsAvailable)
@@ -1087,7 +1087,7 @@ namespace zenneNor
                         Convert.ToString(currentBO.UCPThvacOutConfig_Item42), "UCPThvacOutConfig_Item42", setDefaultValuesF1);
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig15, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig16, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec2_IsAvailable)
@@ -1114,11 +1114,11 @@ namespace zenneNor
                     // runs when the user has write access, so a read-only drop-down is never
                     // switched back on here.
                     this.ddlHvacOutConfig2.Enabled = !currentBO.UCPThvacOutConfig_Output_Type2.Equals(
-                        Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN))
+                        Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN))
                         || !(currentBO.UCPThvacOutConfig_Stage_Count1 > 1);
                 }
 
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig23, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig24, enabled);
                 // The bindF2 flag only guards the valve panel. The fan panel below is bound
@@ -1133,7 +1133,7 @@ namespace zenneNor
                         Convert.ToString(currentBO.UCPThvacOutConfig_Item43), "UCPThvacOutConfig_Item43", setDefaultValuesF2);
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig25, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig26, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec3_IsAvailable)
@@ -1157,7 +1157,7 @@ namespace zenneNor
                     // F3 is locked while F1 is a fan with more than two stages. For example, an F1
                     // fan with 3 stages takes F2 and F3, but with 2 stages F3 stays free.
                     this.ddlHvacOutConfig3.Enabled = !currentBO.UCPThvacOutConfig_Output_Type2.Equals(
-                        Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN)) 
+                        Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)) 
                         || !(currentBO.UCPThvacOutConfig_Stage_Count1 > 2);
                     // The second check only runs while F3 is still free. F3 is also locked while
                     // F2 is a fan with more than one stage, so either rule alone is enough to
@@ -1165,12 +1165,12 @@ namespace zenneNor
                     if (this.ddlHvacOutConfig3.Enabled)
                     {
                         this.ddlHvacOutConfig3.Enabled = !currentBO.UCPThvacOutConfig_Output_Type3.Equals(
-                            Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN)) 
+                            Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)) 
                             || !(currentBO.UCPThvacOutConfig_Stage_Count2 > 1);
                     }
                 }
 
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig33, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig34, enabled);
                 // As with F2, bindF3 guards only the valve panel of F3.
@@ -1184,7 +1184,7 @@ namespace zenneNor
                         , Convert.ToString(currentBO.UCPThvacOutConfig_Item44), "UCPThvacOutConfig_Item44", setDefaultValuesF3);
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig35, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig36, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec4_IsAvailable)
@@ -1209,7 +1209,7 @@ namespace zenneNor
             // Y1
             if (bindY1 && currentBO.UCPThvacOutConfig_Output_Type5_IsAvailable)
             {
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig43, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig44, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec5_IsAvailable)
@@ -1221,7 +1221,7 @@ namespace zenneNor
                         Convert.ToString(currentBO.UCPThvacOutConfig_Item25_NullValue), Convert.ToString(currentBO.UCPThvacOutConfig_Item45), "UCPThvacOutConfig_Item45", setDefaultValuesY1);
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.ACT_SPRING));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_3P));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig45, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig46, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec5_IsAvailable)
@@ -1242,11 +1242,11 @@ namespace zenneNor
                 {
                     // Y2 can only be chosen while Y1 is not a spring-return actuator. With
                     // ACT_SPRING on Y1, the Y2 drop-down stays shown but disabled.
-                    this.ddlHvacOutConfig5.Enabled = !currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.ACT_SPRING));
+                    this.ddlHvacOutConfig5.Enabled = !currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_3P));
                 }
 
                 // Y2
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig53, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig54, enabled);
                 if (bindY2 && enabled && currentBO.UCPThvacOutConfig_IO_Spec6_IsAvailable)
@@ -1269,7 +1269,7 @@ namespace zenneNor
             // Y3
             if (currentBO.UCPThvacOutConfig_Output_Type7_IsAvailable)
             {
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig63, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig64, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec7_IsAvailable)
@@ -1280,7 +1280,7 @@ namespace zenneNor
                         currentBO.UCPThvacOutConfig_IO_Range7.ToString());
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_FAN));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig65, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig66, enabled);
                 // The fan panel is guarded by Item47 being available instead of IO_Spec7, because
@@ -1292,7 +1292,7 @@ namespace zenneNor
                         currentBO.UCPThvacOutConfig_IO_Range7.ToString());
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_3WAY));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig67, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig68, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec7_IsAvailable)
@@ -1315,7 +1315,7 @@ namespace zenneNor
             // Y4
             if (currentBO.UCPThvacOutConfig_Output_Type8_IsAvailable)
             {
-                var enabled = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT));
+                var enabled = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig73, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig74, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec8_IsAvailable)
@@ -1326,7 +1326,7 @@ namespace zenneNor
                         currentBO.UCPThvacOutConfig_IO_Range8.ToString());
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_FAN));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig75, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig76, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_Item48_IsAvailable)
@@ -1336,7 +1336,7 @@ namespace zenneNor
                         currentBO.UCPThvacOutConfig_IO_Range8.ToString());
                 }
 
-                enabled = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_3WAY));
+                enabled = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W));
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig77, enabled);
                 WebUtilities.InitControlInternalDependencies(trGruppeHvacOutConfig78, enabled);
                 if (enabled && currentBO.UCPThvacOutConfig_IO_Spec8_IsAvailable)
@@ -1464,7 +1464,7 @@ namespace zenneNor
                 // the matching panel are written, so the values of a panel that is not shown are
                 // left as they were.
                 currentBO.UCPThvacOutConfig_Output_Type1 = Convert.ToByte(ddlHvacOutConfig0.SelectedValue);
-                if (currentBO.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
+                if (currentBO.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec1 = Convert.ToByte(ucHvac2PK1.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item51 = Convert.ToSingle(ucHvac2PK1.Pwm_Cycle_Time);
@@ -1480,7 +1480,7 @@ namespace zenneNor
                 // F1 to F3 take their type from the business object, not from the drop-down.
                 // ChangeUnionType_Output_Type2 already updated that type when the selection
                 // changed, so the value read here is the one the panels were bound for.
-                if (currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
+                if (currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec2 = Convert.ToByte(ucHvac2PF1.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item52 = Convert.ToSingle(ucHvac2PF1.Pwm_Cycle_Time);
@@ -1488,7 +1488,7 @@ namespace zenneNor
                     currentBO.UCPThvacOutConfig_Item22 = Convert.ToSingle(ucHvac2PF1.Maint_Period);
                     currentBO.UCPThvacOutConfig_Item42 = Convert.ToSingle(ucHvac2PF1.Flush_Duration);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)))
                 {
                     // A fan reuses the same IO_Spec and Item slots as a valve with a different
                     // meaning. For example, Item22 is the maintenance period for a valve but the
@@ -1506,7 +1506,7 @@ namespace zenneNor
             if (currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.DigitalOutputUsage_F2 = ddlHvacOutConfig2.SelectedValue;
-                if (currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
+                if (currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec3 = Convert.ToByte(ucHvac2PF2.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item53 = Convert.ToSingle(ucHvac2PF2.Pwm_Cycle_Time);
@@ -1514,7 +1514,7 @@ namespace zenneNor
                     currentBO.UCPThvacOutConfig_Item23 = Convert.ToSingle(ucHvac2PF2.Maint_Period);
                     currentBO.UCPThvacOutConfig_Item43 = Convert.ToSingle(ucHvac2PF2.Flush_Duration);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec3 = Convert.ToByte(ucHvacFanF2.Startup_Peak_Stage);
                     currentBO.UCPThvacOutConfig_Item23 = Convert.ToSingle(ucHvacFanF2.Startup_Peak_Duration);
@@ -1528,7 +1528,7 @@ namespace zenneNor
             if (currentBO.UCPThvacOutConfig_Output_Type4_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.DigitalOutputUsage_F3 = ddlHvacOutConfig3.SelectedValue;
-                if (currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
+                if (currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec4 = Convert.ToByte(ucHvac2PF3.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item54 = Convert.ToSingle(ucHvac2PF3.Pwm_Cycle_Time);
@@ -1536,7 +1536,7 @@ namespace zenneNor
                     currentBO.UCPThvacOutConfig_Item24 = Convert.ToSingle(ucHvac2PF3.Maint_Period);
                     currentBO.UCPThvacOutConfig_Item44 = Convert.ToSingle(ucHvac2PF3.Flush_Duration);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FAN)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec4 = Convert.ToByte(ucHvacFanF3.Startup_Peak_Stage);
                     currentBO.UCPThvacOutConfig_Item24 = Convert.ToSingle(ucHvacFanF3.Startup_Peak_Duration);
@@ -1552,7 +1552,7 @@ namespace zenneNor
                 // The Y output types are converted through ToHvac_Out_Type_T before they are
                 // stored.
                 currentBO.UCPThvacOutConfig_Output_Type5 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig4.SelectedValue));
-                if (currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
+                if (currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec5 = Convert.ToByte(ucHvac2PY1.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item55 = Convert.ToSingle(ucHvac2PY1.Pwm_Cycle_Time);
@@ -1560,7 +1560,7 @@ namespace zenneNor
                     currentBO.UCPThvacOutConfig_Item25 = Convert.ToSingle(ucHvac2PY1.Maint_Period);
                     currentBO.UCPThvacOutConfig_Item45 = Convert.ToSingle(ucHvac2PY1.Flush_Duration);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.ACT_SPRING)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_3P)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec5 = Convert.ToByte(ucHvac3PY1.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item55 = Convert.ToSingle(ucHvac3PY1.Drive_Time);
@@ -1574,7 +1574,7 @@ namespace zenneNor
 			if (currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
 				currentBO.UCPThvacOutConfig_Output_Type6 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig5.SelectedValue));
-				if (currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.VALVE)))
+				if (currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
 					currentBO.UCPThvacOutConfig_IO_Spec6 = Convert.ToByte(ucHvac2PY2.IO_Spec);
 					currentBO.UCPThvacOutConfig_Item56 = Convert.ToSingle(ucHvac2PY2.Pwm_Cycle_Time);
@@ -1587,21 +1587,21 @@ namespace zenneNor
             if (currentBO.UCPThvacOutConfig_Output_Type7_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 currentBO.UCPThvacOutConfig_Output_Type7 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig6.SelectedValue));
-                if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT)))
+                if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec7 = Convert.ToByte(ucHvacContY3.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item27 = Convert.ToSingle(ucHvacContY3.Maint_Period);
                     currentBO.UCPThvacOutConfig_Item47 = Convert.ToSingle(ucHvacContY3.Flush_Duration);
                     currentBO.UCPThvacOutConfig_IO_Range7 = Convert.ToByte(ucHvacContY3.IO_Range);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_FAN)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT)))
                 {
                     // A continuous fan output writes no IO_Spec, only the two items and the range.
                     currentBO.UCPThvacOutConfig_Item27 = Convert.ToSingle(ucHvacFanContY3.Startup_Peak_Duration);
                     currentBO.UCPThvacOutConfig_Item47 = Convert.ToSingle(ucHvacFanContY3.Startup_Peak_Value);
                     currentBO.UCPThvacOutConfig_IO_Range7 = Convert.ToByte(ucHvacFanContY3.IO_Range);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_3WAY)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec7 = Convert.ToByte(ucHvac6WY3.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item27 = Convert.ToSingle(ucHvac6WY3.Maint_Period);
@@ -1617,20 +1617,20 @@ namespace zenneNor
 			if (currentBO.UCPThvacOutConfig_Output_Type8_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
 				currentBO.UCPThvacOutConfig_Output_Type8 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig7.SelectedValue));
-				if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT)))
+				if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT)))
                 {
 					currentBO.UCPThvacOutConfig_IO_Spec8 = Convert.ToByte(ucHvacContY4.IO_Spec);
 					currentBO.UCPThvacOutConfig_Item28 = Convert.ToSingle(ucHvacContY4.Maint_Period);
 					currentBO.UCPThvacOutConfig_Item48 = Convert.ToSingle(ucHvacContY4.Flush_Duration);
 					currentBO.UCPThvacOutConfig_IO_Range8 = Convert.ToByte(ucHvacContY4.IO_Range);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_FAN)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT)))
                 {
 					currentBO.UCPThvacOutConfig_Item28 = Convert.ToSingle(ucHvacFanContY4.Startup_Peak_Duration);
                     currentBO.UCPThvacOutConfig_Item48 = Convert.ToSingle(ucHvacFanContY4.Startup_Peak_Value);
                     currentBO.UCPThvacOutConfig_IO_Range8 = Convert.ToByte(ucHvacFanContY4.IO_Range);
                 }
-                else if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.CONT_3WAY)))
+                else if (currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W)))
                 {
                     currentBO.UCPThvacOutConfig_IO_Spec8 = Convert.ToByte(ucHvac6WY4.IO_Spec);
                     currentBO.UCPThvacOutConfig_Item28 = Convert.ToSingle(ucHvac6WY4.Maint_Period);

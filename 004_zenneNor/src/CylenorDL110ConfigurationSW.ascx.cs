@@ -195,7 +195,7 @@ namespace zenneNor
             // The second temperature input is labelled unused when the analog input is configured
             // as the PT/NI 1000 type, so the caption matches a hardware input that is taken by
             // something else.
-            if (BaseLNSEnums.IsEqualTo(currentBO.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.ANALOG_INPUT_TYPE_T_PT_NI_1000_HOT_NO_LIN))
+            if (BaseLNSEnums.IsEqualTo(currentBO.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.AIT_TEMP_SENSOR))
             {
                 lFunctionTempSensor1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(LanguageKeys.DEFAULT.UNUSED));
             }
@@ -208,7 +208,7 @@ namespace zenneNor
             lFunctionAirQualitySensor.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(LanguageKeys.DEFAULT.UNUSED));
             // The humidity caption turns to unused when the analog input is set to 0-10 V. Any
             // other type keeps the humidity sensor name.
-            if (BaseLNSEnums.IsEqualTo(currentBO.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.ANALOG_INPUT_TYPE_T_01_10V))
+            if (BaseLNSEnums.IsEqualTo(currentBO.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.Voltage0_10V))
             {
                 lFunctionRelativeHumiditySensor.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(LanguageKeys.DEFAULT.UNUSED));
             }
@@ -219,15 +219,15 @@ namespace zenneNor
 
             // Any of the four WMS wall module variants counts as a WMS for choosing the command
             // module caption.
-            bool hasWms = BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.WMS) ||
-                          BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.WMS_PLUS) ||
-                          BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.WMSC) ||
-                          BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.WMSC_PLUS);
+            bool hasWms = BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.DWM11rH) ||
+                          BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.DWM20) ||
+                          BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.DWM21) ||
+                          BusinessEnums.IsEqualTo(currentBO.WallModuleType, BusinessEnums.WallModuleType.DWM21rH);
 
-            bool hasOpenSenseMulti = BusinessEnums.IsEqualTo(currentBO.MultisensorType, BusinessEnums.MultisensorType.OPEN_SENSE_MULTI);
+            bool hasOpenSenseMulti = BusinessEnums.IsEqualTo(currentBO.MultisensorType, BusinessEnums.MultisensorType.DMS20IR);
             // The analog input counts as a fourth input here only when it is configured for
             // relative humidity.
-            bool hasAnalogInput4 = BaseLNSEnums.IsEqualTo(currentBO.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.ANALOG_INPUT_TYPE_T_RELATIVE_HUMIDITY);
+            bool hasAnalogInput4 = BaseLNSEnums.IsEqualTo(currentBO.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.AIT_REL_HUMIDITY);
 
             // The branches run from the most specific combination to the least, so the order
             // matters. For example, WMS plus OpenSense Multi plus RH must be tested before WMS
@@ -452,7 +452,7 @@ namespace zenneNor
         {
             // With no system selected there is nothing to preconfigure, so every named row is
             // hidden.
-            bool isNone = BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.None);
+            bool isNone = BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.UserDefined);
             // Function control
             foreach (System.Web.UI.HtmlControls.HtmlTableRow tr in this.tblSWObjects.Rows)
             {
@@ -682,7 +682,7 @@ namespace zenneNor
             CylenorDL110ConfigurationBusiness currentBO = (CylenorDL110ConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
             // Selecting no system is stored as an empty string rather than as the None value's
             // text.
-            currentBO.PreconfigurationSpaceComfortController = BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.None) ? string.Empty : this.ucValteVelSystemSCC.SelectedValue.ToString();
+            currentBO.PreconfigurationSpaceComfortController = BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.UserDefined) ? string.Empty : this.ucValteVelSystemSCC.SelectedValue.ToString();
 
             currentBO.PreconfigurationOccupancyController = ddlFunctionOccupancyController.SelectedValue;
             currentBO.PreconfigurationDewPointCalculator = ddlFunctionDewPointCalculator.SelectedValue;
@@ -717,7 +717,7 @@ namespace zenneNor
             currentBO.PreconfigurationDoBindings = this.cbDoBindings.Checked;
             // The None check here matters: GetDeviceFunctions returns null when no system is
             // selected, so this keeps CreateBindings from being handed a null function list.
-            this.DoPreconfiguration(currentBO, this.cbDoBindings.Checked && !BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.None));
+            this.DoPreconfiguration(currentBO, this.cbDoBindings.Checked && !BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.UserDefined));
         }
 
         /// <summary>
@@ -833,7 +833,7 @@ namespace zenneNor
         {
             DeviceFunctionListe result = null;
 
-            if (!BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.None))
+            if (!BusinessEnums.IsEqualTo(this.ucValteVelSystemSCC.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.UserDefined))
             {
                 result = DeviceFunctionListe.Create(BusinessEnums.PlugInType.SpaceComfortController, this.ucValteVelSystemSCC.SelectedValue.ToString());
                 if (!string.IsNullOrWhiteSpace(ddlFunctionOccupancyController.SelectedValue)) { result.Add(BusinessEnums.PlugInType.OccupancyController, ddlFunctionOccupancyController.SelectedValue); }

@@ -20,9 +20,9 @@ namespace zenneNor
         /// </summary>
         private void InitControlsDependencies_WallModuleType(byte value)
         {
-            bool WallModuleType_223 = IsEqualTo(value, WallModuleType.WFMS9BUSSENS);
-            bool WallModuleType_224_226_225 = (WallModuleType_223 || IsEqualTo(value, WallModuleType.WFMSBUSSENS9_LCD) || IsEqualTo(value, WallModuleType.WIFMSBUSSENS9_LCD));
-            bool WallModuleType_224_225 = (IsEqualTo(value, WallModuleType.WFMSENSC3) || IsEqualTo(value, WallModuleType.WFMSENSF));
+            bool WallModuleType_223 = IsEqualTo(value, WallModuleType.DWM21rH);
+            bool WallModuleType_224_226_225 = (WallModuleType_223 || IsEqualTo(value, WallModuleType.DWM20) || IsEqualTo(value, WallModuleType.DWM21));
+            bool WallModuleType_224_225 = (IsEqualTo(value, WallModuleType.DWM01) || IsEqualTo(value, WallModuleType.DWM11rH));
 
             // Each row of tbl2 is matched by its ID. The two display symbol and menu rows belong
             // only to WFMS9BUSSENS, the info row only to WFMSENSC3 and WFMSENSF, and every other
@@ -52,7 +52,7 @@ namespace zenneNor
             if (WallModuleType_224_225)
                 InitLanguageWallModuleInfo();
 
-            if (!IsEqualTo(value, WallModuleType.NA255))
+            if (!IsEqualTo(value, WallModuleType.None))
             {
                 cpeWallModule.Collapsed = false;
                 // ClientState is set together with Collapsed so that the client-side collapsible
@@ -60,7 +60,7 @@ namespace zenneNor
                 // closed in the browser.
                 cpeWallModule.ClientState = "false";
                 WebUtilities.InitControlInternalDependencies(trGruppeWallModuleType4, true);
-                WebUtilities.SelectValue(ddlMultisensorType, BusinessEnums.ToString(MultisensorType.NA255));
+                WebUtilities.SelectValue(ddlMultisensorType, BusinessEnums.ToString(MultisensorType.None));
                 // Selecting NA255 for the multisensor and rebinding it makes wall module and
                 // multisensor mutually exclusive. The call back into
                 // InitControlsDependencies_WallModuleType stops after one step, because there the
@@ -78,9 +78,9 @@ namespace zenneNor
         /// </summary>
         private void InitControlsDependencies_WallModuleTypeB(byte value)
         {
-            bool WallModuleType_223 = IsEqualTo(value, WallModuleType.WFMS9BUSSENS);
-            bool WallModuleType_224_226_225 = (WallModuleType_223 || IsEqualTo(value, WallModuleType.WFMSBUSSENS9_LCD) || IsEqualTo(value, WallModuleType.WIFMSBUSSENS9_LCD));
-            bool WallModuleType_224_225 = (IsEqualTo(value, WallModuleType.WFMSENSC3) || IsEqualTo(value, WallModuleType.WFMSENSF));
+            bool WallModuleType_223 = IsEqualTo(value, WallModuleType.DWM21rH);
+            bool WallModuleType_224_226_225 = (WallModuleType_223 || IsEqualTo(value, WallModuleType.DWM20) || IsEqualTo(value, WallModuleType.DWM21));
+            bool WallModuleType_224_225 = (IsEqualTo(value, WallModuleType.DWM01) || IsEqualTo(value, WallModuleType.DWM11rH));
 
             foreach (HtmlTableRow row in tbl2B.Rows)
             {
@@ -104,12 +104,12 @@ namespace zenneNor
             if (WallModuleType_224_225)
                 InitLanguageWallModuleInfoB();
 
-            if (!IsEqualTo(value, WallModuleType.NA255))
+            if (!IsEqualTo(value, WallModuleType.None))
             {
                 cpeWallModuleB.Collapsed = false;
                 cpeWallModuleB.ClientState = "false";
                 WebUtilities.InitControlInternalDependencies(trGruppeWallModuleType4B, true);
-                WebUtilities.SelectValue(ddlMultisensorTypeB, BusinessEnums.ToString(MultisensorType.NA255));
+                WebUtilities.SelectValue(ddlMultisensorTypeB, BusinessEnums.ToString(MultisensorType.None));
                 InitControlsDependencies_MultisensorTypeB(Convert.ToByte(ddlMultisensorTypeB.SelectedValue));
             }
             else
@@ -122,20 +122,20 @@ namespace zenneNor
         {
             // Every row of tbl3 is visible only when a multisensor is selected, that is, the value
             // is not NA255. The IR rows are then narrowed further to the P20419010171 type.
-            bool all255 = !IsEqualTo(value, MultisensorType.NA255);
+            bool all255 = !IsEqualTo(value, MultisensorType.None);
             foreach (HtmlTableRow row in tbl3.Rows)
                 row.Visible = all255;
 
-            bool IR = IsEqualTo(value, MultisensorType.P20419010171);
+            bool IR = IsEqualTo(value, MultisensorType.DMS20IR);
             WebUtilities.InitControlInternalDependencies(trGruppeMultisensorIR1, IR);
             WebUtilities.InitControlInternalDependencies(trGruppeMultisensorIR2, IR);
 
-            if (!IsEqualTo(value, MultisensorType.NA255))
+            if (!IsEqualTo(value, MultisensorType.None))
             {
                 cpeMultisensor.Collapsed = false;
                 cpeMultisensor.ClientState = "false";
                 WebUtilities.InitControlInternalDependencies(trGruppeMultisensorType4, true);
-                WebUtilities.SelectValue(ddlWallModuleType, BusinessEnums.ToString(WallModuleType.NA255));
+                WebUtilities.SelectValue(ddlWallModuleType, BusinessEnums.ToString(WallModuleType.None));
                 // Mirror of the wall module handler: choosing a multisensor resets the wall module
                 // to NA255. The nested call ends at once because NA255 leads to the else branch,
                 // so the two handlers do not recurse endlessly.
@@ -152,20 +152,20 @@ namespace zenneNor
         /// </summary>
         private void InitControlsDependencies_MultisensorTypeB(byte value)
         {
-            bool all255 = !IsEqualTo(value, MultisensorType.NA255);
+            bool all255 = !IsEqualTo(value, MultisensorType.None);
             foreach (HtmlTableRow row in tbl3B.Rows)
                 row.Visible = all255;
 
-            bool IR = IsEqualTo(value, MultisensorType.P20419010171);
+            bool IR = IsEqualTo(value, MultisensorType.DMS20IR);
             WebUtilities.InitControlInternalDependencies(trGruppeMultisensorIR1B, IR);
             WebUtilities.InitControlInternalDependencies(trGruppeMultisensorIR2B, IR);
 
-            if (!IsEqualTo(value, MultisensorType.NA255))
+            if (!IsEqualTo(value, MultisensorType.None))
             {
                 cpeMultisensorB.Collapsed = false;
                 cpeMultisensorB.ClientState = "false";
                 WebUtilities.InitControlInternalDependencies(trGruppeMultisensorType4B, true);
-                WebUtilities.SelectValue(ddlWallModuleTypeB, BusinessEnums.ToString(WallModuleType.NA255));
+                WebUtilities.SelectValue(ddlWallModuleTypeB, BusinessEnums.ToString(WallModuleType.None));
                 InitControlsDependencies_WallModuleTypeB(Convert.ToByte(ddlWallModuleTypeB.SelectedValue));
             }
             else
@@ -261,7 +261,7 @@ namespace zenneNor
             BaseLNSEnums.Analog_Input_Type_T analog_Input_Type_T = BaseLNSEnums.ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue);
             // NULLVALUE255 means no analog input type is selected. In that case the range, min and
             // max rows are hidden.
-            bool visible = !analog_Input_Type_T.Equals(BaseLNSEnums.Analog_Input_Type_T.NULLVALUE255);
+            bool visible = !analog_Input_Type_T.Equals(BaseLNSEnums.Analog_Input_Type_T.AIT_NUL);
             // Without defaults, each field is filled only when the business object marks it as
             // available. Fields that are not available keep whatever the control already shows.
             if (!setDefaultValues)
@@ -295,10 +295,10 @@ namespace zenneNor
                 analog_Input_Type_T = BaseLNSEnums.ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue);
                 switch (analog_Input_Type_T)
                 {
-                    case BaseLNSEnums.Analog_Input_Type_T.Temperature_0:
+                    case BaseLNSEnums.Analog_Input_Type_T.AIT_TEMP_SENSOR:
                         txtAnalogInputMaxValue.Text = "3000";
                         break;
-                    case BaseLNSEnums.Analog_Input_Type_T.Humidity_1:
+                    case BaseLNSEnums.Analog_Input_Type_T.AIT_REL_HUMIDITY:
                         txtAnalogInputMaxValue.Text = "100";
                         break;
                     default:
@@ -328,7 +328,7 @@ namespace zenneNor
 
             if (setRange)
             {
-                if (BaseLNSEnums.ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue).Equals(BaseLNSEnums.Analog_Input_Type_T.Humidity_1))
+                if (BaseLNSEnums.ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue).Equals(BaseLNSEnums.Analog_Input_Type_T.AIT_REL_HUMIDITY))
                 {
                     currentBO.UCPTanalogInputConfig_Min_Value_MaxValue =
                         currentBO.UCPTanalogInputConfig_Max_Value_MaxValue =
@@ -373,7 +373,7 @@ namespace zenneNor
             // The K1 controller rows are shown only when output 1 is temperature control. The
             // Hvac2P control is still bound whenever IO_Spec1 is available, even if its rows are
             // hidden.
-            bool visible = currentBO.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Ctrl_Hvac_0));
+            bool visible = currentBO.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
 
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig03, visible);
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig04, visible);
@@ -407,7 +407,7 @@ namespace zenneNor
             {
                 WebUtilities.SelectValue(ddlHvacOutConfig1, Convert.ToString(currentBO.DigitalOutputUsage_F1));
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Ctrl_Hvac_0));
+                visible = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig13, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig14, visible);
 
@@ -422,7 +422,7 @@ namespace zenneNor
                                         setDefaultValuesF1);
                 }
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Vent_Ctrl_Air_Flow_4));
+                visible = currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig15, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig16, visible);
 
@@ -450,10 +450,10 @@ namespace zenneNor
                 // dropdown is locked. This applies only if access permission would allow editing
                 // at all.
                 if (WebUtilities.IsEnabledByAccessPermission(currentBO.UCPThvacOutConfig_Output_Type3_AccessPermission))
-                    ddlHvacOutConfig2.Enabled = !(currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Vent_Ctrl_Air_Flow_4)) &&
+                    ddlHvacOutConfig2.Enabled = !(currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)) &&
                                             currentBO.UCPThvacOutConfig_Stage_Count1 > 1);
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Ctrl_Hvac_0));
+                visible = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig23, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig24, visible);
 
@@ -468,7 +468,7 @@ namespace zenneNor
                                         setDefaultValuesF2);
                 }
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Vent_Ctrl_Air_Flow_4));
+                visible = currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig25, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig26, visible);
 
@@ -497,17 +497,17 @@ namespace zenneNor
                     // F3 is locked if an F1 fan has more than two stages, or an F2 fan has more
                     // than one. The F2 check runs only while F3 is still enabled, so the F1 lock
                     // cannot be undone.
-                    ddlHvacOutConfig3.Enabled = !(currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Vent_Ctrl_Air_Flow_4)) &&
+                    ddlHvacOutConfig3.Enabled = !(currentBO.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)) &&
                                                   currentBO.UCPThvacOutConfig_Stage_Count1 > 2);
                     if (ddlHvacOutConfig3.Enabled)
                     {
-                        ddlHvacOutConfig3.Enabled = !(currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Vent_Ctrl_Air_Flow_4)) &&
+                        ddlHvacOutConfig3.Enabled = !(currentBO.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)) &&
                                                       currentBO.UCPThvacOutConfig_Stage_Count2 > 1);
                     }
                 }
 
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Ctrl_Hvac_0));
+                visible = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig33, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig34, visible);
                 if (bindF3 && visible && currentBO.UCPThvacOutConfig_IO_Spec4_IsAvailable)
@@ -522,7 +522,7 @@ namespace zenneNor
                 }
 
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Vent_Ctrl_Air_Flow_4));
+                visible = currentBO.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig35, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig36, visible);
                 if (visible && currentBO.UCPThvacOutConfig_IO_Spec4_IsAvailable)
@@ -557,7 +557,7 @@ namespace zenneNor
             #region Y1
             if (bindY1 && currentBO.UCPThvacOutConfig_Output_Type5_IsAvailable)
             {
-                visible = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Ctrl_Hvac_0));
+                visible = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig43, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig44, visible);
                 if (visible && currentBO.UCPThvacOutConfig_IO_Spec5_IsAvailable)
@@ -571,7 +571,7 @@ namespace zenneNor
                                         setDefaultValuesY1);
                 }
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Multistage_Heating_Cooling_Hvac_1));
+                visible = currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_3P));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig45, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig46, visible);
                 if (visible && currentBO.UCPThvacOutConfig_IO_Spec5_IsAvailable)
@@ -594,9 +594,9 @@ namespace zenneNor
                 // When Y1 is in multistage heating/cooling mode, Y2's dropdown is locked, provided
                 // access permission allows editing in the first place.
                 if (WebUtilities.IsEnabledByAccessPermission(currentBO.UCPThvacOutConfig_Output_Type6_AccessPermission))
-                    ddlHvacOutConfig5.Enabled = !currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Multistage_Heating_Cooling_Hvac_1));
+                    ddlHvacOutConfig5.Enabled = !currentBO.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_3P));
 
-                visible = currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Temperature_Ctrl_Hvac_0));
+                visible = currentBO.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P));
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig53, visible);
                 WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig54, visible);
 

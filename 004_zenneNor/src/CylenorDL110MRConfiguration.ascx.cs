@@ -329,7 +329,7 @@ namespace zenneNor {
 			var lGruppeAnalogInputMaxValueSufix = lAnalogInputMaxValueSufix;
 			// The result depends on the current selection, so this must run again whenever the
 			// analog input type changes.
-			var inputTypeUOM = ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue).Equals(Analog_Input_Type_T.Temperature)
+			var inputTypeUOM = ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue).Equals(Analog_Input_Type_T.AIT_TEMP_SENSOR)
 				? LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("55", true), string.Empty)
 				: LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("56", true), string.Empty);
 			lGruppeAnalogInputMaxValueSufix.Text = inputTypeUOM;
@@ -355,9 +355,9 @@ namespace zenneNor {
 			TryConvertToWallModuleType(ddlWallModuleType.SelectedValue, out type);
 			// Only T130 and T132 set a text. For any other type the label keeps its previous text
 			// and is not cleared.
-			if (type.Equals(WallModuleType.T130)) {
+			if (type.Equals(WallModuleType.DWM01)) {
 				lWallModuleInfo.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("52"), string.Empty);
-			} else if (type.Equals(WallModuleType.T132)) {
+			} else if (type.Equals(WallModuleType.DWM11rH)) {
 				lWallModuleInfo.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("53"), string.Empty);
 			}
 		}
@@ -369,9 +369,9 @@ namespace zenneNor {
 		private void InitLanguageWallModuleInfoB() {
 			WallModuleType type;
 			TryConvertToWallModuleType(ddlWallModuleTypeB.SelectedValue, out type);
-			if (type.Equals(WallModuleType.T130)) {
+			if (type.Equals(WallModuleType.DWM01)) {
 				lWallModuleInfoB.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("52"), string.Empty);
-			} else if (type.Equals(WallModuleType.T132)) {
+			} else if (type.Equals(WallModuleType.DWM11rH)) {
 				lWallModuleInfoB.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("53"), string.Empty);
 			}
 		}

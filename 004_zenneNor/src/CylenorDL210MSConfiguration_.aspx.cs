@@ -170,7 +170,7 @@ namespace zenneNor
                 // The type was just written from ddlHvacOutConfig0, so these two-point valve
                 // details are only taken when that list selects the 2P type. For any other type,
                 // the Item and IO_Spec fields of output 1 keep their earlier values.
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_2P)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type1.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     // Each converted value comes from a property of the child control. If that
                     // property cannot convert to byte or single, the exception stops the save part
@@ -192,7 +192,7 @@ namespace zenneNor
                 // it after DigitalOutputUsage_F1 was assigned, not a value read from
                 // ddlHvacOutConfig1. The detail controls written below therefore follow whatever
                 // output type the object now holds.
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_2P)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec2 = Convert.ToByte(ucHvac2PF1.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item52 = Convert.ToSingle(ucHvac2PF1.Pwm_Cycle_Time);
@@ -200,7 +200,7 @@ namespace zenneNor
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item22 = Convert.ToSingle(ucHvac2PF1.Maint_Period);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item42 = Convert.ToSingle(ucHvac2PF1.Flush_Duration);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_FanCoilSingleSpeedT)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type2.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)))
                 {
                     // The startup peak stage is stored in the IO_Spec slot of this output.
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec2 = Convert.ToByte(ucHvacFanF1.Startup_Peak_Stage);
@@ -216,7 +216,7 @@ namespace zenneNor
                 objCylenorDL110MRConfigurationBusiness.DigitalOutputUsage_F2 = ddlHvacOutConfig2.SelectedValue;
                 // As for output 2, the type test reads UCPThvacOutConfig_Output_Type3 back from
                 // the object after DigitalOutputUsage_F2 was set.
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_2P)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec3 = Convert.ToByte(ucHvac2PF2.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item53 = Convert.ToSingle(ucHvac2PF2.Pwm_Cycle_Time);
@@ -224,7 +224,7 @@ namespace zenneNor
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item23 = Convert.ToSingle(ucHvac2PF2.Maint_Period);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item43 = Convert.ToSingle(ucHvac2PF2.Flush_Duration);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_FanCoilSingleSpeedT)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type3.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec3 = Convert.ToByte(ucHvacFanF2.Startup_Peak_Stage);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item23 = Convert.ToSingle(ucHvacFanF2.Startup_Peak_Duration);
@@ -239,7 +239,7 @@ namespace zenneNor
                 objCylenorDL110MRConfigurationBusiness.DigitalOutputUsage_F3 = ddlHvacOutConfig3.SelectedValue;
                 // As for output 2, the type test reads UCPThvacOutConfig_Output_Type4 back from
                 // the object after DigitalOutputUsage_F3 was set.
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_2P)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec4 = Convert.ToByte(ucHvac2PF3.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item54 = Convert.ToSingle(ucHvac2PF3.Pwm_Cycle_Time);
@@ -247,7 +247,7 @@ namespace zenneNor
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item24 = Convert.ToSingle(ucHvac2PF3.Maint_Period);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item44 = Convert.ToSingle(ucHvac2PF3.Flush_Duration);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_FanCoilSingleSpeedT)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type4.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec4 = Convert.ToByte(ucHvacFanF3.Startup_Peak_Stage);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item24 = Convert.ToSingle(ucHvacFanF3.Startup_Peak_Duration);
@@ -265,7 +265,7 @@ namespace zenneNor
                 // before being stored. The following tests compare the stored type with the byte
                 // value of each Hvac_Out_Type_T member.
                 objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type5 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig4.SelectedValue));
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_2P)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec5 = Convert.ToByte(ucHvac2PY1.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item55 = Convert.ToSingle(ucHvac2PY1.Pwm_Cycle_Time);
@@ -273,7 +273,7 @@ namespace zenneNor
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item25 = Convert.ToSingle(ucHvac2PY1.Maint_Period);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item45 = Convert.ToSingle(ucHvac2PY1.Flush_Duration);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_3P)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type5.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_3P)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec5 = Convert.ToByte(ucHvac3PY1.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item55 = Convert.ToSingle(ucHvac3PY1.Drive_Time);
@@ -289,7 +289,7 @@ namespace zenneNor
                 objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type6 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig5.SelectedValue));
                 // Output 6 handles only the two-point type here. For any other selection, only the
                 // type itself is written.
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_2P)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type6.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_2P)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec6 = Convert.ToByte(ucHvac2PY2.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item56 = Convert.ToSingle(ucHvac2PY2.Pwm_Cycle_Time);
@@ -305,20 +305,20 @@ namespace zenneNor
 
                 // Outputs 7 and 8 accept contactor, analogue fan-coil and 4wAnalog types. IO_Range
                 // is written for all three. For any other type, only the type value changes.
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_Contactor)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec7 = Convert.ToByte(ucHvacContY3.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item27 = Convert.ToSingle(ucHvacContY3.Maint_Period);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item47 = Convert.ToSingle(ucHvacContY3.Flush_Duration);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Range7 = Convert.ToByte(ucHvacContY3.IO_Range);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_FanCoilAnalogueT)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item27 = Convert.ToSingle(ucHvacFanContY3.Startup_Peak_Duration);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item47 = Convert.ToSingle(ucHvacFanContY3.Startup_Peak_Value);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Range7 = Convert.ToByte(ucHvacFanContY3.IO_Range);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_4wAnalog)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec7 = Convert.ToByte(ucHvac6WY3.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item27 = Convert.ToSingle(ucHvac6WY3.Maint_Period);
@@ -336,20 +336,20 @@ namespace zenneNor
                 // controls.
                 objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8 = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(ddlHvacOutConfig7.SelectedValue));
 
-                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_Contactor)))
+                if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec8 = Convert.ToByte(ucHvacContY4.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item28 = Convert.ToSingle(ucHvacContY4.Maint_Period);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item48 = Convert.ToSingle(ucHvacContY4.Flush_Duration);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Range8 = Convert.ToByte(ucHvacContY4.IO_Range);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_FanCoilAnalogueT)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item28 = Convert.ToSingle(ucHvacFanContY4.Startup_Peak_Duration);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item48 = Convert.ToSingle(ucHvacFanContY4.Startup_Peak_Value);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Range8 = Convert.ToByte(ucHvacFanContY4.IO_Range);
                 }
-                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SLC_Nv_hvac_out_type_4wAnalog)))
+                else if (objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W)))
                 {
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_IO_Spec8 = Convert.ToByte(ucHvac6WY4.IO_Spec);
                     objCylenorDL110MRConfigurationBusiness.UCPThvacOutConfig_Item28 = Convert.ToSingle(ucHvac6WY4.Maint_Period);

@@ -2126,7 +2126,7 @@ namespace zenneNor
                     {
                         // For device plugins the Other node type is removed from the partner types
                         // before the node list is loaded.
-                        partnerNodeTypes.Remove(BusinessEnums.ToString(BusinessEnums.NodeType.Other));
+                        partnerNodeTypes.Remove(BusinessEnums.ToString(BusinessEnums.NodeType.GeneralThisDevice));
                     }
 
                     nodeList = NodeListe.Get(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentBaseTechSession, partnerNodeTypes);

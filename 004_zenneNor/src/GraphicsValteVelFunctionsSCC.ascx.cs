@@ -24,7 +24,7 @@ namespace zenneNor
 			BusinessEnums.SpaceComfortControllerFunction function = BusinessEnums.ToSpaceComfortControllerFunctionOrig(value);
 			// Only the "without effect" mode hides the whole component. Every other parsed mode,
 			// including ones with no case below, shows the container.
-			if (function != BusinessEnums.SpaceComfortControllerFunction.SCC_WITHOUT_EFFECT)
+			if (function != BusinessEnums.SpaceComfortControllerFunction.UserDefined)
 			{
 				divGraphicsValteVelFunction.Visible = true;
 				if (isAirQualityUsed)
@@ -70,11 +70,11 @@ namespace zenneNor
 				// container is still shown with the class for that value.
 				switch (function)
 				{
-					case BusinessEnums.SpaceComfortControllerFunction.IAQ_NOT_IN_WORK_RANGE:
+					case BusinessEnums.SpaceComfortControllerFunction.Radiator:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_1:
+					case BusinessEnums.SpaceComfortControllerFunction.Radiator_Cooling_with_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -84,7 +84,7 @@ namespace zenneNor
 						// itself, so it shows in both situations.
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "173" : "146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_NEGATIVE_BY_IAQ_1:
+					case BusinessEnums.SpaceComfortControllerFunction.ChilledCeiling:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						// This replaces the default caption of label 1 for this mode only. The
@@ -93,7 +93,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("148", true), "");
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.EFFECT_OF_CO2_ZER_BY_IAQ_2:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_VAV_ChilledCeiling:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -101,14 +101,14 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "172" : "145", true), "");
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Radiator_ChilledCeiling_4_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_4_Valves:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -119,7 +119,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("149", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_3_Valves:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -128,14 +128,14 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("154", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_NEGATIVE_BY_IAQ_2:
+					case BusinessEnums.SpaceComfortControllerFunction.Cooling_with_Fan:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("148", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_NEGATIVE_BY_IAQ_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_2_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						// Label 1 gets a different caption here than the default. This one and its
@@ -144,7 +144,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("152", true), "");
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.EFFECT_OF_CO2_ZER_BY_IAQ_2_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_VAV_Cooling_with_Fan:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -153,7 +153,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "172" : "145", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Radiator_Cooling_with_Fan:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -161,13 +161,13 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_AND_OT_2_NOT_TOGETHER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Fan:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.EFFECT_OF_CO2_ZER_BY_IAQ_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Fan_Cooling_with_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -175,20 +175,20 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "173" : "146", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_NEGATIVE_BY_IAQ_2_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_2_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("152", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_6_Way_Valve:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_2_NOT_TOGETHER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_4_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -197,7 +197,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_AND_OT_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Cooling_with_Fan_and_OAD:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -206,7 +206,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.EFFECT_OF_CO2_ZER_BY_IAQ_AND_OT_AND_OT_NOT_TOGETHER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Radiator_Cooling_with_Fan_and_OAD:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -216,7 +216,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.EFFECT_OF_CO2_ZER_BY_IAQ_AND_OT_2_NOT_TOGETHER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Fan_and_OAD:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -224,7 +224,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_NEGATIVE_BY_IAQ_2_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_and_OAD_2_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -233,7 +233,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_AND_OT_NOT_TOGETHER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_and_OAD_4_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -244,14 +244,14 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.EFFECT_OF_CO2_ZER_BY_IAQ_2_AND_OT_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_4_Pipes_with_6_Way_Valve:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_NEGATIVE_BY_IAQ_2_AND_OT_2_NOT_TOGETHER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_and_OAD_4_Pipes_with_6_Way_Valve:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -260,7 +260,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_2_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_2_Pipes_SecSys_Cooling_with_Fan_and_CoolingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -271,7 +271,7 @@ namespace zenneNor
 						// explicitly because label 6 has no default text.
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("165", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_AND_OT_2_NO_NEUTRALIZATION_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_2_Pipes_SecSys_Cooling_with_Fan_and_CoolingRegister_OAD:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -282,7 +282,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_4.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("165", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_2_NO_NEUTRALIZATION_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_2_Pipes_Cooling_with_Fan_and_CoolingRegister_SecSys_ChilledCeiling_2_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -291,7 +291,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_4.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("167", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.NEUTRALIZATION_OF_CO2_POSITIVE_BY_IAQ_2_AND_OT_AND_OT_NO_NEUTRALIZATION_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Fan_amd_El_Heater_Cooling_with_Fan:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
@@ -300,7 +300,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						lGraphicsValteVelFunction_SCC_8.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_SecSys_Heating_with_WarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -309,14 +309,14 @@ namespace zenneNor
 						// plain key, which differs from the default caption of label 8.
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "176" : "151", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_SecSys_Heating_with_Fan:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("151", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_SecSys_Heating_with_Fan_with_OAD:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -325,14 +325,14 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("151", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_NOT_TOGETHER:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Fan_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_8.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_AND_OT_NOT_TOGETHER:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Fan_and_OAD_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -341,14 +341,14 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Heater_SecSys_Heating_with_WarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "176" : "151", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_NO_ONLY_OT_2_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_El_Heater_SecSys_Heating_with_WarmAir_VAV:
 						// This mode shows no label 1. Only label 3 and label 8 appear, so the
 						// diagram carries its own base markings.
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -356,7 +356,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "176" : "151", true), "");
 						lGraphicsValteVelFunction_SCC_8.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_AND_OT_2_NOT_TOGETHER:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_4_Pipes_with_6_Way_Valve_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -364,7 +364,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_8.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_AND_OT_2_NO_ONLY_OT_2_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_Cooling_with_Fan_and_OAD_4_Pipes_with_6_Way_Valve_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -374,7 +374,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_EFFECTIVE_OT_ON_AND_OT_2_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Cooling_with_ChilledCeiling_SecSys_Cooling_with_ColdAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -382,7 +382,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "177" : "165", true), "");
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_EFFECTIVE_OT_AND_OT_2_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Cooling_with_Cooler_SecSys_Cooling_with_ColdAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
@@ -390,26 +390,26 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "177" : "165", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_ColdWarmAir_VAV:
 						// Only label 3 is shown in this mode. Its caption switches between the
 						// air-quality and plain keys.
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "174" : "153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_ON_AND_AFTER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_ColdWarmAir_VAV_SecSys_Heating_with_El_Heater:
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						// Label 8 keeps its default caption here, while the next case replaces it.
 						// Each case sets label 8 text only where it differs from the default.
 						lGraphicsValteVelFunction_SCC_8.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "174" : "153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_ON_AND_OT_2_AFTER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_El_Heater_Cooling_with_ColdWarmAir_VAV_SecSys_Heating_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_8.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "178" : "166", true), "");
 						lGraphicsValteVelFunction_SCC_8.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_AND_OT_2_ON:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_ColdWarmAir_VAV_Cooling_with_ChilledCeiling_SecSys_Cooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -417,14 +417,14 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "179" : "167", true), "");
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_ON_AND_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_Cooling_with_HeatChilledCeiling_2_Pipes_SecSys_Heating_with_HeatChilledCeiling_2_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("152", true), "");
 						lGraphicsValteVelFunction_SCC_5.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("166", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_AFTER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_Cooling_with_Fan_and_HeatingCoolingRegister_2_Pipes_SecSys_Heating_with_Fan_and_HeatingCoolingRegister_2_Pipes:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -432,7 +432,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("152", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("166", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_AND_OT_2_ON_AND_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_Cooling_with_Fan_and_HeatingCoolingRegister_2_Pipes_with_OAD_SecSys_Heating_with_Fan_and_HeatingCoolingRegister_2_Pipes_with_OAD:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
@@ -442,13 +442,13 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("166", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_AND_OT_2_AFTER_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Radiator_Cooling_with_ColdWarmAir_VAV_SecSys_Heating_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "178" : "166", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_ON_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_HeatChilledCeiling_2_Pipes_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -458,7 +458,7 @@ namespace zenneNor
 						break;
 					// This mode shows seven of the eight labels, leaving out only label 8. Labels
 					// 5, 6 and 7 all get mode-specific captions.
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_ON_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_4_Valves_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -471,7 +471,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("149", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_ON_AND_OT_AND_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_3_Valves_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -482,7 +482,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("154", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_ON_AND_OT_AND_OT_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_6_Way_Valve_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -490,7 +490,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "180" : "168", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_ON_AND_OT_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_Fan_and_HeatingCoolingRegister_2_Pipes_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
@@ -498,7 +498,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_1.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("152", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_ON_AND_OT_AND_OT_2_ON_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_Fan_and_HeatingCoolingRegister_2_Pipes_with_OAD_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -508,7 +508,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "175" : "156", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_AND_OT_2_ON_AND_OT_AND_OT_2_ON_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_Fan_and_HeatingCoolingRegister_4_Pipes_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_5.Visible = true;
@@ -518,7 +518,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_ON_AND_OT_AND_OT_AND_OT_2_AT_END_OF_WORKING_TIME:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_Fan_and_HeatingCoolingRegister_4_Pipes_with_OAD_SecSys_Heating_with_El_HeatingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -530,7 +530,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_2_AND_AND_OT_AND_OT_2_NOT_TOGETHER:
+					case BusinessEnums.SpaceComfortControllerFunction.HeatingCooling_with_HeaterCooler_2_Pipes_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
@@ -538,7 +538,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_3.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey(isAirQualityUsed ? "180" : "168", true), "");
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("153", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_2_AND_OT_AND_OT_2_NOT_TOGETHER:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_Heater_Cooling_with_Cooler_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
@@ -550,7 +550,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						lGraphicsValteVelFunction_SCC_7.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_INEFFECTIVE_OT_ON_AND_OT_AND_OT_2_ON_NOT_TOGETHER:
+					case BusinessEnums.SpaceComfortControllerFunction.Heating_with_El_Heater_Cooling_with_Cooler_SecSys_HeatingCooling_with_ColdWarmAir_VAV:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_3.Visible = true;
 						lGraphicsValteVelFunction_SCC_6.Visible = true;
@@ -560,7 +560,7 @@ namespace zenneNor
 						lGraphicsValteVelFunction_SCC_6.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true), "");
 						lGraphicsValteVelFunction_SCC_8.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true), "");
 						break;
-					case BusinessEnums.SpaceComfortControllerFunction.CO2_PERFECTLY_NEUTRALIZED:
+					case BusinessEnums.SpaceComfortControllerFunction.Heated_ChilledCeiling_4_Pipes_with_6_Way_Valve_SecSys_Cooling_with_Fan_and_CoolingRegister:
 						lGraphicsValteVelFunction_SCC_1.Visible = true;
 						lGraphicsValteVelFunction_SCC_2.Visible = true;
 						lGraphicsValteVelFunction_SCC_4.Visible = true;

@@ -561,7 +561,7 @@ namespace zenneNor
                     protocol.AddEmptyItem();
 
                     EntitiesDiscrepanciesState discrepanciesState = EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState;
-                    if (discrepanciesState != null && discrepanciesState.State.Equals(BusinessEnums.DiscrepanciesState.Existing))
+                    if (discrepanciesState != null && discrepanciesState.State.Equals(BusinessEnums.DiscrepanciesState.Found))
                     {
                         protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Warning, "  " + ProcessMessage(LanguageKeys.FormatMessageKey("ProtocolAction", true), Enums.ToString(Enums.ProtocolAction.EntitiesDiscrepancies))));
                         foreach (string entity in discrepanciesState.Entities)

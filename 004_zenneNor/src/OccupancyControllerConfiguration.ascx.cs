@@ -707,7 +707,7 @@ namespace zenneNor
             WebUtilities.InitControlAccessPermission(this.txtWertBelegtNvoOcValue, currentBO.NvoOcValue__SCPTprimeVal_Value_AccessPermission);
             // Compares the dropdown value with the string form of the enum, so the list item
             // values must use the same format as BaseLNSEnums.ToString.
-            bool enable = this.ddlLichtausgangNvoOcValue.SelectedValue.Equals(BaseLNSEnums.ToString(BaseLNSEnums.Occ_Lamp_Mode_T.Value));
+            bool enable = this.ddlLichtausgangNvoOcValue.SelectedValue.Equals(BaseLNSEnums.ToString(BaseLNSEnums.Occ_Lamp_Mode_T.OCL_ONOFF));
             if (this.txtWertBelegtNvoOcValue.Enabled)
                 this.txtWertBelegtNvoOcValue.Enabled = enable;
         }
@@ -725,7 +725,7 @@ namespace zenneNor
             {
                 this.txtWertBelegtNvoOcSetting.Enabled = currentBO.NvoOcSetting__UCPTprimeSet_Setting_FunctionEntity.AccessEnabled;
                 if (this.txtWertBelegtNvoOcSetting.Enabled)
-                    this.txtWertBelegtNvoOcSetting.Enabled = this.ddlSteuerausgangNvoOcSetting.SelectedValue.Equals(BaseLNSEnums.ToString(BaseLNSEnums.Occ_Lamp_Mode_T.Value));
+                    this.txtWertBelegtNvoOcSetting.Enabled = this.ddlSteuerausgangNvoOcSetting.SelectedValue.Equals(BaseLNSEnums.ToString(BaseLNSEnums.Occ_Lamp_Mode_T.OCL_ONOFF));
             }
         }
 

@@ -37,12 +37,12 @@ namespace zenneNor
 		{
 			// Rows 3 and 7 are enabled only in bus-controlled mode. The min/max labels then switch
 			// text depending on whether the local CO2 mode is selected.
-			bool enable = BaseLNSEnums.IsEqualTo(ddlAirQualMode.SelectedValue, BaseLNSEnums.Aq_Mode_T.BUS_CONTROLLED);
+			bool enable = BaseLNSEnums.IsEqualTo(ddlAirQualMode.SelectedValue, BaseLNSEnums.Aq_Mode_T.AQM_OCC);
 
 			WebUtilities.InitControlInternalDependencies(trGruppeLuftqualitaet3, enable);
 			WebUtilities.InitControlInternalDependencies(trGruppeLuftqualitaet7, enable);
 
-			enable = BaseLNSEnums.IsEqualTo(ddlAirQualMode.SelectedValue, BaseLNSEnums.Aq_Mode_T.LOCAL_CO2_AIR_QUALITY);
+			enable = BaseLNSEnums.IsEqualTo(ddlAirQualMode.SelectedValue, BaseLNSEnums.Aq_Mode_T.AQM_IAQ);
 			lAirQualParams2VMin.Text = enable ? LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("148"), String.Empty) : LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("138"), String.Empty);
 			lAirQualParams2VMax.Text = enable ? LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("149"), String.Empty) : LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("139"), String.Empty);
 		}		
@@ -68,12 +68,12 @@ namespace zenneNor
 			// The difference rows 2_1 and 2_2 apply only to split night difference. Row 2 is
 			// shared by split night difference and external mode. Rows 3 to 8 apply to external
 			// mode only.
-			bool enableDierenceWinter = BaseLNSEnums.IsEqualTo(value, BaseLNSEnums.Night_Purge_Mode_T.SPLIT_NIGHT_DIFFERENCE);
+			bool enableDierenceWinter = BaseLNSEnums.IsEqualTo(value, BaseLNSEnums.Night_Purge_Mode_T.NPM_DAMPER);
 			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung2_1, enableDierenceWinter);
 			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung2_2, enableDierenceWinter);
-			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung2, enableDierenceWinter || BaseLNSEnums.IsEqualTo(value, BaseLNSEnums.Night_Purge_Mode_T.EXTERNAL));
+			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung2, enableDierenceWinter || BaseLNSEnums.IsEqualTo(value, BaseLNSEnums.Night_Purge_Mode_T.NPM_DAMPER_FAN));
 
-			bool enable = BaseLNSEnums.IsEqualTo(value, BaseLNSEnums.Night_Purge_Mode_T.EXTERNAL);
+			bool enable = BaseLNSEnums.IsEqualTo(value, BaseLNSEnums.Night_Purge_Mode_T.NPM_DAMPER_FAN);
 			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung3, enable);
 			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung4, enable);
 			WebUtilities.InitControlInternalDependencies(trGruppeNachtkuehlung5, enable);
@@ -381,15 +381,15 @@ namespace zenneNor
 			// byte value counts as false.
 			bool selflearning = Convert.ToByte(ddlStartoptimierungSelbstlernend.SelectedValue).Equals(Convert.ToByte(1));
 
-			bool visible = modus.Equals(BaseLNSEnums.Hvac_T.NORMAL_HEATCALC) || modus.Equals(BaseLNSEnums.Hvac_T.NORMAL_COOLCALC);
+			bool visible = modus.Equals(BaseLNSEnums.Hvac_T.HVAC_AUTO) || modus.Equals(BaseLNSEnums.Hvac_T.HVAC_COOL);
 			WebUtilities.InitControlInternalDependencies(trGruppeStartoptimierung5, visible);
 
-			visible = modus.Equals(BaseLNSEnums.Hvac_T.NORMAL_HEATCALC) || modus.Equals(BaseLNSEnums.Hvac_T.EMERGENCY);
+			visible = modus.Equals(BaseLNSEnums.Hvac_T.HVAC_AUTO) || modus.Equals(BaseLNSEnums.Hvac_T.HVAC_HEAT);
 			WebUtilities.InitControlInternalDependencies(trGruppeStartoptimierung6, visible);
 
 			InitLanguageStartoptimierungAufheizrateAbkuehlrate();
 
-			visible = modus.Equals(BaseLNSEnums.Hvac_T.NORMAL_HEATCALC) || modus.Equals(BaseLNSEnums.Hvac_T.NORMAL_COOLCALC);
+			visible = modus.Equals(BaseLNSEnums.Hvac_T.HVAC_AUTO) || modus.Equals(BaseLNSEnums.Hvac_T.HVAC_COOL);
 			// When a heat rate is available, the rate rows depend on the self-learning setting
 			// rather than on the mode alone. They are shown only if the mode allows them and
 			// self-learning is on.
@@ -399,7 +399,7 @@ namespace zenneNor
 			}
 			WebUtilities.InitControlInternalDependencies(trGruppeStartoptimierung7, visible);
 
-			visible = modus.Equals(BaseLNSEnums.Hvac_T.NORMAL_HEATCALC) || modus.Equals(BaseLNSEnums.Hvac_T.EMERGENCY);
+			visible = modus.Equals(BaseLNSEnums.Hvac_T.HVAC_AUTO) || modus.Equals(BaseLNSEnums.Hvac_T.HVAC_HEAT);
 			if (visible && ucpt.UCPTstartOptRates_HeatRate_IsAvailable)
 			{
 				visible = selflearning;//CylenorCALCSelflearning ist ausschlaggebend
@@ -416,7 +416,7 @@ namespace zenneNor
 			}
 
 			//gruppe zeitliches entkoppeln, wenn Starttyp OFF aktiviert ist!
-			visible = !modus.Equals(BaseLNSEnums.Hvac_T.OFF);
+			visible = !modus.Equals(BaseLNSEnums.Hvac_T.HVAC_OFF);
 			WebUtilities.InitControlInternalDependencies(trGruppeStartoptimierung2, visible);
 			WebUtilities.InitControlInternalDependencies(trGruppeStartoptimierung3, visible);
 			WebUtilities.InitControlInternalDependencies(trGruppeStartoptimierung4, visible);
@@ -591,7 +591,7 @@ namespace zenneNor
 			// integer text. For example, 2 plus 1 is looked up as "3".
 			BaseLNSEnums.Fan_Mode_T strategie = BaseLNSEnums.ToFan_Mode_T((Convert.ToInt32(ddlLuefterAnsteuerungsstrategie.SelectedValue) + Convert.ToInt32(ddlLuefterAnsteuerungsstrategie_NO_LOCK.SelectedValue)).ToString());
 			// The hysteresis row is shown only for the two staggered two-point strategies.
-			if (strategie.Equals(BaseLNSEnums.Fan_Mode_T.STAGGERED_STAGES_2POINT) || strategie.Equals(BaseLNSEnums.Fan_Mode_T.STAGGERED_STAGES_2POINT_POSITIVE_PRESSURE))
+			if (strategie.Equals(BaseLNSEnums.Fan_Mode_T.FM_SPACE_TEMP) || strategie.Equals(BaseLNSEnums.Fan_Mode_T.FM_SPACE_TEMP_NO_LOCK))
 			{
 				WebUtilities.InitControlInternalDependencies(trGruppeLuefter5, true);
 			}
@@ -604,7 +604,7 @@ namespace zenneNor
 			{
 				WebUtilities.InitControlInternalDependencies(trGruppeLuefter4, true);
 
-				if (strategie.Equals(BaseLNSEnums.Fan_Mode_T.ANALOG) || strategie.Equals(BaseLNSEnums.Fan_Mode_T.ANALOG_POSITIVE_PRESSURE))
+				if (strategie.Equals(BaseLNSEnums.Fan_Mode_T.FM_VALVE_POS) || strategie.Equals(BaseLNSEnums.Fan_Mode_T.FM_VALVE_POS_NO_LOCK))
 				{
 					WebUtilities.InitControlInternalDependencies(trGruppeLuefter6, true);
 					WebUtilities.InitControlInternalDependencies(trGruppeLuefter7, true);

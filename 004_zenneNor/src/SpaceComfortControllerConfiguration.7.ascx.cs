@@ -387,7 +387,7 @@ namespace zenneNor
                 // reset to AQ_MODE_3. The mode handler is then called directly so the dependent
                 // controls and info text follow the new mode.
                 WebUtilities.InitTabsByInternalDependencies(t11, ucValteVelSystem.IsAirQualityUsed);
-                WebUtilities.SelectValue(ddlAirQualMode, Business.BaseLNSEnums.ToString(Business.BaseLNSEnums.Aq_Mode_T.AQ_MODE_3));
+                WebUtilities.SelectValue(ddlAirQualMode, Business.BaseLNSEnums.ToString(Business.BaseLNSEnums.Aq_Mode_T.AQM_IAQ));
 
                 // Passing null for sender and args is fine because the handler does not read them.
                 ddlAirQualMode_SelectedIndexChanged(null, null);

@@ -759,7 +759,7 @@ namespace zenneNor
             if (currentBO.UCPTthermoCtrlConfig_Heat_Setting_IsAvailable)
             {
                 // Only Unknown disables the position.
-                enabled = !(ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.Unknown));
+                enabled = !(ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_NUL));
                 if (doDataBind)
                     this.txtStellwerteHeizenPosition.Text = System.Convert.ToString(currentBO.UCPTthermoCtrlConfig_Heat_Setting);
                 else if (!(enabled))
@@ -772,9 +772,9 @@ namespace zenneNor
             if (currentBO.UCPTthermoCtrlConfig_Heat_Rotation_IsAvailable)
             {
                 // The angle does not apply in these modes.
-                enabled = !(ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SettingUpdateFanSpeedOnly)
-                            || ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SettingRotateOutputOnly)
-                            || ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.Unknown));
+                enabled = !(ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_DOWN)
+                            || ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_UP)
+                            || ddlStellwerteHeizenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_NUL));
                 if (doDataBind)
                     this.txtStellwerteHeizenLamellenwinkel.Text = System.Convert.ToString(currentBO.UCPTthermoCtrlConfig_Heat_Rotation);
                 else if (!(enabled))
@@ -791,7 +791,7 @@ namespace zenneNor
             bool enabled;
             if (currentBO.UCPTthermoCtrlConfig_Cool_Setting_IsAvailable)
             {
-                enabled = !(ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.Unknown));
+                enabled = !(ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_NUL));
                 if (doDataBind)
                     this.txtStellwerteKuehlenPosition.Text = System.Convert.ToString(currentBO.UCPTthermoCtrlConfig_Cool_Setting);
                 else if (!(enabled))
@@ -803,9 +803,9 @@ namespace zenneNor
             }
             if (currentBO.UCPTthermoCtrlConfig_Cool_Rotation_IsAvailable)
             {
-                enabled = !(ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SettingUpdateFanSpeedOnly)
-                            || ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SettingRotateOutputOnly)
-                            || ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.Unknown));
+                enabled = !(ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_DOWN)
+                            || ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_UP)
+                            || ddlStellwerteKuehlenSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_NUL));
                 if (doDataBind)
                     this.txtStellwerteKuehlenLamellenwinkel.Text = System.Convert.ToString(currentBO.UCPTthermoCtrlConfig_Cool_Rotation);
                 else if (!(enabled))
@@ -822,7 +822,7 @@ namespace zenneNor
             bool enabled;
             if (currentBO.UCPTthermoCtrlConfig_Off_Setting_IsAvailable)
             {
-                enabled = !(ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.Unknown));
+                enabled = !(ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_NUL));
                 if (doDataBind)
                     this.txtStellwerteThermoPosition.Text = System.Convert.ToString(currentBO.UCPTthermoCtrlConfig_Off_Setting);
                 else if (!(enabled))
@@ -834,9 +834,9 @@ namespace zenneNor
             }
             if (currentBO.UCPTthermoCtrlConfig_Off_Rotation_IsAvailable)
             {
-                enabled = !(ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SettingUpdateFanSpeedOnly)
-                            || ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SettingRotateOutputOnly)
-                            || ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.Unknown));
+                enabled = !(ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_DOWN)
+                            || ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_UP)
+                            || ddlStellwerteThermoSendeSelectedValue.Equals(BaseLNSEnums.Setting_T.SET_NUL));
                 if (doDataBind)
                     this.txtStellwerteThermoLamellenwinkel.Text = System.Convert.ToString(currentBO.UCPTthermoCtrlConfig_Off_Rotation);
                 else if (!(enabled))

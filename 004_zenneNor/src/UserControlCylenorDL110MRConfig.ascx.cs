@@ -24,7 +24,7 @@ namespace zenneNor
             bool ariIsActive;
 
             // Y3 Contactor specific Section
-            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Contactor));
+            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT));
             // Each type section sets the visibility of its own two rows from that section's own
             // comparison. A type matches at most one section, so at most one pair of rows is
             // active. An unknown type value turns all three pairs off.
@@ -45,7 +45,7 @@ namespace zenneNor
             }
 
             // Y3  Fan with contractor specific Section
-            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FanWithContactor));
+            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT));
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig65, ariIsActive);
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig66, ariIsActive);
             // This section is gated on Item47 instead of the IO spec. Only the fan binding passes
@@ -60,7 +60,7 @@ namespace zenneNor
             }
 
             // Y3 6W-Valve Section
-            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SixValve));
+            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type7.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W));
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig67, ariIsActive);
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig68, ariIsActive);
             // The six-way valve needs the IO spec as well. It adds the min and max positions for
@@ -96,7 +96,7 @@ namespace zenneNor
             bool ariIsActive;
 
             // Y4 Contactor specific Section
-            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.Contactor));
+            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_CONT));
             // Turns the Y4 contactor rows on or off independently of the Y3 rows above.
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig73, ariIsActive);
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig74, ariIsActive);
@@ -110,7 +110,7 @@ namespace zenneNor
             }
 
             // Y4 Fan with contractor specific Section
-            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.FanWithContactor));
+            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN_CONT));
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig75, ariIsActive);
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig76, ariIsActive);
             // As for Y3, the fan section is gated on Item48 being available, not on the IO spec.
@@ -123,7 +123,7 @@ namespace zenneNor
             }
 
             // Y4 6W-Valve Section
-            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.SixValve));
+            ariIsActive = currentBO.UCPThvacOutConfig_Output_Type8.Equals(Convert.ToByte(BaseLNSEnums.Hvac_Out_Type_T.HOT_6W));
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig77, ariIsActive);
             WebUtilities.InitControlInternalDependencies(this.trGruppeHvacOutConfig78, ariIsActive);
             if (ariIsActive && currentBO.UCPThvacOutConfig_IO_Spec8_IsAvailable)

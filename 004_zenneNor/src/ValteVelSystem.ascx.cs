@@ -411,7 +411,7 @@ namespace zenneNor {
         private void BindAdditionalData(bool doFetchECFEntities, bool bindAfterDeviceSave) {
             // For TechOEM, all four function checkboxes are cleared and locked, and the business
             // object is never read. The economizer checkbox is left as it was.
-            if (BusinessEnums.IsEqualTo(this.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.TechOEM)) {
+            if (BusinessEnums.IsEqualTo(this.SelectedValue, BusinessEnums.SpaceComfortControllerFunction.UserDefined)) {
                 // The chained assignment sets Checked to false first, and then Enabled takes that
                 // same false value.
                 this.cbSommerkompensation.Enabled = this.cbSommerkompensation.Checked = false;

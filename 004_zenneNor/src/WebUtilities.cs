@@ -472,7 +472,7 @@ namespace zenneNor
                 {
                     if (action.Equals(BusinessEnums.MainMenuAction.ReadParameters) || action.Equals(BusinessEnums.MainMenuAction.ReadParameters) || action.Equals(BusinessEnums.MainMenuAction.Export))
                     {
-                        if (!BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession).Equals(BusinessEnums.Mode.Connected))
+                        if (!BusinessUtilities.GetCurrentMode(EnvironmentHelper.Session.CurrentBaseTechSession).Equals(BusinessEnums.Mode.OnNet))
                         {
                             control.Visible = false;
                             // Zugriffsinformationen setzen ...
