@@ -232,6 +232,16 @@ namespace zenneNor
             Commission = 7,
         }
 
+        /// <summary>
+        /// Views a plug-in opens on a command of the LNS host; the values are those of
+        /// ConstCommandIds, so both convert into each other.
+        /// </summary>
+        public enum CommandId : int
+        {
+            DewPointCalculatorConfiguration = (int)ConstCommandIds.lcaCommandIdConfigure,
+            DewPointCalculatorMonitoring = (int)ConstCommandIds.lcaCommandIdMonitor,
+        }
+
         #endregion Enums
     }
 }

@@ -428,7 +428,7 @@ namespace zenneNor
             WebUtilities.BindDropDownList(ddl, BusinessUtilities.MergeDictionaries(GetMessageCollection(ddl.ID, useGeneralLanguageFile), additionalDataSource), selectedValue, "Key", "Value", true);
         }
 
-        internal static void InitLanguageOfControl(RadioButtonList rbl, bool useGeneralLanguageFile)
+        internal static void InitLanguageOfControl(RadioButtonList rbl, bool useGeneralLanguageFile = false)
         {
             string selectedValue = string.Empty;
             if (rbl.Items.Count > 0)
