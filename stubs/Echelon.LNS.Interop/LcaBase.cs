@@ -151,13 +151,19 @@ namespace Echelon.LNS.Interop
         {
             get
             {
-                T item = Find(name);
+                T item = FindByKey(name);
                 if (item == null)
                 {
                     throw LcaErrors.Error(LcaErrors.PathNotFound, "Objekt '" + name + "' wurde nicht gefunden.");
                 }
                 return item;
             }
+        }
+
+        /// <summary>Item for the string indexer: by name (subsystems also by path).</summary>
+        internal virtual T FindByKey(string key)
+        {
+            return Find(key);
         }
 
         internal T Find(string name)

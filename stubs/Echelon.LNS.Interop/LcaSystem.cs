@@ -133,6 +133,30 @@ namespace Echelon.LNS.Interop
             _owner = owner;
         }
 
+        /// <summary>
+        /// By name, or by subsystem path ("Net.Sub.Sub", as LcaSubsystem.Path gives it; the network name may be left
+        /// out) resolved from this collection downwards.
+        /// </summary>
+        internal override LcaSubsystem FindByKey(string key)
+        {
+            LcaSubsystem item = Find(key);
+            if (item != null || key == null || key.IndexOf('.') < 0) return item;
+            List<string> names = key.Split('.').ToList();
+            LcaNetwork network = _owner == null ? null : _owner.OwnerNetwork;
+            if (network != null && names.Count > 1 && string.Equals(names[0], network.Name, StringComparison.OrdinalIgnoreCase) && Find(names[0]) == null)
+            {
+                names.RemoveAt(0);
+            }
+            LcaSubsystems current = this;
+            foreach (string name in names)
+            {
+                item = current == null ? null : current.Find(name);
+                if (item == null) return null;
+                current = item.Subsystems;
+            }
+            return item;
+        }
+
         /// <summary>Adds a subsystem (before the "All" subsystem of the system).</summary>
         public LcaSubsystem Add(string name)
         {
