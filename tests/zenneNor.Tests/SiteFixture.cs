@@ -125,6 +125,8 @@ namespace zenneNor.Tests
                 BaseAddress = new Uri(baseUrl),
                 Timeout = TimeSpan.FromSeconds(180)
             };
+            // A browser the site supports (Default.aspx and cylenorDL110.aspx check it).
+            client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
         }
 
         public string Get(string path)
