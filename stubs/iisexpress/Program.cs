@@ -65,6 +65,7 @@ namespace IisExpress
             while (!mono.WaitForExit(500) && !nginx.HasExited)
             {
             }
+            Console.WriteLine((mono.HasExited ? "fastcgi-mono-server4" : "nginx") + " has stopped; IIS Express stops.");
             foreach (var child in new[] { mono, nginx }.Where(p => !p.HasExited))
                 child.Kill();
             return 1;

@@ -113,6 +113,7 @@ namespace zenneNor.Tests
     // form's fields (__VIEWSTATE, __EVENTVALIDATION, inputs, selects) and the ones a test sets.
     public class WebPage
     {
+        public const string UserAgent = "Mozilla/5.0 (X11; Linux x86_64; rv:115.0) Gecko/20100101 Firefox/115.0";
         readonly HttpClient client;
         public Uri Address;
         public string Html;
@@ -125,6 +126,8 @@ namespace zenneNor.Tests
                 BaseAddress = new Uri(baseUrl),
                 Timeout = TimeSpan.FromSeconds(180)
             };
+            // The site serves only browsers it supports (WebUtilities.CheckBrowserCapabilities).
+            client.DefaultRequestHeaders.TryAddWithoutValidation("User-Agent", UserAgent);
             // A browser the site supports (Default.aspx and cylenorDL110.aspx check it).
             client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
         }
