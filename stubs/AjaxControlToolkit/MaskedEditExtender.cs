@@ -1,7 +1,7 @@
 // Stand-in for AjaxControlToolkit.MaskedEditExtender: limits what can be typed into the target text
 // box to its Mask. Mask characters: 9 digit, L letter, $ letter or space, C a character of Filtered,
 // A letter or Filtered, N digit or Filtered, ? any; x{n} repeats x n times; \x and every other
-// character stand for themselves and are inserted as typed.
+// character stand for themselves and are inserted as typed. The value the server sends is left as it is.
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -84,7 +84,7 @@ namespace AjaxControlToolkit
             s.Append("if(p[i].l!==undefined){o+=p[i].l;if(v.charAt(j)==p[i].l)j++;continue;}");
             s.Append("while(j<v.length&&!ok(p[i].k,v.charAt(j)))j++;if(j>=v.length)break;o+=v.charAt(j++);}");
             s.Append("if(o!=v)t.value=o;}");
-            s.Append("t.maxLength=p.length;t.oninput=fix;t.onchange=fix;fix();");
+            s.Append("t.maxLength=p.length;t.oninput=fix;t.onchange=fix;");
             s.Append("})();");
             RegisterStartupScript(s.ToString());
         }
