@@ -257,6 +257,11 @@ namespace zenneNor.Business
 
                 ((BaseLNSSession)initObject).Init(isChangedInitObject, classId, networks, networkName, path);
             }
+            catch (System.Runtime.InteropServices.COMException ex) when (BaseLNSErrors.IsPathNotFoundError(ex.ErrorCode))
+            {
+                // As in the overload below: a path the network lacks becomes the user-facing message.
+                throw new ValtevelFachException(LanguageKeys.FormatMessageKey("30", true));
+            }
             catch (Exception ex)
             {
                 throw ValtevelException.CreateValtevelException(new ValtevelTechException("Fehler bei der Initialisierung", ex), "BaseLNSSession.Init");
