@@ -128,8 +128,6 @@ namespace zenneNor.Tests
             };
             // The site serves only browsers it supports (WebUtilities.CheckBrowserCapabilities).
             client.DefaultRequestHeaders.TryAddWithoutValidation("User-Agent", UserAgent);
-            // A browser the site supports (Default.aspx and cylenorDL110.aspx check it).
-            client.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36");
         }
 
         public string Get(string path)
