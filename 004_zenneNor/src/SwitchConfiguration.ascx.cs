@@ -185,10 +185,6 @@ namespace zenneNor
             this.InitLanguage(false);
 
             this.BindDataRefresh();
-
-            SwitchConfigurationBusiness currentBO = (SwitchConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
-
-            WebUtilities.BindDropDownListBasedOnChangeableNVType(this.ddlNVType, currentBO.SwSwitch__SCPTnvTypeListe);
         }
 
         /// <summary>
@@ -338,6 +334,7 @@ namespace zenneNor
             {
                 // The NV type must be selected before BindBinaryCmds, because that method reads
                 // the selected type to fill the command lists.
+                WebUtilities.BindDropDownListBasedOnChangeableNVType(this.ddlNVType, currentBO.SwSwitch__SCPTnvTypeListe);
                 WebUtilities.SelectValue(this.ddlNVType, currentBO.SwSwitch__SCPTnvType);
             }
             this.BindBinaryCmds(currentBO);
