@@ -23,7 +23,7 @@ namespace zenneNor.Tests
 
         public SiteFixture() : this(Path.Combine(RepoRoot, "004_zenneNor", "src")) { }
 
-        public SiteFixture(string webRoot)
+        internal SiteFixture(string webRoot)
         {
             Temp = Path.Combine(Path.GetTempPath(), "zenneNor-site-" + Path.GetRandomFileName());
             NetworksFolder = Path.Combine(Temp, "Networks");
