@@ -4,7 +4,7 @@
     <p><asp:Label ID="lInfo" runat="server" /></p>
     <div id="divInProgress" runat="server"><uc:InProgress ID="ucInProgress" runat="server" /></div>
     <asp:Button ID="bDoMultipleDevicesAction" runat="server" style="display:none" OnClick="bDoMultipleDevicesAction_Click" />
-    <asp:GridView ID="gvProtocol" runat="server" AutoGenerateColumns="false" OnRowDataBound="gvProtocol_RowDataBound">
+    <asp:GridView ID="gvProtocol" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false" OnRowDataBound="gvProtocol_RowDataBound">
         <Columns>
             <asp:BoundField DataField="Text" />
             <asp:TemplateField>

@@ -3,7 +3,7 @@
 <div id="divInProgress" runat="server" style="display:none"><uc:InProgress ID="ucInProgress" runat="server" /></div>
 <div id="mainBodyContent" runat="server" class="directorAppStart">
     <p><asp:Label ID="lInfo" runat="server" /></p>
-    <asp:GridView ID="gvDatabases" runat="server" AutoGenerateColumns="false" OnRowDataBound="gvDatabases_RowDataBound">
+    <asp:GridView ID="gvDatabases" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false" OnRowDataBound="gvDatabases_RowDataBound">
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate>

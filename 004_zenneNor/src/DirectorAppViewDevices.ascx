@@ -10,7 +10,7 @@
         <div id="divButtonDevicesActions" runat="server" class="menuButton">...</div>
         <asp:Menu ID="mDevicesActions" runat="server" Orientation="Vertical" OnMenuItemClick="mDevicesActions_MenuItemClick" />
     </div>
-    <asp:GridView ID="gvDevices" runat="server" AutoGenerateColumns="false" OnRowCreated="gvDevices_RowCreated" OnRowDataBound="gvDevices_RowDataBound">
+    <asp:GridView ID="gvDevices" runat="server" ClientIDMode="AutoID" AutoGenerateColumns="false" OnRowCreated="gvDevices_RowCreated" OnRowDataBound="gvDevices_RowDataBound">
         <Columns>
             <asp:TemplateField>
                 <HeaderTemplate><asp:CheckBox ID="cbSelectAll" runat="server" /></HeaderTemplate>

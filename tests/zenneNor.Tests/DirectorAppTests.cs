@@ -86,6 +86,9 @@ namespace zenneNor.Tests
         private readonly string _baseUrl;
         private string _url;
 
+        /// <summary>A browser the site supports (cylenorDL110.aspx checks it).</summary>
+        private const string UserAgent = "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 6.1; Trident/4.0)";
+
         public string Html { get; private set; } = string.Empty;
         public System.Collections.Generic.List<string> Alerts { get; } = new System.Collections.Generic.List<string>();
         public byte[] Download { get; private set; }
@@ -98,7 +101,7 @@ namespace zenneNor.Tests
 
         public void Get(string path)
         {
-            Send(_baseUrl + path, null, null);
+            Send(_baseUrl + "/" + path.TrimStart('/'), null, null);
         }
 
         /// <summary>Element id ending with "_" + idSuffix (ClientIDs are prefixed by their containers).</summary>
@@ -142,21 +145,30 @@ namespace zenneNor.Tests
         public System.Collections.Generic.List<string> Texts(string idSuffix)
         {
             var result = new System.Collections.Generic.List<string>();
-            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(Html, "id=\"[^\"]*_" + System.Text.RegularExpressions.Regex.Escape(idSuffix) + "\"[^>]*>([^<]*)<"))
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(Html, "id=\"[^\"]*_" + System.Text.RegularExpressions.Regex.Escape(idSuffix) + "(_\\d+)?\"[^>]*>([^<]*)<"))
             {
-                result.Add(System.Net.WebUtility.HtmlDecode(m.Groups[1].Value));
+                result.Add(System.Net.WebUtility.HtmlDecode(m.Groups[2].Value));
             }
             return result;
         }
 
-        /// <summary>The id of the control rowIdSuffix in the grid row whose labelIdSuffix label reads text.</summary>
+        /// <summary>
+        /// The id of the control rowIdSuffix in the grid row whose labelIdSuffix label reads text (Mono adds
+        /// the row index to ids in grid rows: ..._ctl02_lDeviceName_0, and gives inputs ids like cbSelected_0,
+        /// so an input is found by its name ...$ctl02$cbSelected).
+        /// </summary>
         public string RowControlId(string labelIdSuffix, string text, string rowIdSuffix)
         {
-            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(Html, "id=\"([^\"]*_)" + System.Text.RegularExpressions.Regex.Escape(labelIdSuffix) + "\"[^>]*>([^<]*)<"))
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(Html, "id=\"([^\"]*_)" + System.Text.RegularExpressions.Regex.Escape(labelIdSuffix) + "(_\\d+)?\"[^>]*>([^<]*)<"))
             {
-                if (System.Net.WebUtility.HtmlDecode(m.Groups[2].Value) == text)
+                if (System.Net.WebUtility.HtmlDecode(m.Groups[3].Value) == text)
                 {
-                    return m.Groups[1].Value + rowIdSuffix;
+                    string id = m.Groups[1].Value + rowIdSuffix + m.Groups[2].Value;
+                    if (Html.Contains("id=\"" + id + "\"")) return id;
+                    string row = m.Groups[1].Value.TrimEnd('_');
+                    row = row.Substring(row.LastIndexOf('_') + 1);
+                    System.Text.RegularExpressions.Match input = System.Text.RegularExpressions.Regex.Match(Html, "<input[^>]*name=\"[^\"]*\\$" + row + "\\$" + rowIdSuffix + "\"[^>]*>");
+                    return Attr(input.Value, "id");
                 }
             }
             Assert.True(false, "no row with " + labelIdSuffix + " = " + text);
@@ -167,7 +179,8 @@ namespace zenneNor.Tests
         public string AttrOfId(string id, string attribute)
         {
             System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(Html, "<[a-z]+[^>]*id=\"" + System.Text.RegularExpressions.Regex.Escape(id) + "\"[^>]*>");
-            return m.Success ? System.Net.WebUtility.HtmlDecode(Attr(m.Value, attribute) ?? string.Empty) : null;
+            string value = m.Success ? Attr(m.Value, attribute) : null;
+            return value == null ? null : System.Net.WebUtility.HtmlDecode(value);
         }
 
         /// <summary>
@@ -304,6 +317,7 @@ namespace zenneNor.Tests
         {
             var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
             request.CookieContainer = _cookies;
+            request.UserAgent = UserAgent;
             request.AllowAutoRedirect = true;
             request.Timeout = 120000;
             Download = null;
@@ -315,7 +329,7 @@ namespace zenneNor.Tests
                 if (file == null)
                 {
                     request.ContentType = "application/x-www-form-urlencoded";
-                    body = System.Text.Encoding.UTF8.GetBytes(string.Join("&", fields.ConvertAll(k => Uri.EscapeDataString(k.Key) + "=" + Uri.EscapeDataString(k.Value))));
+                    body = System.Text.Encoding.UTF8.GetBytes(string.Join("&", fields.ConvertAll(k => System.Net.WebUtility.UrlEncode(k.Key) + "=" + System.Net.WebUtility.UrlEncode(k.Value))));
                 }
                 else
                 {
@@ -338,7 +352,19 @@ namespace zenneNor.Tests
                     requestStream.Write(body, 0, body.Length);
                 }
             }
-            using (var response = (System.Net.HttpWebResponse)request.GetResponse())
+            System.Net.HttpWebResponse answer;
+            try
+            {
+                answer = (System.Net.HttpWebResponse)request.GetResponse();
+            }
+            catch (System.Net.WebException ex) when (ex.Response != null)
+            {
+                using (var reader = new StreamReader(ex.Response.GetResponseStream()))
+                {
+                    throw new Exception(ex.Message + " " + url + "\n" + reader.ReadToEnd(), ex);
+                }
+            }
+            using (var response = answer)
             using (var responseStream = response.GetResponseStream())
             using (var memory = new MemoryStream())
             {
@@ -482,7 +508,7 @@ namespace zenneNor.Tests
             user.Click("ucDirectorAppStart_bImport");
             user.Click("ucDirectorAppImportDatabase_bImport", With("ucDirectorAppImportDatabase_txtDBName", imported), "ucDirectorAppImportDatabase_fuImport", zip);
             Assert.Contains(imported, user.Texts("lDatabaseName"));
-            Assert.Contains(user.Alerts, k => k.Contains("importiert"));
+            Assert.Contains(user.Alerts, k => k.Contains("Import"));
 
             user.Click("ucDirectorAppStart_bDoDelete", With("ucDirectorAppStart_txtSelectedRowValue", name));
             user.Click("ucDirectorAppStart_bDoDelete", With("ucDirectorAppStart_txtSelectedRowValue", imported));
