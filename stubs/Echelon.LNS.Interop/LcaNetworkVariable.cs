@@ -152,7 +152,7 @@ namespace Echelon.LNS.Interop
         /// <summary>
         /// The text of the value: as stored in the network file (Formatted) until the value is written; else formatted
         /// from the raw bytes by the type: SNVT_switch "value state" (value 0.5 % steps), scaled numbers for the types in
-        /// Scales, other values of up to 4 bytes as a big-endian unsigned number, longer ones as hex bytes.
+        /// Scales (in the regional format of the current culture, as LNS formats by the regional settings), other values of up to 4 bytes as a big-endian unsigned number, longer ones as hex bytes.
         /// </summary>
         public string FormattedValue
         {
@@ -171,7 +171,7 @@ namespace Echelon.LNS.Interop
                 {
                     int value = (raw[0] << 8) | raw[1];
                     if (scale.Item1 && value > 0x7FFF) value -= 0x10000;
-                    return (value * scale.Item2).ToString(scale.Item3, invariant);
+                    return (value * scale.Item2).ToString(scale.Item3, CultureInfo.CurrentCulture);
                 }
                 if (raw.Length > 0 && raw.Length <= 4)
                 {
