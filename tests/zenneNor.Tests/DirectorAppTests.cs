@@ -87,7 +87,7 @@ namespace zenneNor.Tests
         private string _url;
 
         /// <summary>A browser the site supports (cylenorDL110.aspx checks it).</summary>
-        private const string UserAgent = "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 6.1; Trident/4.0)";
+        private const string UserAgent = "Mozilla/5.0 (X11; Linux x86_64; rv:115.0) Gecko/20100101 Firefox/115.0";
 
         public string Html { get; private set; } = string.Empty;
         public System.Collections.Generic.List<string> Alerts { get; } = new System.Collections.Generic.List<string>();
