@@ -193,9 +193,17 @@ namespace zenneNor.Tests
         }
 
         /// <summary>What __doPostBack(target) does for an auto-postback control (drop-down, radio button).</summary>
-        public void PostBack(string eventTarget, System.Collections.Generic.Dictionary<string, string> values)
+        public void PostBack(string eventTarget, System.Collections.Generic.Dictionary<string, string> values, string eventArgument = "")
         {
-            Post(null, eventTarget, values, null, null);
+            Post(null, eventTarget + "|" + eventArgument, values, null, null);
+        }
+
+        /// <summary>Clicks the item of an asp:Menu by its caption.</summary>
+        public void MenuItem(string menuIdSuffix, string caption, System.Collections.Generic.Dictionary<string, string> values)
+        {
+            System.Text.RegularExpressions.Match item = System.Text.RegularExpressions.Regex.Match(Html, "__doPostBack\\(&#39;([^&]*" + System.Text.RegularExpressions.Regex.Escape(menuIdSuffix.Replace('_', '$')) + ")&#39;,&#39;([^&]*)&#39;\\)\">" + System.Text.RegularExpressions.Regex.Escape(caption) + "<");
+            Assert.True(item.Success, "no menu item " + caption);
+            PostBack(item.Groups[1].Value, values, item.Groups[2].Value);
         }
 
         /// <summary>Picks the item of an auto-postback RadioButtonList.</summary>
@@ -253,8 +261,8 @@ namespace zenneNor.Tests
             if (eventTarget != null)
             {
                 fields.RemoveAll(k => k.Key == "__EVENTTARGET" || k.Key == "__EVENTARGUMENT");
-                fields.Add(Pair("__EVENTTARGET", eventTarget));
-                fields.Add(Pair("__EVENTARGUMENT", string.Empty));
+                fields.Add(Pair("__EVENTTARGET", eventTarget.Substring(0, eventTarget.IndexOf('|'))));
+                fields.Add(Pair("__EVENTARGUMENT", eventTarget.Substring(eventTarget.IndexOf('|') + 1)));
             }
             if (values != null)
             {
@@ -556,7 +564,8 @@ namespace zenneNor.Tests
             Assert.Equal("OK", StatusOf(user, "Room_1"));
             Assert.Equal("0A1B2C3D4E5F", NeuronIdOf(user, "Room_1"));
 
-            user.Click("ucDirectorAppViewDevices_bDeviceCommission", Rows(user, "Room_2"));
+            user.MenuItem("ucDirectorAppViewDevices_mDevicesActions", "In Betrieb nehmen", Rows(user, "Room_2"));
+            Assert.True(user.Has("ucDirectorAppCommissionDevice_bCommission"));
             File.WriteAllText(Path.Combine(_site.NetworksFolder, "ServicePin.txt"), name + Environment.NewLine);
             string pressed = string.Empty;
             for (int poll = 0; poll < 20 && pressed.Trim('0').Length == 0; poll++)
