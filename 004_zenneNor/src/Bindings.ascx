@@ -5,15 +5,15 @@
   <div id="divAsyncLoader" runat="server">
     <asp:Label ID="lAsyncLoader" runat="server" /><br />
 </div>
-  <div id="divAsyncBindings" runat="server">
+  <div id="divAsyncBindings" runat="server" class="HidvalteVel">
     <asp:Label ID="lAsyncBindings" runat="server" /><br />
 </div>
   <div id="divTargets" runat="server">
-    <asp:TreeView ID="tvTargets" runat="server" /><br />
+    <asp:TreeView ID="tvTargets" runat="server" ShowCheckBoxes="All" PopulateNodesFromClient="false" OnTreeNodePopulate="tvTargets_TreeNodePopulate" /><br />
     <asp:Label ID="lEmptyData" runat="server" /><br />
     <asp:Button ID="bBindings" runat="server" Text="bBindings" OnClick="bBindings_Click" /><br />
 </div>
-  <div id="divContextMenuBindings" runat="server">
+  <div id="divContextMenuBindings" runat="server" style="display:none">
     <asp:LinkButton ID="lbRename" runat="server" OnClick="lbRename_Click" /><br />
     <asp:Button ID="bDoRename" runat="server" style="display:none" Text="bDoRename" OnClick="bDoRename_Click" />
     <asp:TextBox ID="txtSelectedNodeValue" runat="server" style="display:none" />
