@@ -162,6 +162,19 @@ namespace zenneNor.Tests
             return Post(new Dictionary<string, string> { { "__EVENTTARGET", NameOf(id) }, { "__EVENTARGUMENT", argument } });
         }
 
+        // Clicks a submit button of a form with a file field (multipart, as a browser posts an upload).
+        public string Upload(string buttonId, string fileId, string fileName, string fileContent)
+        {
+            string name = NameOf(buttonId);
+            var content = new MultipartFormDataContent();
+            foreach (var f in Fields.Where(f => f.Key != name))
+                content.Add(new StringContent(f.Value), f.Key);
+            content.Add(new StringContent(Attribute(Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>").Value, "value") ?? ""), name);
+            content.Add(new ByteArrayContent(Encoding.UTF8.GetBytes(fileContent)), NameOf(fileId), fileName);
+            string action = WebUtility.HtmlDecode(Attribute(Regex.Match(Html, "<form[^>]*>").Value, "action") ?? "");
+            return Read(client.PostAsync(new Uri(Address, action), content).Result);
+        }
+
         string Post(Dictionary<string, string> extra)
         {
             var fields = Fields.Where(f => !extra.ContainsKey(f.Key)).Concat(extra);

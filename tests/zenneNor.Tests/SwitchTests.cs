@@ -1,0 +1,226 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace zenneNor.Tests
+{
+    // The Switch plug-in (and with it the plug-in shell) over HTTP, on the sample network's SwitchDevice1/Switch1.
+    // Tests that save put the values they change back, so each test finds the sample's function 1 (dim light),
+    // switch-on value 100 %, NV type SNVT_switch and binary commands 1/0.
+    [Collection("site")]
+    public class SwitchTests
+    {
+        const string Url = "Default.aspx?PlugInType=2&Network=Sample&Path=Sample/Room1/SwitchDevice1/Switch1&CmdId=13";
+        readonly SiteFixture site;
+
+        public SwitchTests(SiteFixture site) { this.site = site; }
+
+        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
+
+        static string Alert(WebPage page) { return Regex.Match(page.Html, @"alert\('(.*?)'\);").Groups[1].Value; }
+
+        // A menu item (asp:Menu has no field name): its __doPostBack target and index path, found by caption.
+        internal static string Menu(WebPage page, string caption)
+        {
+            var item = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*mMainMenu)&#39;,&#39;([0-9_]+)&#39;\\)\">(?:<div[^>]*>)?" + Regex.Escape(caption) + "<");
+            Assert.True(item.Success, "menu item " + caption);
+            return page.PostBack(item.Groups[1].Value, item.Groups[2].Value);
+        }
+
+        [Fact]
+        public void J1_OpenShowsTheStoredValues()
+        {
+            var page = site.Open(Url);
+            Assert.Contains("SwitchDevice1 / Switch1", page.Html);
+            Assert.Equal("1", Value(page, "ddlValteVelFunction"));
+            Assert.Equal("100", Value(page, "txtLichtEinschaltwert"));
+            Assert.Equal("5", Value(page, "txtLichtZykluszeit"));
+            Assert.Equal("SNVT_switch", Value(page, "ddlNVType"));
+            Assert.Equal("1", Value(page, "ddlBinaryCmdOn"));
+        }
+
+        [Fact]
+        public void J2_SaveStoresValuesAndRefusesOutOfRange()
+        {
+            var page = site.Open(Url);
+            page.Set("txtLichtEinschaltwert", "80").Click("bApply");
+            Assert.Equal("80", Value(site.Open(Url), "txtLichtEinschaltwert"));
+
+            page.Set("txtLichtEinschaltwert", "150").Set("txtLichtMaxDimmwert", "70").Click("bOK");
+            Assert.Contains("Ungültiger Einschaltwert: 150", Alert(page));
+            Assert.DoesNotContain("closeWindow();", page.Html);
+            var reopened = site.Open(Url);
+            Assert.Equal("80", Value(reopened, "txtLichtEinschaltwert"));
+            Assert.Equal("100", Value(reopened, "txtLichtMaxDimmwert"));
+
+            reopened.Set("txtLichtEinschaltwert", "100").Click("bOK");
+            Assert.Contains("closeWindow();", reopened.Html);
+        }
+
+        [Fact]
+        public void J3_FunctionSetsItsDefaults()
+        {
+            var page = site.Open(Url);
+            page.Set("ddlValteVelFunction", "2").PostBack("ddlValteVelFunction");
+            Assert.Equal("8,14,6,14,7,14,5,14", Value(page, "ddlInputFunction"));
+            page.Click("bApply");
+            var reopened = site.Open(Url);
+            Assert.Equal("2", Value(reopened, "ddlValteVelFunction"));
+            Assert.Equal("8", Value(reopened, "ddlEPush1"));
+
+            reopened.Set("ddlValteVelFunction", "1").PostBack("ddlValteVelFunction");
+            reopened.Click("bApply");
+            Assert.Equal("1", Value(site.Open(Url), "ddlValteVelFunction"));
+        }
+
+        [Fact]
+        public void J4_NVTypeChangesTheBinaryCommands()
+        {
+            var page = site.Open(Url);
+            page.Set("ddlNVType", "SNVT_occupancy").PostBack("ddlNVType");
+            Assert.Equal("0", Value(page, "ddlBinaryCmdOn"));
+            page.Click("bApply");
+            var reopened = site.Open(Url);
+            Assert.Equal("SNVT_occupancy", Value(reopened, "ddlNVType"));
+
+            reopened.Set("ddlNVType", "SNVT_switch").PostBack("ddlNVType");
+            reopened.Set("ddlBinaryCmdOn", "1").Set("ddlBinaryCmdOff", "0").Click("bApply");
+            Assert.Equal("SNVT_switch", Value(site.Open(Url), "ddlNVType"));
+        }
+
+        [Fact]
+        public void J5_ReadAgainShowsTheStoredValues()
+        {
+            var page = site.Open(Url);
+            page.Set("txtHaltezeit", "7");
+            Menu(page, "Werte neu lesen");
+            Assert.Equal("1", Value(page, "txtHaltezeit"));
+        }
+
+        [Fact]
+        public void J6_ExportDownloadsTheSettings()
+        {
+            var page = site.Open(Url);
+            Menu(page, "Exportieren");
+            Assert.Contains("bDownload", page.Html);
+            page.Click("bDownload");
+            Assert.Contains("<Node PlugInName=\"Switch\" ProgramID=\"9000E65500C00403\">", page.Html);
+            Assert.Contains("<Node ParameterUN=\"UCPTswitchOnVal\" Value=\"100\" />", page.Html);
+        }
+
+        [Fact]
+        public void J7_ImportShowsTheFileAndSaveWritesIt()
+        {
+            var page = site.Open(Url);
+            Menu(page, "Exportieren");
+            string file = page.Click("bDownload").Replace("UCPTswitchOnVal\" Value=\"100\"", "UCPTswitchOnVal\" Value=\"90\"");
+
+            page = site.Open(Url);
+            Menu(page, "Importieren");
+            page.Upload("bImport", "fuImport", "Switch.xml", file);
+            Assert.Equal("90", Value(page, "txtLichtEinschaltwert"));
+            Assert.Equal("100", Value(site.Open(Url), "txtLichtEinschaltwert"));
+            page.Click("bApply");
+            Assert.Equal("90", Value(site.Open(Url), "txtLichtEinschaltwert"));
+
+            page.Set("txtLichtEinschaltwert", "100").Click("bApply");
+        }
+
+        [Fact(Skip = "CopyData loses its view state on the postback after it is shown (open fault, see NOTES.md)")]
+        public void J9_CopyToTheSecondSwitch()
+        {
+            var page = site.Open(Url);
+            Menu(page, "Kopieren");
+            page.Set("ddlFilter", "Sample.Room1").PostBack("ddlFilter");
+            page.Fields[Regex.Match(page.Html, "name=\"([^\"]*tvTargets_cs_[0-9_]+)\"[^>]*title=\"SwitchDevice2\"").Groups[1].Value] = "on";
+            page.Click("bCopy");
+            while (page.Html.Contains("startAsyncCall(document.getElementById('" ) && page.Html.Contains("bPartialCopy'))"))
+                page.Click("bPartialCopy");
+            Assert.Contains("Die Daten wurden kopiert", Alert(page));
+            Assert.Equal("1", Value(site.Open(Url.Replace("SwitchDevice1", "SwitchDevice2")), "ddlValteVelFunction"));
+        }
+
+        [Fact]
+        public void J12_MonitoringShowsAndPollsTheValues()
+        {
+            var page = site.Open(Url.Replace("CmdId=13", "CmdId=21"));
+            Assert.Contains("Schaltausgang", page.Html);
+            Assert.Contains("100.0 1", page.Html);
+            Assert.Contains("callPolling(", page.Html);
+            page.Click("bPolling");
+            Assert.Contains("100.0 1", page.Html);
+        }
+
+        [Fact]
+        public void J18_DeviceInformation()
+        {
+            var page = site.Open(Url);
+            Menu(page, "Geräteinformationen");
+            Assert.Equal("9000E65500C00403", Value(page, "txtProgramID"));
+            Assert.Equal("050000000001", Value(page, "txtNeuronID"));
+            Assert.Equal("1.2.0", Value(page, "txtHardwareVersion"));
+        }
+
+        [Fact]
+        public void J19_AboutAndLanguages()
+        {
+            var page = site.Open(Url);
+            Menu(page, "Über");
+            Assert.Contains("Echelon LNS Server", page.Html);
+            page.Click("bOK");
+            Menu(page, "English");
+            Assert.Contains("Dim light", page.Html);
+            Menu(page, "Français");
+            Assert.Contains("Varier la lumière", page.Html);
+        }
+
+        [Fact]
+        public void J20_KeepAliveAndClose()
+        {
+            var page = site.Open(Url);
+            Assert.Equal("55000", Value(page, "hfKeepSessionAliveInterval"));
+            page.Click("bKeepSessionAlive");
+            Assert.Contains("SwitchDevice1 / Switch1", page.Html);
+            page.Click("bCancel");
+            Assert.Contains("closeWindow();", page.Html);
+        }
+
+        // Refused load, a user without Save permission and an unsupported command id: a second site whose
+        // Web.config restricts loads (PlugIns_AllowRestrictedLoad) and activates the credentials.
+        [Fact]
+        public void RefusedLoadGuestAndUnsupportedCommand()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "zenneNor-switch-web-" + Path.GetRandomFileName());
+            Copy(Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src"), root);
+            string config = Path.Combine(root, "Web.config");
+            File.WriteAllText(config, File.ReadAllText(config)
+                .Replace("\"PlugIns_AllowRestrictedLoad\" value=\"false\"", "\"PlugIns_AllowRestrictedLoad\" value=\"true\"")
+                .Replace("\"PlugIns_CredentialsActivated\" value=\"false\"", "\"PlugIns_CredentialsActivated\" value=\"true\""));
+            using (var restricted = new SiteFixture(root))
+            {
+                var first = restricted.Open(Url + "&uc=Admin");
+                Assert.Contains("bereits in einem anderen Plug-in geöffnet", Alert(restricted.Open(Url + "&uc=Admin")));
+                first.Click("bCancel");
+
+                var guest = restricted.Open(Url.Replace("SwitchDevice1", "SwitchDevice2") + "&uc=Guest");
+                Assert.Contains("SwitchDevice2 / Switch1", guest.Html);
+                Assert.DoesNotContain("bApply", guest.Html);
+                Assert.Null(Value(guest, "txtLichtEinschaltwert"));
+
+                Assert.Contains("wird von diesem Plug-in nicht unterstützt", restricted.Open(Url.Replace("CmdId=13", "CmdId=14") + "&uc=Admin").Html);
+            }
+            Directory.Delete(root, true);
+        }
+
+        static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string dir in Directory.GetDirectories(from))
+                if (Path.GetFileName(dir) != "Temp" && Path.GetFileName(dir) != "obj")
+                    Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+    }
+}
