@@ -19,7 +19,7 @@
         <uc:CopyData ID="ucCopyData" runat="server" Visible="false" OnCancel="ucCopyData_Cancel" OnCopy="ucCopyData_Copy" />
         <uc:About ID="ucAbout" runat="server" Visible="false" OnClose="ucAbout_Close" />
         <uc:AccessDeniedInfo ID="ucAccessDeniedInfo" runat="server" Visible="false" />
-        <uc:BinaryInputConfiguration ID="ucBinaryInputConfiguration" runat="server" Visible="false" OnUpdateSavePermission="ucBinaryInputConfiguration_UpdateSavePermission" />
+        <uc:BinaryInputConfiguration ID="ucBinaryInputConfiguration" runat="server" OnUpdateSavePermission="ucBinaryInputConfiguration_UpdateSavePermission" />
         <uc:Monitoring ID="ucMonitoring" runat="server" Visible="false" />
         <uc:BottomActionBar ID="ucBottomActionBar" runat="server" OnAction="ucBottomActionBar_Action" />
     </ContentTemplate>

@@ -1,0 +1,112 @@
+using System.Collections.Specialized;
+using System.IO;
+using System.Xml.Linq;
+using Xunit;
+using zenneNor.Business;
+
+namespace zenneNor.Tests
+{
+    /// <summary>
+    /// Configuration jobs of the plug-ins BinaryInput, OccupancySensor, ScenePanel, GroupController and LampActuator,
+    /// through their business classes as the plug-in joins them (Network/Path of the LNS stand-in's sample network,
+    /// the data files of the site): open and save (out-of-range refused), function, NV type.
+    /// </summary>
+    public class PlugInsATests
+    {
+        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML", "Config");
+
+        delegate T GetBusiness<T>(BusinessEnums.TechType techType, NameValueCollection initParams, ConfigData configData,
+            ref object application, ref object session, ref EntitiesDiscrepanciesState state, ref string filter, LoginProfile user);
+
+        static T Get<T>(GetBusiness<T> get, string type, string path, out object session, out string filter)
+        {
+            var initParams = new NameValueCollection { { "Network", "Sample" }, { "Path", path } };
+            LoginProfile admin = LoginProfile.Create(string.Empty, false, false, 0, new NameValueCollection());
+            object application = null;
+            session = null;
+            EntitiesDiscrepanciesState state = null;
+            filter = string.Empty;
+            return get(BusinessEnums.TechType.LNS, initParams, Data(type), ref application, ref session, ref state, ref filter, admin);
+        }
+
+        static ConfigData Data(string type)
+        {
+            return ConfigData.Create(Load(type + ".Config.xml"), Load(type + ".ResourceFileScopes.xml"),
+                Load(type + ".CompatibleDevices.xml"), Load(type + ".Functions.xml"), false);
+        }
+
+        static XElement Load(string file)
+        {
+            return XElement.Load(Path.Combine(ConfigFolder, file));
+        }
+
+        // The page's function drop-down: function entities with their defaults, then the NV types they name.
+        static void ChooseFunction(object bo, byte function, string type, string filter)
+        {
+            BusinessUtilities.ChangeToNVTypes(ValteVelFunctionEntity.FetchValteVelFunctionEntities(function, true, bo, Load(type + ".Functions.xml"), filter),
+                bo, Load(type + ".ResourceFileScopes.xml"));
+        }
+
+        const string BinaryInput1 = "Sample/BinaryInput/BinaryInputDevice1/BinaryInput1";
+        const string BinaryInput2 = "Sample/BinaryInput/BinaryInputDevice2/BinaryInput1";
+
+        [Fact]
+        public void BinaryInput_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            // Stored: window contact (5), SNVT_switch, open contact on ([100],[1]), closed off, hold time 10 s.
+            object session; string filter;
+            BinaryInputConfigurationBusiness bo = Get<BinaryInputConfigurationBusiness>(BinaryInputConfigurationBusiness.Get, "BinaryInput", BinaryInput1, out session, out filter);
+            Assert.Equal(5, bo.UCPTconfigState);
+            Assert.Equal("SNVT_switch", bo.NvoBiValue__SCPTnvType);
+            Assert.Equal("[100],[1]", bo.UCPTsensorValue_1);
+            Assert.Equal("[0],[0]", bo.UCPTsensorValue_2);
+            Assert.Equal(10, bo.SCPTholdTime);
+
+            bo.SCPTholdTime = 20;
+            bo.ContactFunction = "[0],[0],[|],[100],[1]";
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = Get<BinaryInputConfigurationBusiness>(BinaryInputConfigurationBusiness.Get, "BinaryInput", BinaryInput1, out session, out filter);
+            Assert.Equal(20, bo.SCPTholdTime);
+            Assert.Equal("[0],[0],[|],[100],[1]", bo.ContactFunction);
+
+            // Hold time 0..600 s: 700 gives the hold-time message and the range, the page then writes nothing.
+            bo.SCPTholdTime = 700;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"1\""));
+            Assert.Equal(20, Get<BinaryInputConfigurationBusiness>(BinaryInputConfigurationBusiness.Get, "BinaryInput", BinaryInput1, out session, out filter).SCPTholdTime);
+        }
+
+        [Fact]
+        public void BinaryInput_Function_SetsItsDefaults()
+        {
+            // Occupancy sensor (7): SNVT_occupancy, open contact unoccupied [1], closed occupied [0], hold time 300 s.
+            object session; string filter;
+            BinaryInputConfigurationBusiness bo = Get<BinaryInputConfigurationBusiness>(BinaryInputConfigurationBusiness.Get, "BinaryInput", BinaryInput1, out session, out filter);
+            bo.UCPTconfigState = 7;
+            ChooseFunction(bo, 7, "BinaryInput", filter);
+            Assert.Equal("SNVT_occupancy", bo.NvoBiValue__SCPTnvType);
+            Assert.Equal("[1]", bo.UCPTsensorValue_1);
+            Assert.Equal("[0]", bo.UCPTsensorValue_2);
+            Assert.Equal(300, bo.SCPTholdTime);
+            Assert.False(bo.NvoBiValue__SCPTnvTypeListe_FunctionEntity.AccessEnabled);
+        }
+
+        [Fact]
+        public void BinaryInput_NvType_IsChanged_AndSaved()
+        {
+            // Second device: user defined (255), SNVT_switch; changed to SNVT_hvac_mode with open heat [1], closed cool [3].
+            object session; string filter;
+            BinaryInputConfigurationBusiness bo = Get<BinaryInputConfigurationBusiness>(BinaryInputConfigurationBusiness.Get, "BinaryInput", BinaryInput2, out session, out filter);
+            Assert.Equal("SNVT_switch", bo.NvoBiValue__SCPTnvType);
+            bo.ChangeNvoBiValue__SCPTnvType("SNVT_hvac_mode", Load("BinaryInput.ResourceFileScopes.xml"));
+            bo.ContactFunction = "[1],[|],[3]";
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = Get<BinaryInputConfigurationBusiness>(BinaryInputConfigurationBusiness.Get, "BinaryInput", BinaryInput2, out session, out filter);
+            Assert.Equal("SNVT_hvac_mode", bo.NvoBiValue__SCPTnvType);
+            Assert.Equal("[1]", bo.UCPTsensorValue_1);
+            Assert.Equal("[3]", bo.UCPTsensorValue_2);
+        }
+    }
+}
