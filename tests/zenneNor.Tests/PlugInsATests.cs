@@ -108,5 +108,40 @@ namespace zenneNor.Tests
             Assert.Equal("[1]", bo.UCPTsensorValue_1);
             Assert.Equal("[3]", bo.UCPTsensorValue_2);
         }
+            const string OccupancySensor1 = "Sample/OccupancySensor/OccupancySensorDevice1/OccupancySensor1";
+
+        [Fact]
+        public void OccupancySensor_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            // Stored: occupancy sensor (7), on presence occupied (0), on absence unoccupied (1), hold time 600 s, max send time 60 s.
+            object session; string filter;
+            OccupancySensorConfigurationBusiness bo = Get<OccupancySensorConfigurationBusiness>(OccupancySensorConfigurationBusiness.Get, "OccupancySensor", OccupancySensor1, out session, out filter);
+            Assert.Equal(7, bo.UCPTconfigState);
+            Assert.Equal(0, bo.UCPToccCmds_CmdOn);
+            Assert.Equal(1, bo.UCPToccCmds_CmdOff);
+            Assert.Equal(600, bo.SCPTholdTime);
+            Assert.Equal(60, bo.NvoOsOccSensor__SCPTmaxSendTime);
+
+            bo.UCPToccCmds_CmdOn = 2;
+            bo.SCPTholdTime = 120;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = Get<OccupancySensorConfigurationBusiness>(OccupancySensorConfigurationBusiness.Get, "OccupancySensor", OccupancySensor1, out session, out filter);
+            Assert.Equal(2, bo.UCPToccCmds_CmdOn);
+            Assert.Equal(120, bo.SCPTholdTime);
+
+            // Hold time 1..3600 s.
+            bo.SCPTholdTime = 5000;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"1\""));
+            Assert.Equal(120, Get<OccupancySensorConfigurationBusiness>(OccupancySensorConfigurationBusiness.Get, "OccupancySensor", OccupancySensor1, out session, out filter).SCPTholdTime);
+
+            // Function occupancy sensor again: its defaults (occupied/unoccupied, 600 s, 60 s).
+            ChooseFunction(bo, 7, "OccupancySensor", filter);
+            Assert.Equal(0, bo.UCPToccCmds_CmdOn);
+            Assert.Equal(1, bo.UCPToccCmds_CmdOff);
+            Assert.Equal(600, bo.SCPTholdTime);
+            Assert.Equal(60, bo.NvoOsOccSensor__SCPTmaxSendTime);
+        }
     }
 }
