@@ -289,6 +289,7 @@ namespace zenneNor
                     switch (action)
                     {
                         case valtevel.BusinessEnums.MainMenuAction.Export:
+                        case valtevel.BusinessEnums.MainMenuAction.ExportEntireDevice:
                         case valtevel.BusinessEnums.MainMenuAction.TechnicalDocumentation:
                         case valtevel.BusinessEnums.MainMenuAction.StartUndo:
                             WebUtilities.RunAsyncAction(Page, bDownload.ClientID);
@@ -377,7 +378,7 @@ namespace zenneNor
         }
 
         /// <summary>
-        /// Deferred half of Export, StartUndo and UserManual. The action is cleared in finally,
+        /// Deferred half of Export, ExportEntireDevice, StartUndo and UserManual. The action is cleared in finally,
         /// even after an error.
         /// </summary>
         protected void bDownload_Click(object sender, EventArgs e)
@@ -387,6 +388,7 @@ namespace zenneNor
                 switch (MenuAction)
                 {
                     case Business.BusinessEnums.MainMenuAction.Export:
+                    case Business.BusinessEnums.MainMenuAction.ExportEntireDevice:
                     case Business.BusinessEnums.MainMenuAction.StartUndo:
                         if (Action != null)
                             Action(this, new Business.MainMenuEventArgs(MenuAction));
