@@ -7,6 +7,8 @@
 <%@ Register TagPrefix="uc" TagName="About" Src="~/About.ascx" %>
 <%@ Register TagPrefix="uc" TagName="AccessDeniedInfo" Src="~/AccessDeniedInfo.ascx" %>
 <%@ Register TagPrefix="uc" TagName="BottomActionBar" Src="~/BottomActionBar.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SpaceComfortControllerConfiguration" Src="~/SpaceComfortControllerConfiguration.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SpaceComfortControllerControlling" Src="~/SpaceComfortControllerControlling.ascx" %>
 <asp:UpdatePanel ID="upMainContent" runat="server">
     <ContentTemplate>
         <uc:Menu ID="ucMenu" runat="server" OnAction="ucMenu_Action" />
@@ -17,6 +19,8 @@
         <uc:CopyData ID="ucCopyData" runat="server" Visible="false" OnCancel="ucCopyData_Cancel" OnCopy="ucCopyData_Copy" />
         <uc:About ID="ucAbout" runat="server" Visible="false" OnClose="ucAbout_Close" />
         <uc:AccessDeniedInfo ID="ucAccessDeniedInfo" runat="server" Visible="false" />
+        <uc:SpaceComfortControllerConfiguration ID="ucSpaceComfortControllerConfiguration" runat="server" OnUpdateSavePermission="ucSpaceComfortControllerConfiguration_UpdateSavePermission" />
+        <uc:SpaceComfortControllerControlling ID="ucSpaceComfortControllerControlling" runat="server" Visible="false" />
         <uc:BottomActionBar ID="ucBottomActionBar" runat="server" OnAction="ucBottomActionBar_Action" />
     </ContentTemplate>
 </asp:UpdatePanel>
