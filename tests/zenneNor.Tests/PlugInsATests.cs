@@ -143,5 +143,33 @@ namespace zenneNor.Tests
             Assert.Equal(600, bo.SCPTholdTime);
             Assert.Equal(60, bo.NvoOsOccSensor__SCPTmaxSendTime);
         }
+            const string ScenePanel1 = "Sample/ScenePanel/ScenePanelDevice1/ScenePanel1";
+
+        [Fact]
+        public void ScenePanel_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            // Stored: scene control (0), buttons call scenes 1, 2, 3.
+            object session; string filter;
+            ScenePanelConfigurationBusiness bo = Get<ScenePanelConfigurationBusiness>(ScenePanelConfigurationBusiness.Get, "ScenePanel", ScenePanel1, out session, out filter);
+            Assert.Equal(0, bo.UCPTconfigState);
+            Assert.Equal(new byte[] { 1, 2, 3 }, new[] { bo.UCPTsceneNmbr_1, bo.UCPTsceneNmbr_2, bo.UCPTsceneNmbr_3 });
+
+            bo.UCPTsceneNmbr_1 = 11;
+            bo.UCPTsceneNmbr_3 = 33;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = Get<ScenePanelConfigurationBusiness>(ScenePanelConfigurationBusiness.Get, "ScenePanel", ScenePanel1, out session, out filter);
+            Assert.Equal(new byte[] { 11, 2, 33 }, new[] { bo.UCPTsceneNmbr_1, bo.UCPTsceneNmbr_2, bo.UCPTsceneNmbr_3 });
+
+            // Scene numbers 1..64 (0 = no scene): 65 gives the scene message for button 2.
+            bo.UCPTsceneNmbr_2 = 65;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"1\""));
+            Assert.Equal(2, Get<ScenePanelConfigurationBusiness>(ScenePanelConfigurationBusiness.Get, "ScenePanel", ScenePanel1, out session, out filter).UCPTsceneNmbr_2);
+
+            // Function scene control: scenes 1, 2, 3 again.
+            ChooseFunction(bo, 0, "ScenePanel", filter);
+            Assert.Equal(new byte[] { 1, 2, 3 }, new[] { bo.UCPTsceneNmbr_1, bo.UCPTsceneNmbr_2, bo.UCPTsceneNmbr_3 });
+        }
     }
 }
