@@ -135,6 +135,7 @@ namespace zenneNor
                     // Convert.ToSingle parses with the current culture, and a non-numeric entry
                     // throws, which the catch below reports.
                     AirQualitySensorCalibrationBusiness.Calibrate(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentBaseTechSession, EnvironmentHelper.Application.CurrentPlugInConfigData, EnvironmentHelper.Session.CurrentFilter, EnvironmentHelper.Session.LoggedUser, Convert.ToSingle(txtLuftqualitaet.Text));
+                    ucCalibrationValue.BindData();
 
                     Dialog.InfoBox(this.Page, LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("62", true)));
                 }

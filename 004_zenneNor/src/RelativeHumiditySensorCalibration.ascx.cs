@@ -153,6 +153,7 @@ namespace zenneNor
 					// throws, and the catch block then shows the exception dialog. The
 					// confirmation dialog appears only after Calibrate returns without throwing.
 					Business.RelativeHumiditySensorCalibrationBusiness.Calibrate(EnvironmentHelper.Session.CurrentTechType, EnvironmentHelper.Session.CurrentBaseTechSession, EnvironmentHelper.Application.CurrentPlugInConfigData, EnvironmentHelper.Session.CurrentFilter, EnvironmentHelper.Session.LoggedUser, Convert.ToSingle(this.txtLuftfeuchtigkeit.Text));
+					this.ucCalibrationValue.BindData();
 					Dialog.InfoBox(this.Page, LanguageManager.ProcessMessage(Business.LanguageKeys.FormatMessageKey("62", true), ""));
 				}
 			}
