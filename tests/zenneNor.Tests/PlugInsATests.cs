@@ -171,5 +171,55 @@ namespace zenneNor.Tests
             ChooseFunction(bo, 0, "ScenePanel", filter);
             Assert.Equal(new byte[] { 1, 2, 3 }, new[] { bo.UCPTsceneNmbr_1, bo.UCPTsceneNmbr_2, bo.UCPTsceneNmbr_3 });
         }
+            const string GroupController1 = "Sample/GroupController/GroupControllerDevice1/GroupController1";
+        const string GroupController2 = "Sample/GroupController/GroupControllerDevice2/GroupController1";
+
+        [Fact]
+        public void GroupController_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            // Stored: lamp group, lighting override (172), delay 5 s, random delay, priority 1, SNVT_switch, receive time 600 s, timeout value on.
+            object session; string filter;
+            GroupControllerConfigurationBusiness bo = Get<GroupControllerConfigurationBusiness>(GroupControllerConfigurationBusiness.Get, "GroupController", GroupController1, out session, out filter);
+            Assert.Equal(172, bo.UCPTconfigState);
+            Assert.Equal(5f, bo.SCPTdelayTime, 3);
+            Assert.True(bo.UCPTrndDelay);
+            Assert.Equal(1, bo.NviLGValue__UCPTpriority);
+            Assert.Equal("SNVT_switch", bo.NviLGValue__SCPTnvType);
+            Assert.Equal(600, bo.NviLGValue__UCPTmaxRcvTime);
+            Assert.Equal(200, bo.NviLGValue__UCPTtimeoutValue1);
+
+            bo.SCPTdelayTime = 12.5f;
+            bo.NviLGValue__UCPTpriority = 3;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = Get<GroupControllerConfigurationBusiness>(GroupControllerConfigurationBusiness.Get, "GroupController", GroupController1, out session, out filter);
+            Assert.Equal(12.5f, bo.SCPTdelayTime, 3);
+            Assert.Equal(3, bo.NviLGValue__UCPTpriority);
+
+            // Delay time 0..600 s.
+            bo.SCPTdelayTime = 700f;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"1\""));
+            Assert.Equal(12.5f, Get<GroupControllerConfigurationBusiness>(GroupControllerConfigurationBusiness.Get, "GroupController", GroupController1, out session, out filter).SCPTdelayTime, 3);
+
+            // Function lighting override again: priority 1, SNVT_switch fixed, lamps on (200, 1) on a timeout.
+            ChooseFunction(bo, 172, "GroupController", filter);
+            Assert.Equal(1, bo.NviLGValue__UCPTpriority);
+            Assert.Equal(0f, bo.SCPTdelayTime, 3);
+            Assert.Equal(200, bo.NviLGValue__UCPTtimeoutValue1);
+            Assert.False(bo.NviLGValue__SCPTnvTypeListe_FunctionEntity.AccessEnabled);
+        }
+
+        [Fact]
+        public void GroupController_NvType_IsChanged_AndSaved()
+        {
+            // Second device: user defined, SNVT_switch; the lamp group's full list also offers SNVT_scene.
+            object session; string filter;
+            GroupControllerConfigurationBusiness bo = Get<GroupControllerConfigurationBusiness>(GroupControllerConfigurationBusiness.Get, "GroupController", GroupController2, out session, out filter);
+            Assert.Equal("SNVT_switch", bo.NviLGValue__SCPTnvType);
+            bo.ChangeNviLGValueType("SNVT_scene");
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            Assert.Equal("SNVT_scene", Get<GroupControllerConfigurationBusiness>(GroupControllerConfigurationBusiness.Get, "GroupController", GroupController2, out session, out filter).NviLGValue__SCPTnvType);
+        }
     }
 }
