@@ -221,5 +221,48 @@ namespace zenneNor.Tests
             bo.Save(BusinessEnums.TechType.LNS, ref session);
             Assert.Equal("SNVT_scene", Get<GroupControllerConfigurationBusiness>(GroupControllerConfigurationBusiness.Get, "GroupController", GroupController2, out session, out filter).NviLGValue__SCPTnvType);
         }
+            const string LampActuator1 = "Sample/LampActuator/LampActuatorDevice1/LampActuator1";
+        const string LampActuator2 = "Sample/LampActuator/LampActuatorDevice2/LampActuator1";
+
+        [Fact]
+        public void LampActuator_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            // Stored: light dimmed (129), fade time 1 s, priority 2, SNVT_switch, receive time 300 s.
+            object session; string filter;
+            LampActuatorConfigurationBusiness bo = Get<LampActuatorConfigurationBusiness>(LampActuatorConfigurationBusiness.Get, "LampActuator", LampActuator1, out session, out filter);
+            Assert.Equal(129, bo.UCPTconfigState);
+            Assert.Equal(1f, bo.UCPTfadeTime, 3);
+            Assert.Equal(2, bo.NviLAPrimary__UCPTpriority);
+            Assert.Equal("SNVT_switch", bo.NviLAPrimary__SCPTnvType);
+            Assert.Equal(300, bo.NviLAPrimary__UCPTmaxRcvTime);
+
+            bo.UCPTfadeTime = 2.5f;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = Get<LampActuatorConfigurationBusiness>(LampActuatorConfigurationBusiness.Get, "LampActuator", LampActuator1, out session, out filter);
+            Assert.Equal(2.5f, bo.UCPTfadeTime, 3);
+
+            // Fade time 0..60 s.
+            bo.UCPTfadeTime = 75f;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"10\""));
+            Assert.Equal(2.5f, Get<LampActuatorConfigurationBusiness>(LampActuatorConfigurationBusiness.Get, "LampActuator", LampActuator1, out session, out filter).UCPTfadeTime, 3);
+
+            // Function light switched: no fading, fixed.
+            ChooseFunction(bo, 128, "LampActuator", filter);
+            Assert.Equal(0f, bo.UCPTfadeTime, 3);
+            Assert.False(bo.UCPTfadeTime_FunctionEntity.AccessEnabled);
+        }
+
+        [Fact]
+        public void LampActuator_NvType_IsChanged_AndSaved()
+        {
+            object session; string filter;
+            LampActuatorConfigurationBusiness bo = Get<LampActuatorConfigurationBusiness>(LampActuatorConfigurationBusiness.Get, "LampActuator", LampActuator2, out session, out filter);
+            Assert.Equal("SNVT_switch", bo.NviLAPrimary__SCPTnvType);
+            bo.ChangeNviLAPrimaryType("SNVT_scene");
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            Assert.Equal("SNVT_scene", Get<LampActuatorConfigurationBusiness>(LampActuatorConfigurationBusiness.Get, "LampActuator", LampActuator2, out session, out filter).NviLAPrimary__SCPTnvType);
+        }
     }
 }

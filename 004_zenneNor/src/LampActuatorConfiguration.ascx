@@ -1,0 +1,98 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LampActuatorConfiguration.ascx.cs" Inherits="zenneNor.LampActuatorConfiguration" %>
+<%@ Register TagPrefix="uc" TagName="StateBar" Src="~/StateBar.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ValteVelFunction" Src="~/ValteVelFunction.ascx" %>
+<%@ Register TagPrefix="uc" TagName="Protocol" Src="~/Protocol.ascx" %>
+<style type="text/css">.HidvalteVelByAccessPermission, .HidvalteVelByInternalDependencies { display: none; }</style>
+<div id="mainBodyContent" runat="server" class="configuration">
+    <uc:StateBar ID="ucStateBar" runat="server" />
+    <act:TabContainer ID="tcMain" runat="server" OnActiveTabChanged="tcMain_ActiveTabChanged">
+        <act:TabPanel ID="tValteVelFunction" runat="server">
+            <ContentTemplate>
+                <uc:ValteVelFunction ID="ucValteVelFunction" runat="server" OnSelectedFunctionChanged="ucValteVelFunction_SelectedFunctionChanged" />
+            </ContentTemplate>
+        </act:TabPanel>
+        <act:TabPanel ID="t3" runat="server">
+            <ContentTemplate>
+                <table id="tbl3" runat="server">
+                    <tr id="trGruppeDimmen1" runat="server">
+                        <td colspan="3"><asp:Label ID="lGruppeDimmen" runat="server" CssClass="groupCaption" /></td>
+                    </tr>
+                    <tr id="trGruppeDimmen2" runat="server">
+                        <td colspan="3"><asp:Label ID="lFadeTimeInfo" runat="server" /></td>
+                    </tr>
+                    <tr id="trGruppeDimmen3" runat="server">
+                        <td colspan="3">&nbsp;</td>
+                    </tr>
+                    <tr id="trGruppeDimmen4" runat="server">
+                        <td><asp:Label ID="lFadeTime" runat="server" /></td>
+                        <td><asp:TextBox ID="txtFadeTime" runat="server" /></td>
+                        <td><asp:Label ID="lFadeTimeSufix" runat="server" /></td>
+                    </tr>
+                </table>
+            </ContentTemplate>
+        </act:TabPanel>
+        <act:TabPanel ID="t7" runat="server">
+            <ContentTemplate>
+                <table id="tbl7" runat="server">
+                    <tr id="trGruppePriority1" runat="server">
+                        <td colspan="4"><asp:Label ID="lGruppePriority" runat="server" CssClass="groupCaption" /></td>
+                    </tr>
+                    <tr id="trGruppePriority2" runat="server">
+                        <td><asp:Label ID="lPriority" runat="server" /></td>
+                        <td colspan="3"><asp:DropDownList ID="ddlPriority" runat="server" /></td>
+                    </tr>
+                    <tr id="trGruppePriority3" runat="server">
+                        <td><asp:RadioButtonList ID="rblCmdSpec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblCmdSpec_SelectedIndexChanged" /></td>
+                        <td><asp:DropDownList ID="ddlCmdSpec1" runat="server" /></td>
+                        <td colspan="2"><asp:DropDownList ID="ddlCmdSpec2" runat="server" /></td>
+                    </tr>
+                    <tr id="trGruppePriority4" runat="server">
+                        <td colspan="4">&nbsp;</td>
+                    </tr>
+                    <tr id="trGruppeNviLAPrimaryChange1" runat="server">
+                        <td colspan="4"><asp:Label ID="lGruppeNviLAPrimaryChange" runat="server" CssClass="groupCaption" /></td>
+                    </tr>
+                    <tr id="trGruppeNviLAPrimaryChange2" runat="server">
+                        <td><asp:Label ID="lNviLAPrimaryTyp" runat="server" /></td>
+                        <td colspan="3"><asp:DropDownList ID="ddlNviLAPrimaryTyp" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlNviLAPrimaryTyp_SelectedIndexChanged" /></td>
+                    </tr>
+                    <tr id="trGruppeNviLAPrimaryChange3" runat="server">
+                        <td colspan="4">&nbsp;</td>
+                    </tr>
+                    <tr id="trGruppeHeartbeatNviLAPrimary1" runat="server">
+                        <td colspan="4"><asp:Label ID="lGruppeHeartbeat" runat="server" CssClass="groupCaption" /></td>
+                    </tr>
+                    <tr id="trGruppeHeartbeatNviLAPrimary2" runat="server">
+                        <td><asp:CheckBox ID="cbHeartbeatNviLAPrimary" runat="server" AutoPostBack="true" OnCheckedChanged="cbHeartbeatNviLAPrimary_CheckedChanged" /></td>
+                        <td><asp:TextBox ID="txtHeartbeatNviLAPrimary" runat="server" /></td>
+                        <td colspan="2"><asp:Label ID="lHeartbeatNviLAPrimarySufix" runat="server" /></td>
+                    </tr>
+                    <tr id="trGruppeHeartbeatNviLAPrimary3" runat="server">
+                        <td colspan="4">&nbsp;</td>
+                    </tr>
+                    <tr id="trGruppeHeartbeatNviLAPrimary4" runat="server">
+                        <td colspan="4"><asp:Label ID="lTimeoutValueInfo" runat="server" /></td>
+                    </tr>
+                    <tr id="trGruppeHeartbeatNviLAPrimary5" runat="server">
+                        <td><asp:Label ID="lTimeoutValue" runat="server" /></td>
+                        <td colspan="3"><asp:DropDownList ID="ddlTimeoutValue" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTimeoutValue_SelectedIndexChanged" /></td>
+                    </tr>
+                    <tr id="trGruppeHeartbeatNviLAPrimary6" runat="server">
+                        <td><asp:Label ID="lTimeoutValueRaw" runat="server" /></td>
+                        <td colspan="3">
+                            <asp:TextBox ID="txtTimeoutValue1" runat="server" Columns="3" />
+                            <asp:TextBox ID="txtTimeoutValue2" runat="server" Columns="3" />
+                            <asp:TextBox ID="txtTimeoutValue3" runat="server" Columns="3" />
+                            <asp:TextBox ID="txtTimeoutValue4" runat="server" Columns="3" />
+                        </td>
+                    </tr>
+                </table>
+            </ContentTemplate>
+        </act:TabPanel>
+        <act:TabPanel ID="tProtocol" runat="server">
+            <ContentTemplate>
+                <uc:Protocol ID="ucProtocol" runat="server" />
+            </ContentTemplate>
+        </act:TabPanel>
+    </act:TabContainer>
+</div>
