@@ -21,7 +21,7 @@
         <uc:About ID="ucAbout" runat="server" Visible="false" OnClose="ucAbout_Close" />
         <uc:AccessDeniedInfo ID="ucAccessDeniedInfo" runat="server" Visible="false" />
         <asp:RadioButtonList ID="rblConfigurationType" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblConfigurationType_SelectedIndexChanged" />
-        <uc:CylenorDL110MRConfiguration ID="ucCylenorDL110MRConfiguration" runat="server" Visible="false" OnUpdateSavePermission="ucCylenorDL110MRConfiguration_UpdateSavePermission" OnImportCompleted="ucCylenorDL110MRConfiguration_ImportCompleted" />
+        <uc:CylenorDL110MRConfiguration ID="ucCylenorDL110MRConfiguration" runat="server" OnUpdateSavePermission="ucCylenorDL110MRConfiguration_UpdateSavePermission" OnImportCompleted="ucCylenorDL110MRConfiguration_ImportCompleted" />
         <uc:CylenorDL110MRConfigurationSW ID="ucCylenorDL110MRConfigurationSW" runat="server" Visible="false" />
         <uc:CylenorDL110Controlling ID="ucCylenorDL110Controlling" runat="server" Visible="false" />
         <asp:Button ID="bRefreshImport" runat="server" style="display:none" OnClick="bRefreshImport_Click" />
