@@ -921,7 +921,7 @@ namespace zenneNor
             response.AppendHeader("content-disposition", "attachment; filename=" + System.IO.Path.GetFileName(file));
             response.ContentType = Enums.ToString(Enums.HttpContentType.Text);
             response.WriteFile(file);
-            response.End();
+            EndDownload(response);
         }
 
         public static void DownloadFile(HttpResponse response, Enums.HttpContentType contentType, string fileName, string fileContent)
@@ -935,7 +935,16 @@ namespace zenneNor
             response.AppendHeader("content-disposition", "attachment; filename=" + fileName.Replace(" ", "_"));
             response.ContentType = Enums.ToString(contentType);
             response.Write(fileContent);
-            response.End();
+            EndDownload(response);
+        }
+
+        // Ends a download without Response.End: under Mono its ThreadAbortException is at times
+        // swallowed by the callers' catch blocks and the page is then appended to the file.
+        private static void EndDownload(HttpResponse response)
+        {
+            response.Flush();
+            response.SuppressContent = true;
+            HttpContext.Current.ApplicationInstance.CompleteRequest();
         }
 
         public static void GenerateScriptGetUploadFileName(FileUpload fu, TextBox txtFileName)
