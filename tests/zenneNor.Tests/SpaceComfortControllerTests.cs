@@ -1,4 +1,6 @@
 using System.Collections.Specialized;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.IO;
 using System.Xml.Linq;
 using Xunit;
@@ -43,7 +45,7 @@ namespace zenneNor.Tests
             Assert.Equal(2f, scc.UCPTheatXp, 2);
 
             scc.SCPTsetPnts_Occupied_Heat = 20.5f;
-            Assert.True(scc.IsValid, string.Join(" | ", scc.BrokenRules));
+            Assert.True(scc.IsValid);
             scc.Save(BusinessEnums.TechType.LNS, ref session);
             Assert.Equal(20.5f, Get(out session).SCPTsetPnts_Occupied_Heat, 2);
 
@@ -54,6 +56,76 @@ namespace zenneNor.Tests
             Assert.Contains(refused.BrokenRules, rule => rule.Contains("key=\"32\""));
             Assert.Contains(refused.BrokenRules, rule => rule.Contains("key=\"2\""));
             Assert.Equal(20.5f, Get(out session).SCPTsetPnts_Occupied_Heat, 2);
+        }
+
+        [Fact]
+        public void OccScheduleNvType_IsChangedAndSaved()
+        {
+            // NviScOccSchedule stored as SNVT_tod_event; the list offers SNVT_occupancy too.
+            object session;
+            SpaceComfortControllerConfigurationBusiness scc = Get(out session);
+            Assert.Equal("SNVT_tod_event", scc.NviScOccSchedule__SCPTnvType);
+
+            scc.ChangeNviScOccSchedule__SCPTnvType("SNVT_occupancy", Load("ResourceFileScopes.xml"));
+            scc.Save(BusinessEnums.TechType.LNS, ref session);
+            Assert.Equal("SNVT_occupancy", Get(out session).NviScOccSchedule__SCPTnvType);
+        }
+    }
+
+    /// <summary>
+    /// SpaceComfortController pages over HTTP on SpaceComfortControllerDevice1 of the sample network.
+    /// </summary>
+    [Collection("site")]
+    public class SpaceComfortControllerPageTests
+    {
+        const string Url = "Default.aspx?PlugInType=10&Network=Sample&Path=Sample/SpaceComfortController/SpaceComfortControllerDevice1/SpaceComfortController1&CmdId=";
+        readonly SiteFixture site;
+
+        public SpaceComfortControllerPageTests(SiteFixture site) { this.site = site; }
+
+        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
+
+        static string Graphic(WebPage page)
+        {
+            return string.Join(";", Regex.Matches(page.Html, "lGraphicsValteVelFunction_SCC_\\d\"[^>]*>([^<]+)<").Cast<Match>().Select(m => m.Groups[1].Value));
+        }
+
+        [Fact]
+        public void SystemDropDowns_SelectTheFunction_UpdateGraphicAndSave()
+        {
+            // Sample: function 0 = radiator only (primary heating 1, no cooling 255).
+            var page = site.Open(Url + "13");
+            Assert.Equal("1", Value(page, "ddlValteVelSystemPrimHeating"));
+            Assert.Equal("255", Value(page, "ddlValteVelSystemPrimCooling"));
+            Assert.DoesNotContain("Kühlen", Graphic(page));
+
+            // Primary cooling "fan coil" (106): System "1;106;255;255" = function 10 (radiator, cooling with fan);
+            // its Functions.xml entities set the cooling and fan outputs.
+            page.Set("ddlValteVelSystemPrimCooling", "106").PostBack("ddlValteVelSystemPrimCooling");
+            Assert.Contains("Kühlen", Graphic(page));
+            Assert.Equal("2", Value(page, "ddlNvoScCoolOutputCV"));
+            Assert.Equal("13", Value(page, "ddlNvoScFanSpeedCV"));
+            page.Click("bApply");
+
+            var reopened = site.Open(Url + "13");
+            Assert.Equal("106", Value(reopened, "ddlValteVelSystemPrimCooling"));
+            Assert.Equal("13", Value(reopened, "ddlNvoScFanSpeedCV"));
+
+            reopened.Set("ddlValteVelSystemPrimCooling", "255").PostBack("ddlValteVelSystemPrimCooling");
+            reopened.Click("bApply");
+            Assert.Equal("255", Value(site.Open(Url + "13"), "ddlValteVelSystemPrimCooling"));
+        }
+
+        [Fact]
+        public void Controlling_ListsTheCaptionedNVs_AndPolls()
+        {
+            var page = site.Open(Url + "22");
+            Assert.Contains("Raumtemperatur (NviScSpaceTemp)", page.Html);
+            Assert.Contains("Heizausgang (NvoScHeatOutput)", page.Html);
+            Assert.Contains("callPolling(", page.Html);
+
+            page.Click("bPolling");
+            Assert.Contains("Raumtemperatur (NviScSpaceTemp)", page.Html);
         }
     }
 }
