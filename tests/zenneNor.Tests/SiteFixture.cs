@@ -44,6 +44,8 @@ namespace zenneNor.Tests
             Prepare(start, Temp);
             server = Process.Start(start);
             WaitUntilAnswering(Url, 180);
+            // Default.aspx compiles all plug-in controls on its first request (can take longer than nginx waits: 504).
+            WaitUntilAnswering(Url + "Default.aspx", 300);
         }
 
         // A site run in folder temp: the LNS stand-in on a fresh copy of its sample networks (temp/Networks), the

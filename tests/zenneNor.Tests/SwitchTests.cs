@@ -114,17 +114,19 @@ namespace zenneNor.Tests
         {
             var page = site.Open(Url);
             Menu(page, "Exportieren");
-            string file = page.Click("bDownload").Replace("UCPTswitchOnVal\" Value=\"100\"", "UCPTswitchOnVal\" Value=\"90\"");
+            string file = page.Click("bDownload");
+            string stored = Regex.Match(file, "UCPTswitchOnVal\" Value=\"([^\"]*)\"").Groups[1].Value;
+            file = file.Replace("UCPTswitchOnVal\" Value=\"" + stored + "\"", "UCPTswitchOnVal\" Value=\"90\"");
 
             page = site.Open(Url);
             Menu(page, "Importieren");
             page.Upload("bImport", "fuImport", "Switch.xml", file);
             Assert.Equal("90", Value(page, "txtLichtEinschaltwert"));
-            Assert.Equal("100", Value(site.Open(Url), "txtLichtEinschaltwert"));
+            Assert.Equal(stored, Value(site.Open(Url), "txtLichtEinschaltwert"));
             page.Click("bApply");
             Assert.Equal("90", Value(site.Open(Url), "txtLichtEinschaltwert"));
 
-            page.Set("txtLichtEinschaltwert", "100").Click("bApply");
+            page.Set("txtLichtEinschaltwert", stored).Click("bApply");
         }
 
         [Fact(Skip = "CopyData loses its view state on the postback after it is shown (open fault, see NOTES.md)")]
