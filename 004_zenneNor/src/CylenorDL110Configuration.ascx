@@ -405,7 +405,5 @@
     <act:TabPanel ID="tProtocol" runat="server" HeaderText="tProtocol"><ContentTemplate>
       <uc:Protocol ID="ucProtocol" runat="server" />
 </ContentTemplate></act:TabPanel>
-    <act:TabPanel ID="_activeTab" runat="server" HeaderText="_activeTab"><ContentTemplate>
-</ContentTemplate></act:TabPanel>
 </act:TabContainer>
 </div>
