@@ -138,5 +138,57 @@ namespace zenneNor.Tests
         }
 
         #endregion
+
+        #region OccupancyController
+
+        static OccupancyControllerConfigurationBusiness GetOcc(int device, out object session)
+        {
+            return Get<OccupancyControllerConfigurationBusiness>(OccupancyControllerConfigurationBusiness.Get, "OccupancyController", device, out session);
+        }
+
+        [Fact]
+        public void OccupancyController_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            object session;
+            OccupancyControllerConfigurationBusiness bo = GetOcc(1, out session);
+            Assert.Equal((byte)0, bo.UCPTconfigState);
+            Assert.Equal((byte)1, bo.NviOcCtrlSetting__SCPTpowerupState_Function);
+            Assert.Equal(100f, bo.NvoOcValue__SCPTprimeVal_Value, 3);
+            Assert.Equal(900, bo.NvoOcSetting__SCPTholdTime);
+            Assert.Equal(600, bo.NviOcOccSensor__SCPTmaxRcvTime);
+
+            bo.SetUCPToccEvalMode(true, false, true);
+            bo.NvoOcValue__UCPTunoccValue_Value = 20f;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = GetOcc(1, out session);
+            Assert.Equal((byte)6, bo.UCPToccEvalMode);
+            Assert.Equal(20f, bo.NvoOcValue__UCPTunoccValue_Value, 3);
+
+            // Out of range (0 .. 3600 s): the sensor hold time message, and the page never saves.
+            bo.NviOcOccSensor__SCPTholdTime = 5000;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"26\""));
+            Assert.Equal(30, GetOcc(1, out session).NviOcOccSensor__SCPTholdTime);
+        }
+
+        [Fact]
+        public void OccupancyController_Function_SetsItsDefaults()
+        {
+            object session;
+            OccupancyControllerConfigurationBusiness bo = GetOcc(2, out session);
+            ChooseFunction(bo, "OccupancyController", "9000E65500C0041B", 0);
+            bo.UCPTconfigState = 0;
+            Assert.Equal((byte)0, bo.UCPToccEvalMode);
+            Assert.Equal(900, bo.NvoOcSetting__SCPTholdTime);
+            Assert.Equal(0, bo.NviOcOccSensor__SCPTmaxRcvTime);
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = GetOcc(2, out session);
+            Assert.Equal((byte)0, bo.UCPTconfigState);
+            Assert.Equal(900, bo.NvoOcSetting__SCPTholdTime);
+        }
+
+        #endregion
     }
 }
