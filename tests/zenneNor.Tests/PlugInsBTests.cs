@@ -190,5 +190,57 @@ namespace zenneNor.Tests
         }
 
         #endregion
+
+        #region ThermoController
+
+        static ThermoControllerConfigurationBusiness GetThermo(int device, out object session)
+        {
+            return Get<ThermoControllerConfigurationBusiness>(ThermoControllerConfigurationBusiness.Get, "ThermoController", device, out session);
+        }
+
+        [Fact]
+        public void ThermoController_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            object session;
+            ThermoControllerConfigurationBusiness bo = GetThermo(1, out session);
+            Assert.Equal((byte)0, bo.UCPTconfigState);
+            Assert.Equal(21f, bo.SCPTsetPnts_Occupied_Heat, 3);
+            Assert.Equal(24f, bo.SCPTsetPnts_Occupied_Cool, 3);
+            Assert.Equal(90f, bo.UCPTthermoCtrlConfig_Cool_Rotation, 3);
+            Assert.Equal(20000f, bo.UCPTluxHystHigh, 3);
+
+            bo.SCPTsetPnts_Occupied_Heat = 20.5f;
+            bo.UCPTthermoCtrlConfig_Heat_Setting = 50f;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = GetThermo(1, out session);
+            Assert.Equal(20.5f, bo.SCPTsetPnts_Occupied_Heat, 3);
+            Assert.Equal(50f, bo.UCPTthermoCtrlConfig_Heat_Setting, 3);
+
+            // Out of range (10 .. 35 °C): the cooling setpoint message, and the page never saves.
+            bo.SCPTsetPnts_Occupied_Cool = 40f;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"16\""));
+            Assert.Equal(24f, GetThermo(1, out session).SCPTsetPnts_Occupied_Cool, 3);
+        }
+
+        [Fact]
+        public void ThermoController_Function_SetsItsDefaults()
+        {
+            object session;
+            ThermoControllerConfigurationBusiness bo = GetThermo(2, out session);
+            ChooseFunction(bo, "ThermoController", "9000E65500C0041D", 0);
+            bo.UCPTconfigState = 0;
+            Assert.Equal(21f, bo.SCPTsetPnts_Occupied_Heat, 3);
+            Assert.Equal((byte)5, bo.UCPTthermoCtrlConfig_Heat_Function);
+            Assert.Equal(0.5f, bo.UCPTtempHyst, 3);
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = GetThermo(2, out session);
+            Assert.Equal((byte)0, bo.UCPTconfigState);
+            Assert.Equal(24f, bo.SCPTsetPnts_Occupied_Cool, 3);
+        }
+
+        #endregion
     }
 }
