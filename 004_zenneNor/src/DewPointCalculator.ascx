@@ -7,6 +7,7 @@
 <%@ Register TagPrefix="uc" TagName="About" Src="~/About.ascx" %>
 <%@ Register TagPrefix="uc" TagName="AccessDeniedInfo" Src="~/AccessDeniedInfo.ascx" %>
 <%@ Register TagPrefix="uc" TagName="Monitoring" Src="~/Monitoring.ascx" %>
+<%@ Register TagPrefix="uc" TagName="DewPointCalculatorConfiguration" Src="~/DewPointCalculatorConfiguration.ascx" %>
 <%@ Register TagPrefix="uc" TagName="BottomActionBar" Src="~/BottomActionBar.ascx" %>
 <asp:UpdatePanel ID="upMainContent" runat="server">
     <ContentTemplate>
@@ -18,6 +19,7 @@
         <uc:CopyData ID="ucCopyData" runat="server" Visible="false" OnCancel="ucCopyData_Cancel" OnCopy="ucCopyData_Copy" />
         <uc:About ID="ucAbout" runat="server" Visible="false" OnClose="ucAbout_Close" />
         <uc:AccessDeniedInfo ID="ucAccessDeniedInfo" runat="server" Visible="false" />
+        <uc:DewPointCalculatorConfiguration ID="ucDewPointCalculatorConfiguration" runat="server" OnUpdateSavePermission="ucDewPointCalculatorConfiguration_UpdateSavePermission" />
         <uc:Monitoring ID="ucMonitoring" runat="server" Visible="false" />
         <uc:BottomActionBar ID="ucBottomActionBar" runat="server" OnAction="ucBottomActionBar_Action" />
     </ContentTemplate>

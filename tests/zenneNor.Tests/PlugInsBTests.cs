@@ -242,5 +242,56 @@ namespace zenneNor.Tests
         }
 
         #endregion
+
+        #region DewPointCalculator
+
+        static DewPointCalculatorConfigurationBusiness GetDew(int device, out object session)
+        {
+            return Get<DewPointCalculatorConfigurationBusiness>(DewPointCalculatorConfigurationBusiness.Get, "DewPointCalculator", device, out session);
+        }
+
+        [Fact]
+        public void DewPointCalculator_IsRead_Saved_AndOutOfRangeRefused()
+        {
+            object session;
+            DewPointCalculatorConfigurationBusiness bo = GetDew(1, out session);
+            Assert.Equal((byte)0, bo.UCPTconfigState);
+            Assert.Equal(2f, bo.UCPTdewPtOffset, 3);
+            Assert.Equal(26f, bo.NviDpSpaceTemp__UCPTtimeoutTemp, 3);
+            Assert.Equal(70f, bo.NviDpSpaceRH__UCPTtimeoutLevel, 3);
+            Assert.Equal(60, bo.NvoDpDewPoint__SCPTmaxSendTime);
+
+            bo.UCPTdewPtOffset = 2.5f;
+            bo.NviDpSpaceRH__UCPTtimeoutLevel = 65f;
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = GetDew(1, out session);
+            Assert.Equal(2.5f, bo.UCPTdewPtOffset, 3);
+            Assert.Equal(65f, bo.NviDpSpaceRH__UCPTtimeoutLevel, 3);
+
+            // Out of range (0,1 .. 5 K): the hysteresis message, and the page never saves.
+            bo.UCPTtempHyst = 8f;
+            Assert.False(bo.IsValid);
+            Assert.Contains(bo.BrokenRules, rule => rule.Contains("key=\"5\""));
+            Assert.Equal(1f, GetDew(1, out session).UCPTtempHyst, 3);
+        }
+
+        [Fact]
+        public void DewPointCalculator_Function_SetsItsDefaults()
+        {
+            object session;
+            DewPointCalculatorConfigurationBusiness bo = GetDew(2, out session);
+            ChooseFunction(bo, "DewPointCalculator", "9000E65500C0041E", 0);
+            bo.UCPTconfigState = 0;
+            Assert.Equal(2f, bo.UCPTdewPtOffset, 3);
+            Assert.Equal(600, bo.NviDpSpaceTemp__SCPTmaxRcvTime);
+            Assert.True(bo.IsValid);
+            bo.Save(BusinessEnums.TechType.LNS, ref session);
+            bo = GetDew(2, out session);
+            Assert.Equal((byte)0, bo.UCPTconfigState);
+            Assert.Equal(16f, bo.NviDpCoolSrcTemp__UCPTtimeoutTemp, 3);
+        }
+
+        #endregion
     }
 }
