@@ -129,18 +129,25 @@ namespace zenneNor.Tests
             page.Set("txtLichtEinschaltwert", stored).Click("bApply");
         }
 
-        [Fact(Skip = "CopyData loses its view state on the postback after it is shown (open fault, see NOTES.md)")]
+        [Fact]
         public void J9_CopyToTheSecondSwitch()
         {
+            string second = Url.Replace("SwitchDevice1", "SwitchDevice2");
+            Assert.Equal("2", Value(site.Open(second), "txtLichtZykluszeit"));
             var page = site.Open(Url);
             Menu(page, "Kopieren");
             page.Set("ddlFilter", "Sample.Room1").PostBack("ddlFilter");
-            page.Fields[Regex.Match(page.Html, "name=\"([^\"]*tvTargets_cs_[0-9_]+)\"[^>]*title=\"SwitchDevice2\"").Groups[1].Value] = "on";
+            // Ticking SwitchDevice2 ticks its parent Room1 too (client script OnTreeViewClick).
+            string box = Regex.Match(page.Html, "name=\"([^\"]*tvTargets_cs_[0-9_]+)\"[^>]*title=\"SwitchDevice2\"").Groups[1].Value;
+            page.Fields[box] = "on";
+            page.Fields[box.Substring(0, box.LastIndexOf('_'))] = "on";
             page.Click("bCopy");
-            while (page.Html.Contains("startAsyncCall(document.getElementById('" ) && page.Html.Contains("bPartialCopy'))"))
+            while (page.Html.Contains("ucCopyData_bPartialCopy'));"))
                 page.Click("bPartialCopy");
-            Assert.Contains("Die Daten wurden kopiert", Alert(page));
-            Assert.Equal("1", Value(site.Open(Url.Replace("SwitchDevice1", "SwitchDevice2")), "ddlValteVelFunction"));
+            Assert.Equal("Die Daten wurden kopiert.", Alert(page));
+            var copied = site.Open(second);
+            Assert.Equal("1", Value(copied, "ddlValteVelFunction"));
+            Assert.Equal("5", Value(copied, "txtLichtZykluszeit"));
         }
 
         [Fact]

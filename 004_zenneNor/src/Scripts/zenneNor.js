@@ -240,9 +240,18 @@ function OnTreeViewClick(e) {
     while (table && table.tagName !== 'TABLE') { table = table.parentNode; }
     var next = table ? table.nextSibling : null;
     while (next && next.nodeType !== 1) { next = next.nextSibling; }
-    if (next && next.tagName === 'DIV' && /Nodes$/.test(next.id)) {
+    if (next && (next.tagName === 'DIV' && /Nodes$/.test(next.id) || next.tagName === 'SPAN')) { // child nodes: MS div ...Nodes, Mono span
         var boxes = zn_checkBoxes(next);
         for (var i = 0; i < boxes.length; i++) { boxes[i].checked = box.checked; }
+    }
+    // The server takes a checked node's targets only below checked parents (CopyData.GetSelectedItems).
+    var div = box.checked && table ? table.parentNode : null;
+    while (div && (div.tagName === 'DIV' && /Nodes$/.test(div.id) || div.tagName === 'SPAN')) {
+        var prev = div.previousSibling;
+        while (prev && prev.nodeType !== 1) { prev = prev.previousSibling; }
+        var parentBox = prev ? zn_checkBoxes(prev)[0] : null;
+        if (parentBox) { parentBox.checked = true; }
+        div = prev ? prev.parentNode : null;
     }
 }
 
