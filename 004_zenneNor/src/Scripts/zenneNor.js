@@ -351,3 +351,10 @@ if (typeof (window.jQuery) === 'undefined') {
         };
     };
 }
+
+// Mono renders a disabled DropDownList with the class aspNetDisabled but without the disabled
+// attribute; ASP.NET AJAX calls pageLoad after every full and partial load.
+function pageLoad() {
+    var lists = document.querySelectorAll('select.aspNetDisabled');
+    for (var i = 0; i < lists.length; i++) { lists[i].disabled = true; }
+}
