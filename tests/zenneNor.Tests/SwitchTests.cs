@@ -23,7 +23,7 @@ namespace zenneNor.Tests
         // A menu item (asp:Menu has no field name): its __doPostBack target and index path, found by caption.
         internal static string Menu(WebPage page, string caption)
         {
-            var item = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*mMainMenu)&#39;,&#39;([0-9_]+)&#39;\\)\">(?:<div[^>]*>)?" + Regex.Escape(caption) + "<");
+            var item = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*mMainMenu)&#39;,&#39;([0-9_]+)&#39;\\)\"[^>]*>(?:<div[^>]*>)?" + Regex.Escape(caption) + "<");
             Assert.True(item.Success, "menu item " + caption);
             return page.PostBack(item.Groups[1].Value, item.Groups[2].Value);
         }
