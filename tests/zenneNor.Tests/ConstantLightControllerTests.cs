@@ -21,33 +21,31 @@ namespace zenneNor.Tests
 
         public ConstantLightControllerTests(SiteFixture site) { this.site = site; }
 
-        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
 
-        static string Alert(WebPage page) { return Regex.Match(page.Html, @"alert\('(.*?)'\);").Groups[1].Value; }
 
         [Fact]
         public void J1_J2_OpenShowsTheStoredValues_SaveStoresThem_OutOfRangeIsRefused()
         {
             var page = site.Open(Url);
             Assert.Contains("ConstantLightControllerDevice1 / ConstantLightController1", page.Html);
-            Assert.Equal("0", Value(page, "ddlValteVelFunction"));
-            Assert.Equal("500", Value(page, "txtSollwert"));
-            Assert.Equal("60", Value(page, "txtClOnDelay"));
-            Assert.Equal("[10],[10],[10]", Value(page, "ddlGeschwindigkeit"));
-            Assert.Equal("90", Value(page, "txtLichtMaxDimmwert"));
+            Assert.Equal("0", page.Value("ddlValteVelFunction"));
+            Assert.Equal("500", page.Value("txtSollwert"));
+            Assert.Equal("60", page.Value("txtClOnDelay"));
+            Assert.Equal("[10],[10],[10]", page.Value("ddlGeschwindigkeit"));
+            Assert.Equal("90", page.Value("txtLichtMaxDimmwert"));
 
             page.Set("txtSollwert", "750").Set("txtClOnDelay", "90,5").Click("bApply");
             var reopened = site.Open(Url);
-            Assert.Equal("750", Value(reopened, "txtSollwert"));
-            Assert.Equal("90,5", Value(reopened, "txtClOnDelay"));
+            Assert.Equal("750", reopened.Value("txtSollwert"));
+            Assert.Equal("90,5", reopened.Value("txtClOnDelay"));
 
             reopened.Set("txtSollwert", "5000").Set("txtLichtMaxDimmwert", "70").Click("bOK");
-            Assert.Contains("Ungültiger Helligkeitssollwert: 5000", Alert(reopened));
-            Assert.Contains("Gültiger Bereich: 10 bis 2000", Alert(reopened));
+            Assert.Contains("Ungültiger Helligkeitssollwert: 5000", reopened.Alert());
+            Assert.Contains("Gültiger Bereich: 10 bis 2000", reopened.Alert());
             Assert.DoesNotContain("closeWindow();", reopened.Html);
             var unchanged = site.Open(Url);
-            Assert.Equal("750", Value(unchanged, "txtSollwert"));
-            Assert.Equal("90", Value(unchanged, "txtLichtMaxDimmwert"));
+            Assert.Equal("750", unchanged.Value("txtSollwert"));
+            Assert.Equal("90", unchanged.Value("txtLichtMaxDimmwert"));
 
             unchanged.Set("txtSollwert", "500").Set("txtClOnDelay", "60").Click("bApply");
         }
@@ -57,20 +55,20 @@ namespace zenneNor.Tests
         {
             string url = Url.Replace("Device1", "Device2");
             var page = site.Open(url);
-            Assert.Equal("1", Value(page, "ddlValteVelFunction"));
+            Assert.Equal("1", page.Value("ddlValteVelFunction"));
             page.Set("ddlValteVelFunction", "2").PostBack("ddlValteVelFunction");
-            Assert.Equal("2", Value(page, "ddlClcType"));
-            Assert.Equal("30", Value(page, "txtOnOffHysteresis"));
-            Assert.Equal("100", Value(page, "txtLichtEinschaltwert"));
+            Assert.Equal("2", page.Value("ddlClcType"));
+            Assert.Equal("30", page.Value("txtOnOffHysteresis"));
+            Assert.Equal("100", page.Value("txtLichtEinschaltwert"));
             page.Click("bApply");
             var reopened = site.Open(url);
-            Assert.Equal("2", Value(reopened, "ddlValteVelFunction"));
-            Assert.Equal("2", Value(reopened, "ddlClcType"));
+            Assert.Equal("2", reopened.Value("ddlValteVelFunction"));
+            Assert.Equal("2", reopened.Value("ddlClcType"));
 
             reopened.Set("ddlValteVelFunction", "1").PostBack("ddlValteVelFunction");
-            Assert.Equal("20", Value(reopened, "txtLichtbandOffset"));
+            Assert.Equal("20", reopened.Value("txtLichtbandOffset"));
             reopened.Click("bApply");
-            Assert.Equal("1", Value(site.Open(url), "ddlClcType"));
+            Assert.Equal("1", site.Open(url).Value("ddlClcType"));
         }
     }
 

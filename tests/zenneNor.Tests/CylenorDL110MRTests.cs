@@ -13,9 +13,7 @@ namespace zenneNor.Tests
 
         public CylenorDL110MRTests(SiteFixture site) { this.site = site; }
 
-        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
 
-        static string Alert(WebPage page) { return Regex.Match(page.Html, @"alert\('(.*?)'\);").Groups[1].Value; }
 
         static WebPage SoftwareConfiguration(WebPage page)
         {
@@ -27,22 +25,22 @@ namespace zenneNor.Tests
         public void HardwareConfiguration_OpenSaveAndRefuseOutOfRange()
         {
             var page = site.Open(Url);
-            Assert.Equal("4", Value(page, "ddlWallModuleType"));
-            Assert.Equal("1", Value(page, "ddlMultisensorTypeB"));
-            Assert.Equal("1", Value(page, "ddlMultisensorLedUseB"));
-            Assert.Equal("8", Value(page, "txtMaintTimeSpanStartHour"));
+            Assert.Equal("4", page.Value("ddlWallModuleType"));
+            Assert.Equal("1", page.Value("ddlMultisensorTypeB"));
+            Assert.Equal("1", page.Value("ddlMultisensorLedUseB"));
+            Assert.Equal("8", page.Value("txtMaintTimeSpanStartHour"));
 
             page.Set("txtMaintTimeSpanStartHour", "25").Set("ddlMultisensorLedUseB", "2").Click("bApply");
-            Assert.Contains("Ungültige Startzeit (25)", Alert(page));
+            Assert.Contains("Ungültige Startzeit (25)", page.Alert());
             var reopened = site.Open(Url);
-            Assert.Equal("8", Value(reopened, "txtMaintTimeSpanStartHour"));
-            Assert.Equal("1", Value(reopened, "ddlMultisensorLedUseB"));
+            Assert.Equal("8", reopened.Value("txtMaintTimeSpanStartHour"));
+            Assert.Equal("1", reopened.Value("ddlMultisensorLedUseB"));
 
             reopened.Set("txtMaintTimeSpanStartHour", "9").Set("ddlMultisensorLedUseB", "2").Click("bApply");
-            Assert.Equal("", Alert(reopened));
+            Assert.Equal("", reopened.Alert());
             var saved = site.Open(Url);
-            Assert.Equal("9", Value(saved, "txtMaintTimeSpanStartHour"));
-            Assert.Equal("2", Value(saved, "ddlMultisensorLedUseB"));
+            Assert.Equal("9", saved.Value("txtMaintTimeSpanStartHour"));
+            Assert.Equal("2", saved.Value("ddlMultisensorLedUseB"));
 
             saved.Set("txtMaintTimeSpanStartHour", "8").Set("ddlMultisensorLedUseB", "1").Click("bApply");
         }
@@ -51,11 +49,11 @@ namespace zenneNor.Tests
         public void OutputFunction_ChoosingFanAppliesItsDefaults()
         {
             var page = site.Open(Url);
-            Assert.Equal("0", Value(page, "ddlHvacOutConfig1"));
+            Assert.Equal("0", page.Value("ddlHvacOutConfig1"));
             page.Set("ddlHvacOutConfig1", "4,|,2").PostBack("ddlHvacOutConfig1");
-            Assert.Equal("4,|,2", Value(page, "ddlHvacOutConfig1"));
-            Assert.Equal("50", Value(page, "ucHvacFanF1$txtStage1_Max"));
-            Assert.Equal("100", Value(page, "ucHvacFanF1$txtStage2_Max"));
+            Assert.Equal("4,|,2", page.Value("ddlHvacOutConfig1"));
+            Assert.Equal("50", page.Value("ucHvacFanF1$txtStage1_Max"));
+            Assert.Equal("100", page.Value("ucHvacFanF1$txtStage2_Max"));
         }
 
         [Fact]
@@ -64,11 +62,11 @@ namespace zenneNor.Tests
             var page = SoftwareConfiguration(site.Open(Url));
             Assert.Matches("id=\"[^\"]*_trSwitch9\">", page.Html);
             Assert.Matches("id=\"[^\"]*_trSwitch1\" class=\"[^\"]*HidvalteVelByInternalDependencies", page.Html);
-            Assert.Equal("Switch9", Value(page, "ucSwitch9$txtName"));
+            Assert.Equal("Switch9", page.Value("ucSwitch9$txtName"));
 
             page.Set("ucSwitch9$txtName", "TasterRaumB").Click("bApply");
             var reopened = SoftwareConfiguration(site.Open(Url));
-            Assert.Equal("TasterRaumB", Value(reopened, "ucSwitch9$txtName"));
+            Assert.Equal("TasterRaumB", reopened.Value("ucSwitch9$txtName"));
             reopened.Click("ucSwitch9$bConfiguration");
             Assert.Contains("PlugInType=2&Network=Sample&Path=Sample/Room2/cylenorDL110MR_1/TasterRaumB&CmdId=13", reopened.Html);
 
@@ -83,15 +81,15 @@ namespace zenneNor.Tests
             Assert.Contains("Wandmodul Raum A", page.Html);
 
             page.Set("cbControllingActivated", "on").PostBack("cbControllingActivated");
-            Assert.Equal("on", Value(page, "cbControllingActivated"));
+            Assert.Equal("on", page.Value("cbControllingActivated"));
             Assert.Contains("39|1|0|nvoHvValue_1", page.Html);
             page.Set("txtSelectedID", "39|1|0|nvoHvValue_1").Click("bDoControllingAction");
-            Assert.Equal("", Alert(page));
-            Assert.Equal("on", Value(page, "cbControllingActivated"));
+            Assert.Equal("", page.Alert());
+            Assert.Equal("on", page.Value("cbControllingActivated"));
 
             page.Fields.Remove(page.NameOf("cbControllingActivated"));
             page.PostBack("cbControllingActivated");
-            Assert.Null(Value(page, "cbControllingActivated"));
+            Assert.Null(page.Value("cbControllingActivated"));
         }
     }
 }

@@ -19,9 +19,7 @@ namespace zenneNor.Tests
 
         public CylenorDL110Tests(SiteFixture site) { this.site = site; }
 
-        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
 
-        static string Alert(WebPage page) { return Regex.Match(page.Html, @"alert\('(.*?)'\);").Groups[1].Value; }
 
         static WebPage SoftwareView(WebPage page)
         {
@@ -33,28 +31,28 @@ namespace zenneNor.Tests
         public void J1_J2_J14_HardwareConfigurationShownSavedAndOutOfRangeRefused()
         {
             var page = site.Open(Url);
-            Assert.Equal("2", Value(page, "ddlWallModuleType"));
-            Assert.Equal("8", Value(page, "txtMaintTimeSpanStartHour"));
-            Assert.Equal("0", Value(page, "ddlHvacOutConfig1"));
+            Assert.Equal("2", page.Value("ddlWallModuleType"));
+            Assert.Equal("8", page.Value("txtMaintTimeSpanStartHour"));
+            Assert.Equal("0", page.Value("ddlHvacOutConfig1"));
 
             page.Set("txtMaintTimeSpanStartHour", "25").Click("bApply");
-            Assert.Contains("Ungültige Startzeit (25)", Alert(page));
-            Assert.Equal("8", Value(site.Open(Url), "txtMaintTimeSpanStartHour"));
+            Assert.Contains("Ungültige Startzeit (25)", page.Alert());
+            Assert.Equal("8", site.Open(Url).Value("txtMaintTimeSpanStartHour"));
 
             // Output F1 becomes a two-stage fan (its union items change); F2 is then taken by the fan.
             page = site.Open(Url);
             page.Set("ddlHvacOutConfig1", "4,|,2").PostBack("ddlHvacOutConfig1");
             page.Set("txtMaintTimeSpanStartHour", "6").Click("bApply");
-            Assert.Equal("", Alert(page));
+            Assert.Equal("", page.Alert());
             var reopened = site.Open(Url);
-            Assert.Equal("6", Value(reopened, "txtMaintTimeSpanStartHour"));
-            Assert.Equal("4,|,2", Value(reopened, "ddlHvacOutConfig1"));
-            Assert.Equal("255", Value(reopened, "ddlHvacOutConfig2"));
+            Assert.Equal("6", reopened.Value("txtMaintTimeSpanStartHour"));
+            Assert.Equal("4,|,2", reopened.Value("ddlHvacOutConfig1"));
+            Assert.Equal("255", reopened.Value("ddlHvacOutConfig2"));
 
             reopened.Set("ddlHvacOutConfig1", "0").PostBack("ddlHvacOutConfig1");
             reopened.Set("ddlHvacOutConfig2", "0").PostBack("ddlHvacOutConfig2");
             reopened.Set("txtMaintTimeSpanStartHour", "8").Click("bApply");
-            Assert.Equal("0", Value(site.Open(Url), "ddlHvacOutConfig2"));
+            Assert.Equal("0", site.Open(Url).Value("ddlHvacOutConfig2"));
         }
 
         [Fact]
@@ -63,26 +61,26 @@ namespace zenneNor.Tests
             var page = SoftwareView(site.Open(Url));
             page.Set("ddlValteVelSystemPrimHeating", "1").PostBack("ddlValteVelSystemPrimHeating");
             page.Set("ddlFunctionTempSensor0", "41").Set("ddlFunctionHvacActuator0", "148").Set("cbDoBindings", "on").Click("bApply");
-            Assert.Equal("", Alert(page));
+            Assert.Equal("", page.Alert());
 
             var tempSensor = site.Open("Default.aspx?PlugInType=4&Network=Sample&Path=Sample/Room2/cylenorDL110_1/TempSensor1&CmdId=13&ClassId=28");
-            Assert.Equal("41", Value(tempSensor, "ddlValteVelFunction"));
+            Assert.Equal("41", tempSensor.Value("ddlValteVelFunction"));
 
             page.Click("bDeleteBindings");
-            Assert.Contains("Die automatischen Verbindungen wurden gelöscht.", Alert(page));
+            Assert.Contains("Die automatischen Verbindungen wurden gelöscht.", page.Alert());
         }
 
         [Fact]
         public void J16_ObjectsAreRenamedAndOpenTheirPlugIn()
         {
             var page = SoftwareView(site.Open(Url));
-            Assert.Equal("HvacActuator8", Value(page, "ucHvacActuator8$txtName"));
+            Assert.Equal("HvacActuator8", page.Value("ucHvacActuator8$txtName"));
             page.Click("ucHvacActuator8$bConfiguration");
             Assert.Contains("openWindow('/Default.aspx?Lan=DE&PlugInType=12&Network=Sample&Path=Sample/Room2/cylenorDL110_1/HvacActuator8&CmdId=13", page.Html);
 
             page.Set("ucHvacActuator8$txtName", "ActuatorY4").Click("bApply");
             var reopened = SoftwareView(site.Open(Url));
-            Assert.Equal("ActuatorY4", Value(reopened, "ucHvacActuator8$txtName"));
+            Assert.Equal("ActuatorY4", reopened.Value("ucHvacActuator8$txtName"));
             reopened.Set("ucHvacActuator8$txtName", "HvacActuator8").Click("bApply");
         }
 
@@ -130,7 +128,7 @@ namespace zenneNor.Tests
             foreach (string node in new[] { "0", "0_0", "0_0_0", "0_0_0_0" })
                 page.Fields["ctl00_MainContent_ucCylenorDL110_ucBindingsPool_ucBindingsRooms_tvTargets_cs_" + node] = "on";
             page.Click("ucBindingsRooms$bBindings");
-            Assert.Contains("Die Bindungen der Räume wurden erstellt.", Alert(page));
+            Assert.Contains("Die Bindungen der Räume wurden erstellt.", page.Alert());
         }
 
         [Fact]
@@ -148,10 +146,10 @@ namespace zenneNor.Tests
             SwitchTests.Menu(target, "Importieren");
             target.Upload("bImport", "fuImport", "all.xml", changed);
             target.Click("bImportEntireDevice");
-            Assert.Contains("Der Import wurde abgeschlossen.", Alert(target));
+            Assert.Contains("Der Import wurde abgeschlossen.", target.Alert());
             var reopened = site.Open(second);
-            Assert.Equal("9", Value(reopened, "txtMaintTimeSpanStartHour"));
-            Assert.Equal("45", Value(reopened, "txtMaintTimeSpanEndMin"));
+            Assert.Equal("9", reopened.Value("txtMaintTimeSpanStartHour"));
+            Assert.Equal("45", reopened.Value("txtMaintTimeSpanEndMin"));
         }
 
         [Fact]

@@ -144,6 +144,12 @@ namespace zenneNor.Tests
             return match.Success ? match.Groups[1].Value : id;
         }
 
+        // The form value of the control whose ID is id; null when the page has no such field.
+        public string Value(string id) { string v; return Fields.TryGetValue(NameOf(id), out v) ? v : null; }
+
+        // The text of the page's first alert('...').
+        public string Alert() { return Regex.Match(Html, @"alert\('(.*?)'\);").Groups[1].Value; }
+
         public WebPage Set(string id, string value)
         {
             Fields[NameOf(id)] = value;

@@ -83,7 +83,6 @@ namespace zenneNor.Tests
 
         public SpaceComfortControllerPageTests(SiteFixture site) { this.site = site; }
 
-        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
 
         static string Graphic(WebPage page)
         {
@@ -95,25 +94,25 @@ namespace zenneNor.Tests
         {
             // Sample: function 0 = radiator only (primary heating 1, no cooling 255).
             var page = site.Open(Url + "13");
-            Assert.Equal("1", Value(page, "ddlValteVelSystemPrimHeating"));
-            Assert.Equal("255", Value(page, "ddlValteVelSystemPrimCooling"));
+            Assert.Equal("1", page.Value("ddlValteVelSystemPrimHeating"));
+            Assert.Equal("255", page.Value("ddlValteVelSystemPrimCooling"));
             Assert.DoesNotContain("Kühlen", Graphic(page));
 
             // Primary cooling "fan coil" (106): System "1;106;255;255" = function 10 (radiator, cooling with fan);
             // its Functions.xml entities set the cooling and fan outputs.
             page.Set("ddlValteVelSystemPrimCooling", "106").PostBack("ddlValteVelSystemPrimCooling");
             Assert.Contains("Kühlen", Graphic(page));
-            Assert.Equal("2", Value(page, "ddlNvoScCoolOutputCV"));
-            Assert.Equal("13", Value(page, "ddlNvoScFanSpeedCV"));
+            Assert.Equal("2", page.Value("ddlNvoScCoolOutputCV"));
+            Assert.Equal("13", page.Value("ddlNvoScFanSpeedCV"));
             page.Click("bApply");
 
             var reopened = site.Open(Url + "13");
-            Assert.Equal("106", Value(reopened, "ddlValteVelSystemPrimCooling"));
-            Assert.Equal("13", Value(reopened, "ddlNvoScFanSpeedCV"));
+            Assert.Equal("106", reopened.Value("ddlValteVelSystemPrimCooling"));
+            Assert.Equal("13", reopened.Value("ddlNvoScFanSpeedCV"));
 
             reopened.Set("ddlValteVelSystemPrimCooling", "255").PostBack("ddlValteVelSystemPrimCooling");
             reopened.Click("bApply");
-            Assert.Equal("255", Value(site.Open(Url + "13"), "ddlValteVelSystemPrimCooling"));
+            Assert.Equal("255", site.Open(Url + "13").Value("ddlValteVelSystemPrimCooling"));
         }
 
         [Fact]

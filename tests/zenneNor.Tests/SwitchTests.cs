@@ -16,9 +16,7 @@ namespace zenneNor.Tests
 
         public SwitchTests(SiteFixture site) { this.site = site; }
 
-        static string Value(WebPage page, string id) { string v; return page.Fields.TryGetValue(page.NameOf(id), out v) ? v : null; }
 
-        static string Alert(WebPage page) { return Regex.Match(page.Html, @"alert\('(.*?)'\);").Groups[1].Value; }
 
         // A menu item (asp:Menu has no field name): its __doPostBack target and index path, found by caption.
         internal static string Menu(WebPage page, string caption)
@@ -33,11 +31,11 @@ namespace zenneNor.Tests
         {
             var page = site.Open(Url);
             Assert.Contains("SwitchDevice1 / Switch1", page.Html);
-            Assert.Equal("1", Value(page, "ddlValteVelFunction"));
-            Assert.Equal("100", Value(page, "txtLichtEinschaltwert"));
-            Assert.Equal("5", Value(page, "txtLichtZykluszeit"));
-            Assert.Equal("SNVT_switch", Value(page, "ddlNVType"));
-            Assert.Equal("1", Value(page, "ddlBinaryCmdOn"));
+            Assert.Equal("1", page.Value("ddlValteVelFunction"));
+            Assert.Equal("100", page.Value("txtLichtEinschaltwert"));
+            Assert.Equal("5", page.Value("txtLichtZykluszeit"));
+            Assert.Equal("SNVT_switch", page.Value("ddlNVType"));
+            Assert.Equal("1", page.Value("ddlBinaryCmdOn"));
         }
 
         [Fact]
@@ -45,14 +43,14 @@ namespace zenneNor.Tests
         {
             var page = site.Open(Url);
             page.Set("txtLichtEinschaltwert", "80").Click("bApply");
-            Assert.Equal("80", Value(site.Open(Url), "txtLichtEinschaltwert"));
+            Assert.Equal("80", site.Open(Url).Value("txtLichtEinschaltwert"));
 
             page.Set("txtLichtEinschaltwert", "150").Set("txtLichtMaxDimmwert", "70").Click("bOK");
-            Assert.Contains("Ungültiger Einschaltwert: 150", Alert(page));
+            Assert.Contains("Ungültiger Einschaltwert: 150", page.Alert());
             Assert.DoesNotContain("closeWindow();", page.Html);
             var reopened = site.Open(Url);
-            Assert.Equal("80", Value(reopened, "txtLichtEinschaltwert"));
-            Assert.Equal("100", Value(reopened, "txtLichtMaxDimmwert"));
+            Assert.Equal("80", reopened.Value("txtLichtEinschaltwert"));
+            Assert.Equal("100", reopened.Value("txtLichtMaxDimmwert"));
 
             reopened.Set("txtLichtEinschaltwert", "100").Click("bOK");
             Assert.Contains("closeWindow();", reopened.Html);
@@ -63,15 +61,15 @@ namespace zenneNor.Tests
         {
             var page = site.Open(Url);
             page.Set("ddlValteVelFunction", "2").PostBack("ddlValteVelFunction");
-            Assert.Equal("8,14,6,14,7,14,5,14", Value(page, "ddlInputFunction"));
+            Assert.Equal("8,14,6,14,7,14,5,14", page.Value("ddlInputFunction"));
             page.Click("bApply");
             var reopened = site.Open(Url);
-            Assert.Equal("2", Value(reopened, "ddlValteVelFunction"));
-            Assert.Equal("8", Value(reopened, "ddlEPush1"));
+            Assert.Equal("2", reopened.Value("ddlValteVelFunction"));
+            Assert.Equal("8", reopened.Value("ddlEPush1"));
 
             reopened.Set("ddlValteVelFunction", "1").PostBack("ddlValteVelFunction");
             reopened.Click("bApply");
-            Assert.Equal("1", Value(site.Open(Url), "ddlValteVelFunction"));
+            Assert.Equal("1", site.Open(Url).Value("ddlValteVelFunction"));
         }
 
         [Fact]
@@ -79,14 +77,14 @@ namespace zenneNor.Tests
         {
             var page = site.Open(Url);
             page.Set("ddlNVType", "SNVT_occupancy").PostBack("ddlNVType");
-            Assert.Equal("0", Value(page, "ddlBinaryCmdOn"));
+            Assert.Equal("0", page.Value("ddlBinaryCmdOn"));
             page.Click("bApply");
             var reopened = site.Open(Url);
-            Assert.Equal("SNVT_occupancy", Value(reopened, "ddlNVType"));
+            Assert.Equal("SNVT_occupancy", reopened.Value("ddlNVType"));
 
             reopened.Set("ddlNVType", "SNVT_switch").PostBack("ddlNVType");
             reopened.Set("ddlBinaryCmdOn", "1").Set("ddlBinaryCmdOff", "0").Click("bApply");
-            Assert.Equal("SNVT_switch", Value(site.Open(Url), "ddlNVType"));
+            Assert.Equal("SNVT_switch", site.Open(Url).Value("ddlNVType"));
         }
 
         [Fact]
@@ -95,7 +93,7 @@ namespace zenneNor.Tests
             var page = site.Open(Url);
             page.Set("txtHaltezeit", "7");
             Menu(page, "Werte neu lesen");
-            Assert.Equal("1", Value(page, "txtHaltezeit"));
+            Assert.Equal("1", page.Value("txtHaltezeit"));
         }
 
         [Fact]
@@ -121,10 +119,10 @@ namespace zenneNor.Tests
             page = site.Open(Url);
             Menu(page, "Importieren");
             page.Upload("bImport", "fuImport", "Switch.xml", file);
-            Assert.Equal("90", Value(page, "txtLichtEinschaltwert"));
-            Assert.Equal(stored, Value(site.Open(Url), "txtLichtEinschaltwert"));
+            Assert.Equal("90", page.Value("txtLichtEinschaltwert"));
+            Assert.Equal(stored, site.Open(Url).Value("txtLichtEinschaltwert"));
             page.Click("bApply");
-            Assert.Equal("90", Value(site.Open(Url), "txtLichtEinschaltwert"));
+            Assert.Equal("90", site.Open(Url).Value("txtLichtEinschaltwert"));
 
             page.Set("txtLichtEinschaltwert", stored).Click("bApply");
         }
@@ -133,7 +131,7 @@ namespace zenneNor.Tests
         public void J9_CopyToTheSecondSwitch()
         {
             string second = Url.Replace("SwitchDevice1", "SwitchDevice2");
-            Assert.Equal("2", Value(site.Open(second), "txtLichtZykluszeit"));
+            Assert.Equal("2", site.Open(second).Value("txtLichtZykluszeit"));
             var page = site.Open(Url);
             Menu(page, "Kopieren");
             page.Set("ddlFilter", "Sample.Room1").PostBack("ddlFilter");
@@ -144,10 +142,10 @@ namespace zenneNor.Tests
             page.Click("bCopy");
             while (page.Html.Contains("ucCopyData_bPartialCopy'));"))
                 page.Click("bPartialCopy");
-            Assert.Equal("Die Daten wurden kopiert.", Alert(page));
+            Assert.Equal("Die Daten wurden kopiert.", page.Alert());
             var copied = site.Open(second);
-            Assert.Equal("1", Value(copied, "ddlValteVelFunction"));
-            Assert.Equal("5", Value(copied, "txtLichtZykluszeit"));
+            Assert.Equal("1", copied.Value("ddlValteVelFunction"));
+            Assert.Equal("5", copied.Value("txtLichtZykluszeit"));
         }
 
         [Fact]
@@ -166,9 +164,9 @@ namespace zenneNor.Tests
         {
             var page = site.Open(Url);
             Menu(page, "Geräteinformationen");
-            Assert.Equal("9000E65500C00403", Value(page, "txtProgramID"));
-            Assert.Equal("050000000001", Value(page, "txtNeuronID"));
-            Assert.Equal("1.2.0", Value(page, "txtHardwareVersion"));
+            Assert.Equal("9000E65500C00403", page.Value("txtProgramID"));
+            Assert.Equal("050000000001", page.Value("txtNeuronID"));
+            Assert.Equal("1.2.0", page.Value("txtHardwareVersion"));
         }
 
         [Fact]
@@ -188,7 +186,7 @@ namespace zenneNor.Tests
         public void J20_KeepAliveAndClose()
         {
             var page = site.Open(Url);
-            Assert.Equal("55000", Value(page, "hfKeepSessionAliveInterval"));
+            Assert.Equal("55000", page.Value("hfKeepSessionAliveInterval"));
             page.Click("bKeepSessionAlive");
             Assert.Contains("SwitchDevice1 / Switch1", page.Html);
             page.Click("bCancel");
@@ -209,13 +207,13 @@ namespace zenneNor.Tests
             using (var restricted = new SiteFixture(root))
             {
                 var first = restricted.Open(Url + "&uc=Admin");
-                Assert.Contains("bereits in einem anderen Plug-in geöffnet", Alert(restricted.Open(Url + "&uc=Admin")));
+                Assert.Contains("bereits in einem anderen Plug-in geöffnet", restricted.Open(Url + "&uc=Admin").Alert());
                 first.Click("bCancel");
 
                 var guest = restricted.Open(Url.Replace("SwitchDevice1", "SwitchDevice2") + "&uc=Guest");
                 Assert.Contains("SwitchDevice2 / Switch1", guest.Html);
                 Assert.DoesNotContain("bApply", guest.Html);
-                Assert.Null(Value(guest, "txtLichtEinschaltwert"));
+                Assert.Null(guest.Value("txtLichtEinschaltwert"));
 
                 Assert.Contains("wird von diesem Plug-in nicht unterstützt", restricted.Open(Url.Replace("CmdId=13", "CmdId=14") + "&uc=Admin").Html);
             }
