@@ -1,7 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="DirectorAppImportDatabase.ascx.cs" Inherits="zenneNor.DirectorAppImportDatabase" %>
 <%@ Register TagPrefix="uc" TagName="InProgress" Src="~/InProgress.ascx" %>
 <div id="divInProgress" runat="server" style="display:none"><uc:InProgress ID="ucInProgress" runat="server" /></div>
-<asp:UpdatePanel ID="upImport" runat="server">
+<asp:UpdatePanel ID="upImport" runat="server" UpdateMode="Conditional">
     <Triggers><asp:PostBackTrigger ControlID="bImport" /></Triggers>
     <ContentTemplate>
         <div id="mainBodyContent" runat="server" class="directorAppImportDatabase">

@@ -22,7 +22,7 @@
     <asp:Button ID="bDoGridViewAction" runat="server" style="display:none" OnClick="bDoGridViewAction_Click" />
     <asp:Button ID="bDoExport" runat="server" style="display:none" OnClick="bDoExport_Click" />
     <asp:Button ID="bDoDelete" runat="server" style="display:none" OnClick="bDoDelete_Click" />
-    <asp:UpdatePanel ID="upDownload" runat="server">
+    <asp:UpdatePanel ID="upDownload" runat="server" UpdateMode="Conditional">
         <Triggers><asp:PostBackTrigger ControlID="bDownload" /></Triggers>
         <ContentTemplate>
             <asp:Button ID="bDownload" runat="server" style="display:none" OnClick="bDownload_Click" />
