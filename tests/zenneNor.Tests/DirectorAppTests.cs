@@ -94,6 +94,9 @@ namespace zenneNor.Tests
         public byte[] Download { get; private set; }
         public string DownloadName { get; private set; }
 
+        /// <summary>An UpdatePanel's name: clicks then post as the AJAX client does, and Html is the partial-postback answer.</summary>
+        public string AsyncPanel { get; set; }
+
         public WebFormsUser(string baseUrl)
         {
             _baseUrl = baseUrl.TrimEnd('/');
@@ -283,6 +286,11 @@ namespace zenneNor.Tests
                     }
                 }
             }
+            if (AsyncPanel != null)
+            {
+                fields.Add(Pair("ctl00$ScriptManager1", AsyncPanel + "|" + idToName[buttonId]));
+                fields.Add(Pair("__ASYNCPOST", "true"));
+            }
             string fileName = fileIdSuffix == null ? null : idToName[IdOf(fileIdSuffix)];
             Send(_url, fields, fileName == null ? (System.Collections.Generic.KeyValuePair<string, string>?)null : new System.Collections.Generic.KeyValuePair<string, string>(fileName, filePath));
             FollowAsyncCalls();
@@ -328,6 +336,7 @@ namespace zenneNor.Tests
             request.UserAgent = UserAgent;
             request.AllowAutoRedirect = true;
             request.Timeout = 120000;
+            if (AsyncPanel != null) request.Headers["X-MicrosoftAjax"] = "Delta=true";
             Download = null;
             DownloadName = null;
             if (fields != null)
@@ -488,6 +497,19 @@ namespace zenneNor.Tests
             user.Click("ucDirectorAppStart_bDoGridViewAction", With("ucDirectorAppStart_txtSelectedRowValue", name));
             Assert.Equal("2", SelectedOption(user, "ucDirectorAppCreateDatabase_ddlNetworkInterface"));
             Delete(user, name);
+        }
+
+        // Job D2 in a browser: "Abbrechen" goes back to the start step by a partial postback. The AJAX client
+        // throws on a panel to refresh that is not on the page yet (one inside the start step), so only upMainContent is named.
+        [Fact]
+        public void D2_CancelByPartialPostBackRefreshesOnlyPanelsOnThePage()
+        {
+            WebFormsUser user = StartPage();
+            user.Click("ucDirectorAppStart_bNewDatabase");
+            user.AsyncPanel = "ctl00$MainContent$upMainContent";
+            user.Click("ucDirectorAppCreateDatabase_bCancel");
+            Assert.True(user.Has("ucDirectorAppStart_bNewDatabase"), user.Html);
+            Assert.Contains("|panelsToRefreshIDs||ctl00$MainContent$upMainContent|", user.Html);
         }
 
         private static string SelectedOption(WebFormsUser user, string idSuffix)
