@@ -97,9 +97,8 @@ namespace zenneNor
             string msg = string.Empty;
             foreach (string s in messages)
             {
-                // The separator is the two characters backslash and n, not a newline.
-                // UpdateProtocolBrokenRules later turns it into Environment.NewLine.
-                msg += ProcessMessage(s) + "\\n";
+                // One message a line; UpdateProtocolBrokenRules turns the line breaks into Environment.NewLine.
+                msg += ProcessMessage(s) + "\n";
             }
             return msg;
         }
@@ -658,7 +657,7 @@ namespace zenneNor
         internal static void UpdateProtocolBrokenRules(List<string> brokenRules)
         {
             ProtocolListe protocol = EnvironmentHelper.Session.CurrentProtocol;
-            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Warning, DateTime.Now, ProcessMessage(LanguageKeys.FormatMessageKey("50", true), ""), ProcessMessage(brokenRules).Replace("\\n", Environment.NewLine)));
+            protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.Warning, DateTime.Now, ProcessMessage(LanguageKeys.FormatMessageKey("50", true), ""), ProcessMessage(brokenRules).Replace("\n", Environment.NewLine)));
             protocol.AddEmptyItem();
             EnvironmentHelper.Session.CurrentProtocol = protocol;
         }

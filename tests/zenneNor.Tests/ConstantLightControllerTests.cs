@@ -40,8 +40,7 @@ namespace zenneNor.Tests
             Assert.Equal("90,5", reopened.Value("txtClOnDelay"));
 
             reopened.Set("txtSollwert", "5000").Set("txtLichtMaxDimmwert", "70").Click("bOK");
-            Assert.Contains("Ungültiger Helligkeitssollwert: 5000", reopened.Alert());
-            Assert.Contains("Gültiger Bereich: 10 bis 2000", reopened.Alert());
+            Assert.Contains("Ungültiger Helligkeitssollwert: 5000\nGültiger Bereich: 10 bis 2000\n", Regex.Unescape(reopened.Alert()));
             Assert.DoesNotContain("closeWindow();", reopened.Html);
             var unchanged = site.Open(Url);
             Assert.Equal("750", unchanged.Value("txtSollwert"));
