@@ -78,6 +78,8 @@ namespace zenneNor.Tests
             page.Click("ucHvacActuator8$bConfiguration");
             Assert.Contains("openWindow('/Default.aspx?Lan=DE&PlugInType=12&Network=Sample&Path=Sample/Room2/cylenorDL110_1/HvacActuator8&CmdId=13", page.Html);
 
+            page.Set("ucHvacActuator8$txtName", "Bad/Name").Click("bApply");
+            Assert.Contains(@"darf die Zeichen / . \ : nicht enthalten.", Regex.Unescape(page.Alert()));
             page.Set("ucHvacActuator8$txtName", "ActuatorY4").Click("bApply");
             var reopened = SoftwareView(site.Open(Url));
             Assert.Equal("ActuatorY4", reopened.Value("ucHvacActuator8$txtName"));
