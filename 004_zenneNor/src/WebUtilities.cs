@@ -63,9 +63,10 @@ namespace zenneNor
                             step.ToString(CultureInfo.InvariantCulture), 
                             decimalPlaces.ToString(), 
                             minValue.ToString(CultureInfo.InvariantCulture),
-                            (postBackButton != null) ? "document.getElementById('" + postBackButton.ClientID + "')" : "null"
+                            (postBackButton != null) ? "document.getElementById('" + postBackButton.ClientID + "')" : "null",
+                            "'" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "'"
                         };
-                var script = "roundValueByStep({0}, {1}, {2}, {3}, {4})";
+                var script = "roundValueByStep({0}, {1}, {2}, {3}, {4}, {5})";
 
                 textBox.Attributes.Remove("onblur");
                 textBox.Attributes.Add("onblur", string.Format(script, parameters));

@@ -286,18 +286,16 @@ function setUploadFileNameOnChange(fileUpload, textBox) {
 
 // --- numeric text boxes ---------------------------------------------------------------------
 
-// onblur: rounds the value to min + n * step with the given decimal places (the decimal
-// separator typed is kept), then fires the optional postback button.
-function roundValueByStep(textBox, step, decimalPlaces, minValue, postBackButton) {
+// onblur: rounds the value to min + n * step with the given decimal places and writes it with the
+// site's decimal separator point (a typed ',' or '.' is read as one), then fires the optional postback button.
+function roundValueByStep(textBox, step, decimalPlaces, minValue, postBackButton, point) {
     if (!textBox) { return; }
     var text = textBox.value;
     if (text.replace(/\s/g, '') === '') { return; }
-    var comma = text.indexOf(',') >= 0;
     var value = parseFloat(text.replace(',', '.'));
     if (isNaN(value)) { return; }
     if (step > 0) { value = minValue + Math.round((value - minValue) / step) * step; }
-    var rounded = value.toFixed(decimalPlaces);
-    textBox.value = comma ? rounded.replace('.', ',') : rounded;
+    textBox.value = value.toFixed(decimalPlaces).replace('.', point);
     if (postBackButton) { zn_click(postBackButton); }
 }
 
