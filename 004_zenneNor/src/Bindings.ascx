@@ -9,7 +9,7 @@
     <asp:Label ID="lAsyncBindings" runat="server" /><br />
 </div>
   <div id="divTargets" runat="server">
-    <asp:TreeView ID="tvTargets" runat="server" ShowCheckBoxes="All" PopulateNodesFromClient="false" OnTreeNodePopulate="tvTargets_TreeNodePopulate" /><br />
+    <asp:TreeView ID="tvTargets" runat="server" ShowCheckBoxes="All" EnableClientScript="false" PopulateNodesFromClient="false" OnTreeNodePopulate="tvTargets_TreeNodePopulate" /><br />
     <asp:Label ID="lEmptyData" runat="server" /><br />
     <asp:Button ID="bBindings" runat="server" Text="bBindings" OnClick="bBindings_Click" /><br />
 </div>

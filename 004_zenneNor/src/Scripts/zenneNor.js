@@ -253,6 +253,14 @@ function OnTreeViewClick(e) {
         if (parentBox) { parentBox.checked = true; }
         div = prev ? prev.parentNode : null;
     }
+    // Mono without client script renders every node as its own table; a box's name ends in _cs_<path>, e.g. _cs_0_1_0.
+    var m = /^(.*_cs_)([0-9_]+)$/.exec(box.name || '');
+    var inputs = m ? document.getElementsByTagName('input') : [];
+    for (var j = 0; j < inputs.length; j++) {
+        var path = inputs[j].name && inputs[j].name.indexOf(m[1]) === 0 ? inputs[j].name.substring(m[1].length) : null;
+        if (path !== null && path.indexOf(m[2] + '_') === 0) { inputs[j].checked = box.checked; }
+        if (path !== null && box.checked && m[2].indexOf(path + '_') === 0) { inputs[j].checked = true; }
+    }
 }
 
 function OnTreeViewExtClick(e) {
