@@ -204,7 +204,7 @@ namespace zenneNor
             {
               selectedItems.Add(nodeInfo);
             }
-            else if (treeNode.ChildNodes.Count < 1)
+            else if (treeNode.ChildNodes.Count < 1 || treeNode.Expanded != true) // children not shown are not posted
             {
               selectedItems.AddRange(GetMissingItemsOfSelectedItem(NodeListe.GetChildNodes(EnvironmentHelper.Session.GetBindingsTargetNodes(this.BindingsLMOType), nodeInfo)));
             }

@@ -38,7 +38,7 @@
                     <asp:Label ID="lCopiedEntities" runat="server" />
                 </div>
                 <div id="divTargets" runat="server" class="copyTargets">
-                    <asp:TreeView ID="tvTargets" runat="server" ShowCheckBoxes="All" ExpandDepth="1" EnableClientScript="false" OnTreeNodePopulate="tvTargets_TreeNodePopulate" />
+                    <asp:TreeView ID="tvTargets" runat="server" ShowCheckBoxes="All" ExpandDepth="1" EnableClientScript="false" OnTreeNodePopulate="tvTargets_TreeNodePopulate" OnTreeNodeExpanded="tvTargets_TreeNodeExpanded" />
                     <asp:Label ID="lEmptyData" runat="server" />
                 </div>
                 <p>

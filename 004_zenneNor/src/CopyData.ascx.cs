@@ -223,9 +223,10 @@ namespace zenneNor
                         }
                         else
                         {
-                            // Unexpanded node: its children exist only in the session list, so all
-                            // copyable descendants are taken regardless of check state.
-                            if (node.ChildNodes.Count < 1)
+                            // Unexpanded or collapsed node: its children exist only in the session list
+                            // or are not shown (nor posted), so all copyable descendants are taken
+                            // regardless of check state.
+                            if (node.ChildNodes.Count < 1 || node.Expanded != true)
                             {
                                 items.AddRange(GetMissingItemsOfSelectedItem(NodeListe.GetChildNodes(EnvironmentHelper.Session.CopyDataTargetNodes, nInfo)));
                             }
@@ -457,6 +458,16 @@ namespace zenneNor
             catch (Exception ex)
             {
                 Dialog.InfoBox(Page, ex.Message);
+            }
+        }
+
+        protected void tvTargets_TreeNodeExpanded(object sender, TreeNodeEventArgs e)
+        {
+            // Children of a collapsed node are not posted, so their ticks are lost; shown again, they
+            // take the node's check state, as populated children do.
+            foreach (TreeNode tNode in e.Node.ChildNodes)
+            {
+                tNode.Checked = e.Node.Checked;
             }
         }
 

@@ -121,8 +121,9 @@ namespace zenneNor.Tests
             page.Click("ucBindingsRooms$bAsyncLoader");
             page.Click("ucBindingsEnergyModeSched$bAsyncLoader");
             const string tree = "ctl00$MainContent$ucCylenorDL110$ucBindingsPool$ucBindingsRooms$tvTargets";
-            page.PostBack(tree, "ec|0_0");
-            page.PostBack(tree, "ec|0_0_0");
+            // Expanded as a user clicks "+": the script-less tree validates only the links it has shown.
+            foreach (string node in new[] { "0", "0_0", "0_0_0" })
+                page.PostBack(tree, "ec|" + node);
             Assert.Contains("ucBindingsRooms_tvTargets_cs_0_0_0_0", page.Html);
             // Sample / Rooms / RoomDevice1 / Room1 ticked, as the tree's client script ticks the parents of a ticked node.
             foreach (string node in new[] { "0", "0_0", "0_0_0", "0_0_0_0" })

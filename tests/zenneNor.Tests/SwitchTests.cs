@@ -135,10 +135,14 @@ namespace zenneNor.Tests
             var page = site.Open(Url);
             Menu(page, "Kopieren");
             page.Set("ddlFilter", "Sample.Room1").PostBack("ddlFilter");
-            // Ticking SwitchDevice2 ticks its parent Room1 too (client script OnTreeViewClick).
-            string box = Regex.Match(page.Html, "name=\"([^\"]*tvTargets_cs_[0-9_]+)\"[^>]*title=\"SwitchDevice2\"").Groups[1].Value;
-            page.Fields[box] = "on";
-            page.Fields[box.Substring(0, box.LastIndexOf('_'))] = "on";
+            // SwitchDevice2's "+" posts back (the tree first shows in a partial postback, which sends no tree script).
+            var expand = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*tvTargets)&#39;,&#39;(ec\\|[0-9_]+)&#39;\\)\"><img alt=\"Expand SwitchDevice2\"");
+            Assert.True(expand.Success, "expand link of SwitchDevice2");
+            page.PostBack(expand.Groups[1].Value, expand.Groups[2].Value);
+            // Ticking Switch1 below it ticks its parents too (client script OnTreeViewClick).
+            string box = Regex.Match(page.Html, "name=\"([^\"]*tvTargets_cs_[0-9_]+)\"[^>]*title=\"Switch1\"").Groups[1].Value;
+            for (; !box.EndsWith("_cs"); box = box.Substring(0, box.LastIndexOf('_')))
+                page.Fields[box] = "on";
             page.Click("bCopy");
             while (page.Html.Contains("ucCopyData_bPartialCopy'));"))
                 page.Click("bPartialCopy");
