@@ -970,16 +970,16 @@ namespace zenneNor
             switch (nodeType)
             {
                 case BusinessEnums.NodeType.Network:
-                    result = "../Styles/Img/ImgNodes/Network.ico";
+                    result = "~/Styles/Img/ImgNodes/Network.ico";
                     break;
                 case BusinessEnums.NodeType.Subsystem:
-                    result = "../Styles/Img/ImgNodes/Subsystem.ico";
+                    result = "~/Styles/Img/ImgNodes/Subsystem.ico";
                     break;
                 case BusinessEnums.NodeType.Device:
-                    result = "../Styles/Img/ImgNodes/AppDevice.ico";
+                    result = "~/Styles/Img/ImgNodes/AppDevice.ico";
                     break;
                 case BusinessEnums.NodeType.LonMarkObject:
-                    result = "../Styles/Img/ImgNodes/LonmarkObject.ico";
+                    result = "~/Styles/Img/ImgNodes/LonmarkObject.ico";
                     break;
             }
             return result;
