@@ -111,7 +111,7 @@ namespace zenneNor.Tests
     [CollectionDefinition("site")]
     public class SiteCollection : ICollectionFixture<SiteFixture> { }
 
-    // A browser session on the site (cookies kept): GET a page, then post it back as WebForms does, with the
+    // A browser window on the site (its session in the address): GET a page, then post it back as WebForms does, with the
     // form's fields (__VIEWSTATE, __EVENTVALIDATION, inputs, selects) and the ones a test sets.
     public class WebPage
     {
@@ -179,17 +179,24 @@ namespace zenneNor.Tests
                 content.Add(new StringContent(f.Value), f.Key);
             content.Add(new StringContent(Attribute(Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>").Value, "value") ?? ""), name);
             content.Add(new ByteArrayContent(Encoding.UTF8.GetBytes(fileContent)), NameOf(fileId), fileName);
-            string action = WebUtility.HtmlDecode(Attribute(Regex.Match(Html, "<form[^>]*>").Value, "action") ?? "");
-            return Read(client.PostAsync(new Uri(Address, action), content).Result);
+            return Read(client.PostAsync(Action(), content).Result);
         }
 
         string Post(Dictionary<string, string> extra)
         {
             var fields = Fields.Where(f => !extra.ContainsKey(f.Key)).Concat(extra);
             string body = string.Join("&", fields.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)));
-            string action = WebUtility.HtmlDecode(Attribute(Regex.Match(Html, "<form[^>]*>").Value, "action") ?? "");
             var content = new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded");
-            return Read(client.PostAsync(new Uri(Address, action), content).Result);
+            return Read(client.PostAsync(Action(), content).Result);
+        }
+
+        // The form's action as the page's script posts it (zenneNor.js zn_keepSession): in the session that the
+        // page's address carries (/(<session>)/Default.aspx), which Mono's action (../Default.aspx?..) leaves.
+        Uri Action()
+        {
+            var action = new Uri(Address, WebUtility.HtmlDecode(Attribute(Regex.Match(Html, "<form[^>]*>").Value, "action") ?? ""));
+            string session = Regex.Match(Address.AbsolutePath, @"^/\([^/]+\)/").Value;
+            return session.Length == 0 || action.AbsolutePath.StartsWith(session) ? action : new Uri(Address, session + action.PathAndQuery.Substring(1));
         }
 
         string Read(HttpResponseMessage response)

@@ -52,6 +52,16 @@ namespace zenneNor.Tests
             Assert.EndsWith("/Default.aspx?" + query, WebUtility.UrlDecode(url));
         }
 
+        // Job: a client that opened the DirectorApp opens a plug-in's URL (Configure, an object's Configuration button,
+        // the LNS host): the plug-in loads in a session of its own.
+        [Fact]
+        public void PlugInOpenedAfterTheDirectorApp_Loads()
+        {
+            var page = site.Open("cylenorDL110.aspx");
+            page.Get("Default.aspx?PlugInType=1000&Network=Sample&Path=Sample/Room2/cylenorDL110_1&CmdId=13");
+            Assert.Equal("2", page.Value("ddlWallModuleType"));
+        }
+
         // Job: cylenorDL110.aspx (what BravoZa opens) shows the first DirectorApp step.
         [Fact]
         public void CylenorDL110_ShowsTheDirectorAppStartStep()

@@ -357,4 +357,16 @@ if (typeof (window.jQuery) === 'undefined') {
 function pageLoad() {
     var lists = document.querySelectorAll('select.aspNetDisabled');
     for (var i = 0; i < lists.length; i++) { lists[i].disabled = true; }
+    zn_keepSession();
+}
+
+// Each window has its own session, kept in the URL (/(<session>)/Default.aspx, Web.config cookieless).
+// Mono renders the form's action as ../Default.aspx?.., outside the session, and MicrosoftAjax puts it
+// back after each partial postback: the action gets the session again, so every postback (tabs, save,
+// upload, download, polling, keep-alive) stays in it.
+function zn_keepSession() {
+    var session = /^\/\([^\/]+\)\//.exec(window.location.pathname), form = document.forms[0];
+    if (!session || !form) { return; }
+    var action = new URL(form.action, window.location.href);
+    if (action.pathname.indexOf(session[0]) !== 0) { form.action = session[0] + action.pathname.substring(1) + action.search; }
 }
