@@ -236,29 +236,14 @@ function CheckBoxOnItemClicked(checkBox) {
 function OnTreeViewClick(e) {
     var box = e ? (e.target || e.srcElement) : null;
     if (!box || box.tagName !== 'INPUT' || box.type !== 'checkbox') { return; }
-    var table = box;
-    while (table && table.tagName !== 'TABLE') { table = table.parentNode; }
-    var next = table ? table.nextSibling : null;
-    while (next && next.nodeType !== 1) { next = next.nextSibling; }
-    if (next && (next.tagName === 'DIV' && /Nodes$/.test(next.id) || next.tagName === 'SPAN')) { // child nodes: MS div ...Nodes, Mono span
-        var boxes = zn_checkBoxes(next);
-        for (var i = 0; i < boxes.length; i++) { boxes[i].checked = box.checked; }
-    }
-    // The server takes a checked node's targets only below checked parents (CopyData.GetSelectedItems).
-    var div = box.checked && table ? table.parentNode : null;
-    while (div && (div.tagName === 'DIV' && /Nodes$/.test(div.id) || div.tagName === 'SPAN')) {
-        var prev = div.previousSibling;
-        while (prev && prev.nodeType !== 1) { prev = prev.previousSibling; }
-        var parentBox = prev ? zn_checkBoxes(prev)[0] : null;
-        if (parentBox) { parentBox.checked = true; }
-        div = prev ? prev.parentNode : null;
-    }
-    // Mono without client script renders every node as its own table; a box's name ends in _cs_<path>, e.g. _cs_0_1_0.
+    // Both trees render without client script (EnableClientScript="false"): every node is its own table and a
+    // box's name ends in _cs_<path>, e.g. _cs_0_1_0; its children's paths start with <path>_.
     var m = /^(.*_cs_)([0-9_]+)$/.exec(box.name || '');
     var inputs = m ? document.getElementsByTagName('input') : [];
     for (var j = 0; j < inputs.length; j++) {
         var path = inputs[j].name && inputs[j].name.indexOf(m[1]) === 0 ? inputs[j].name.substring(m[1].length) : null;
         if (path !== null && path.indexOf(m[2] + '_') === 0) { inputs[j].checked = box.checked; }
+        // The server takes a checked node's targets only below checked parents (CopyData.GetSelectedItems).
         if (path !== null && box.checked && m[2].indexOf(path + '_') === 0) { inputs[j].checked = true; }
     }
 }
