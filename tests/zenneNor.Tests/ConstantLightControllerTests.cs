@@ -21,8 +21,6 @@ namespace zenneNor.Tests
 
         public ConstantLightControllerTests(SiteFixture site) { this.site = site; }
 
-
-
         [Fact]
         public void J1_J2_OpenShowsTheStoredValues_SaveStoresThem_OutOfRangeIsRefused()
         {

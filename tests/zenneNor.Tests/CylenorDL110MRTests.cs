@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace zenneNor.Tests
@@ -12,8 +11,6 @@ namespace zenneNor.Tests
         readonly SiteFixture site;
 
         public CylenorDL110MRTests(SiteFixture site) { this.site = site; }
-
-
 
         static WebPage SoftwareConfiguration(WebPage page)
         {

@@ -19,8 +19,6 @@ namespace zenneNor.Tests
 
         public CylenorDL110Tests(SiteFixture site) { this.site = site; }
 
-
-
         static WebPage SoftwareView(WebPage page)
         {
             page.Set("rblConfigurationType", "2").PostBack("rblConfigurationType");

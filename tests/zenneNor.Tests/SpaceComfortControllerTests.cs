@@ -83,7 +83,6 @@ namespace zenneNor.Tests
 
         public SpaceComfortControllerPageTests(SiteFixture site) { this.site = site; }
 
-
         static string Graphic(WebPage page)
         {
             return string.Join(";", Regex.Matches(page.Html, "lGraphicsValteVelFunction_SCC_\\d\"[^>]*>([^<]+)<").Cast<Match>().Select(m => m.Groups[1].Value));

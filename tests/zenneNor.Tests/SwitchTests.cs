@@ -16,8 +16,6 @@ namespace zenneNor.Tests
 
         public SwitchTests(SiteFixture site) { this.site = site; }
 
-
-
         // A menu item (asp:Menu has no field name): its __doPostBack target and index path, found by caption.
         internal static string Menu(WebPage page, string caption)
         {
