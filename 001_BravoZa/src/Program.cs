@@ -47,9 +47,16 @@ namespace BravoZa
             // running, so no second server is started.
             if (Process.GetProcessesByName("iisexpress").Length == 0)
             {
+                string iisExpressExePath = GetIISExpressExePath();
+                // Without IIS Express no server starts and the page could not load.
+                if (string.IsNullOrWhiteSpace(iisExpressExePath))
+                {
+                    Console.Error.WriteLine(@"IIS Express not found (no InstallPath under HKLM\SOFTWARE\Microsoft\IISExpress).");
+                    return;
+                }
                 // The relative config path is resolved against the launcher's working directory,
                 // so applicationhost.config must sit there.
-                Process.Start(new ProcessStartInfo(GetIISExpressExePath())
+                Process.Start(new ProcessStartInfo(iisExpressExePath)
                 {
                     Arguments = @"/config:applicationhost.config",
                     WindowStyle = ProcessWindowStyle.Minimized
