@@ -17,15 +17,16 @@ namespace zenneNor.Business
         { 
             get 
             {
-                // Opened on first access with the remote flag from Create; a failed open leaves
-                // the field set to the unopened instance.
+                // Opened on first access with the remote flag from Create; the field is set only
+                // after a successful open.
                 if (this._lcaObjServer is null) 
                 {
                     try 
                     {
-                        this._lcaObjServer = new LcaObjectServerClass();
-                        this._lcaObjServer.RemoteFlag = _remoteFlag;
-                        this._lcaObjServer.Open();
+                        LcaObjectServer server = new LcaObjectServerClass();
+                        server.RemoteFlag = _remoteFlag;
+                        server.Open();
+                        this._lcaObjServer = server;
                     } 
                     catch (Exception ex)
                     {
@@ -130,6 +131,7 @@ namespace zenneNor.Business
                     this._lcaObjServer.Close();
                     // Cleared so the next access opens a new server.
                     this._lcaObjServer = null;
+                    this._networks = null;
                     ValtevelLogger.LogSuccess("LcaObjectServer wurde erfolgreich geschlossen.");
                 }            
             }
