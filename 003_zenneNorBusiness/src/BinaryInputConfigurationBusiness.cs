@@ -59,7 +59,10 @@ namespace zenneNor.Business
 
             // This runs once on fetch so that CheckRules can report a function that did not fit.
             // The invalid value is kept here because this call resets the function to 255.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+            {
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            }
         }
 
         // Network Variables (+ Config Properties)
@@ -405,7 +408,14 @@ namespace zenneNor.Business
         {
             get
             {
-                return _UCPTsensorValue_BVL.AccessPermission;
+                if (_UCPTsensorValue_BVL != null)
+                {
+                    return _UCPTsensorValue_BVL.AccessPermission;
+                }
+                else
+                {
+                    return BusinessEnums.DataAccess.None;
+                }
             }
         }
 
