@@ -84,7 +84,7 @@ namespace zenneNor.Business
             // The program ID from the session becomes the filter for function-file lookups. It has
             // to be set before CheckValteVelFunction runs on the next line.
             _filter = programID;
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null) _invalidValue_UCPTconfigState = CheckValteVelFunction();
         }
 
         private void FetchLNS_NVsCPs(object baseTechSession, IEnumerable<XElement> configNodePlugIn, XElement resourceFileScopes,
