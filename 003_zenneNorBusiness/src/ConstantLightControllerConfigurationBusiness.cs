@@ -117,8 +117,8 @@ namespace zenneNor.Business
             _filter = programID;                                    // filter for valteVel functions
             // This must run after _filter is set and after all settings above are fetched, because
             // CheckValteVelFunction passes this object and _filter to the function lookup. An
-            // empty result means the function fits, or the function is user-defined.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();// check whether current value of UCPTconfigState fits to the configured function in the node
+            // empty result means the function fits, the function is user-defined, or the setting is missing.
+            _invalidValue_UCPTconfigState = _UCPTconfigState_BV != null ? CheckValteVelFunction() : string.Empty;// check whether current value of UCPTconfigState fits to the configured function in the node
             #endregion
         }
 
@@ -230,8 +230,10 @@ namespace zenneNor.Business
             {
                 // Only the function part of the power-up state is meant to be kept. Setting and
                 // rotation are forced to 0 before the whole list is written.
-                _NviClcSetting__SCPTpowerupState_Setting_BV.Value = 0;
-                _NviClcSetting__SCPTpowerupState_Rotation_BV.Value = 0;
+                if (_NviClcSetting__SCPTpowerupState_Setting_BV != null)
+                    _NviClcSetting__SCPTpowerupState_Setting_BV.Value = 0;
+                if (_NviClcSetting__SCPTpowerupState_Rotation_BV != null)
+                    _NviClcSetting__SCPTpowerupState_Rotation_BV.Value = 0;
                 _NviClcSetting__SCPTpowerupState_BVL.Save(ref _entitiesForWriting);
             }
             // set-point of light controller with closed loop
