@@ -665,8 +665,8 @@ namespace zenneNor.Business
         {
             Echelon.LNS.Interop.LcaConfigProperties configPropertie;
 
-            // An index of 0 is taken as "NV not found"; then no min-delta value is created and no
-            // reading is taken, so NvoAqAirQuality stays 0.
+            // An index of 0 is taken as "NV not found"; then no min-delta value is created, no
+            // reading is taken and the calibration stops with an error.
             int nvIndex = BaseValue.GetConfigPropertyNVIndex("NvoAqAirQuality.*", configNodePlugIn);
 
             if (nvIndex != 0)
@@ -685,6 +685,10 @@ namespace zenneNor.Business
                 this._NvoAqAirQuality__SCPTminDeltaCO2 = this.NvoAqAirQuality__SCPTminDeltaCO2;
 
                 this.FetchLNS_NV(baseTechSession, nvIndex);
+            }
+            else
+            {
+                throw new ValtevelFachException(LanguageKeys.FormatMessageKey("61", true, "NvoAqAirQuality"));
             }
         }
 
@@ -705,7 +709,23 @@ namespace zenneNor.Business
             // air-quality value before it is read.
             System.Threading.Thread.Sleep(6000);
 
-            MonitoringEntity monitoringEntity = ((BaseLNSSession)baseTechSession).GetNetworkVariableValue(nvIndex);
+            MonitoringEntity monitoringEntity;
+            try
+            {
+                monitoringEntity = ((BaseLNSSession)baseTechSession).GetNetworkVariableValue(nvIndex);
+            }
+            catch
+            {
+                this.NvoAqAirQuality__SCPTminDeltaCO2 = this._NvoAqAirQuality__SCPTminDeltaCO2;
+                try
+                {
+                    SaveLNSEntities(true);
+                }
+                catch
+                {
+                }
+                throw;
+            }
             this._NvoAqAirQuality = monitoringEntity.Value;
 
             // An empty reading means the device sent nothing in the wait; the min-delta is put
@@ -980,12 +1000,12 @@ namespace zenneNor.Business
 
         private void Calibrate(float measuredAirQuality)
         {
-            // New offset = old offset + (measured − reported). Example: offset 20, device reports
-            // 450, measured 500 gives offset 70; a reading higher than measured lowers the offset.
-            this.SCPToffsetCO2 = this.SCPToffsetCO2 + measuredAirQuality - this.NvoAqAirQuality;
             // Restores the min-delta value captured before the fetch zeroed it, so the next save
             // writes the device's original setting back.
             this.NvoAqAirQuality__SCPTminDeltaCO2 = this._NvoAqAirQuality__SCPTminDeltaCO2;
+            // New offset = old offset + (measured − reported). Example: offset 20, device reports
+            // 450, measured 500 gives offset 70; a reading higher than measured lowers the offset.
+            this.SCPToffsetCO2 = this.SCPToffsetCO2 + measuredAirQuality - this.NvoAqAirQuality;
 
             if (!this.IsValid)
             {
