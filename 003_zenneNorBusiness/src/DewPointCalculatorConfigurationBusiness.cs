@@ -1251,7 +1251,8 @@ namespace zenneNor.Business
 			//Filter setzen (Wert programID verwenden.)
 			_filter = programID;
 			//EVG-Vorgaben prüfen
-			_invalidValue_UCPTconfigState = CheckValteVelFunction();
+			if (_UCPTconfigState_BV != null)
+				_invalidValue_UCPTconfigState = CheckValteVelFunction();
 		}
 
 		/// <summary>
@@ -1633,8 +1634,7 @@ namespace zenneNor.Business
 		{
 			string innervalueProgramID = string.Empty;
 			// This throws a NullReferenceException when the device has no UCPTconfigState.
-			// CheckRules only calls this method inside a null check, but FetchLNS calls it without
-			// one.
+			// CheckRules and FetchLNS only call this method inside a null check.
 			string value = Convert.ToString(_UCPTconfigState_BV.Value);
 			BusinessEnums.DewPointCalculatorFunction function;
 			bool isvalid = BusinessEnums.TryConvertToDewPointCalculatorFunction(value, out function);
