@@ -99,7 +99,8 @@ namespace zenneNor.Business
 
             // The mismatch found here is kept, so the next CheckRules can report it even though
             // configState has meanwhile been reset.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
         }
 
         /// <summary>
@@ -234,7 +235,7 @@ namespace zenneNor.Business
 
             // The cmdSpec and timeout lists are saved as whole lists, not through their
             // per-element fields.
-            if (_UCPTcmdSpec_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
+            if (_UCPTcmdSpec_BVL != null && _UCPTcmdSpec_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 _UCPTcmdSpec_BVL.Save(ref _entitiesForWriting);
 
             // The type is written from the list selection, not from the field's current value.
@@ -252,7 +253,7 @@ namespace zenneNor.Business
             if (NviLGValue__UCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 _NviLGValue__UCPTmaxRcvTime_BV.Save(ref _entitiesForWriting);
 
-            if (_UCPTtimeoutValue_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
+            if (_UCPTtimeoutValue_BVL != null && _UCPTtimeoutValue_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 _UCPTtimeoutValue_BVL.Save(ref _entitiesForWriting);
         }
 
