@@ -152,7 +152,10 @@ namespace zenneNor.Business
             // Runs right after loading, so a stored function code that does not fit the loaded
             // values is caught before any user edit. As a side effect it may reset UCPTconfigState
             // to 255.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if(_UCPTconfigState_BV != null)
+            {
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            }
         }
 
         /// <summary>
