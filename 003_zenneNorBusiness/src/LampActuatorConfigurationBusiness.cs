@@ -121,7 +121,7 @@ namespace zenneNor.Business
             _filter = programID;
 
             // A value that does not fit is kept here so that the next CheckRules reports it once.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null) _invalidValue_UCPTconfigState = CheckValteVelFunction();
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace zenneNor.Business
             if (NviLAPrimary__UCPTpriority_AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _NviLAPrimary__UCPTpriority_BV.Save(ref _entitiesForWriting);
 
             // Saves the whole command spec list, which covers both Use and Index.
-            if (_UCPTcmdSpec_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _UCPTcmdSpec_BVL.Save(ref _entitiesForWriting);
+            if (_UCPTcmdSpec_BVL != null && _UCPTcmdSpec_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _UCPTcmdSpec_BVL.Save(ref _entitiesForWriting);
            
             // The type is written as the raw value of the selected list entry. With no selection,
             // the stored type is left unchanged.
@@ -246,7 +246,7 @@ namespace zenneNor.Business
 
             if (NviLAPrimary__UCPTmaxRcvTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _NviLAPrimary__UCPTmaxRcvTime_BV.Save(ref _entitiesForWriting);
 
-            if (_UCPTtimeoutValue_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _UCPTtimeoutValue_BVL.Save(ref _entitiesForWriting);
+            if (_UCPTtimeoutValue_BVL != null && _UCPTtimeoutValue_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _UCPTtimeoutValue_BVL.Save(ref _entitiesForWriting);
 
             if (UCPTfadeTime_AccessPermission.Equals(BusinessEnums.DataAccess.Save)) _UCPTfadeTime_BV.Save(ref _entitiesForWriting);              
         }
