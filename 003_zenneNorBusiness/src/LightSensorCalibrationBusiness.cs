@@ -59,9 +59,12 @@ namespace zenneNor.Business
                     }
                     catch (Exception ex1)
                     {
-                        // Calibrate has already restored the multiplier and divisor, so this save
-                        // writes the previous gains back to the device; a failure here is
+                        // The stored settings are put back first, so this save writes the previous
+                        // gains and minimum delta back to the device; a failure here is
                         // swallowed so the original exception reaches the caller.
+                        ncpb.NvoLsLuxLevel__UCPTminDeltaLux = ncpb._NvoLsLuxLevel__UCPTminDeltaLux;
+                        ncpb.SCPTgain_Multiplier = ncpb._SCPTgain_Multiplier;
+                        ncpb.SCPTgain_Divisor = ncpb._SCPTgain_Divisor;
                         try
                         {
                             ncpb.SaveLNS(ref baseTechSession);
@@ -169,10 +172,18 @@ namespace zenneNor.Business
                 throw new ValtevelFachException(LanguageKeys.FormatMessageKey("61", true, me.Name));
             }
 
-            // A reading equal to 0xFFFF (65535) is rejected. The device keeps the neutral settings
-            // in this case because nothing is restored before the throw.
+            // A reading equal to 0xFFFF (65535) is rejected. The stored settings are written back
+            // before the throw; a failed restore is ignored.
             if (_NvoLsLuxLevel.Equals(Convert.ToString(0xFFFF)))
             {
+                NvoLsLuxLevel__UCPTminDeltaLux = _NvoLsLuxLevel__UCPTminDeltaLux;
+                SCPTgain_Multiplier = _SCPTgain_Multiplier;
+                SCPTgain_Divisor = _SCPTgain_Divisor;
+                try
+                {
+                    SaveLNS(ref baseTechSession);
+                }
+                catch { }
                 throw new ValtevelFachException(LanguageKeys.FormatMessageKey("192", true));
             }
         }
