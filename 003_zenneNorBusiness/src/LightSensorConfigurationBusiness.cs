@@ -103,7 +103,8 @@ namespace zenneNor.Business
       _filter = programID;
       // This runs last because the function check reads this object's property values and _filter,
       // so the NV properties must be loaded and _filter set first.
-      _invalidValue_UCPTconfigState = CheckValteVelFunction();
+      if (_UCPTconfigState_BV != null)
+        _invalidValue_UCPTconfigState = CheckValteVelFunction();
     }
 
     private void FetchLNS_NVsCPs(object baseTechSession, IEnumerable<XElement> configNodePlugIn, XElement resourceFileScopes,
