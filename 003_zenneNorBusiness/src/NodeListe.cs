@@ -447,7 +447,7 @@ namespace zenneNor.Business
             if (extensionElement != null)
             {
                 // Only the first child element is checked; further binding entries are ignored.
-                extensionElement = extensionElement.Elements().First();
+                extensionElement = extensionElement.Elements().FirstOrDefault();
                 if (extensionElement != null)
                 {
                     if (extensionElement.Attribute("DeviceUID") != null)
@@ -639,7 +639,7 @@ namespace zenneNor.Business
             BaseLNSSession targetBaseLNSSession = null;
             // Source and target function blocks are matched by their position in the two
             // dictionaries, not by key, so both devices need the same block order.
-            for (int index = 1; index < sourceLMOs.Count; index++)
+            for (int index = 0; index < sourceLMOs.Count; index++)
             {
                 item = sourceLMOs.ElementAt(index);
                 // Only function blocks whose index appears in the software configuration are
