@@ -96,7 +96,10 @@ namespace zenneNor.Business
       _filter = programID;
 
       // Die Funktion prüfen
-      _invalidValue_UCPTconfigState = CheckValteVelFunction();
+      if (_UCPTconfigState_BV != null)
+      {
+        _invalidValue_UCPTconfigState = CheckValteVelFunction();
+      }
     }
     private void FetchLNS_NVsCPs(object baseTechSession, IEnumerable<XElement> configNodePlugIn, XElement resourceFileScopes, ConfigData configData, ref EntitiesDiscrepanciesState entitiesDiscrepanciesState, LoginProfile loggedUser)
     {
@@ -642,8 +645,8 @@ namespace zenneNor.Business
     private string CheckValteVelFunction()
     {
       string invalidValue = string.Empty;
-      // Precondition: _UCPTconfigState_BV must be set; only CheckRules guards this, while FetchLNS
-      // calls this method without a null check.
+      // Precondition: _UCPTconfigState_BV must be set; CheckRules and FetchLNS both guard this
+      // with a null check.
       string currentFunction = Convert.ToString(_UCPTconfigState_BV.Value);
 
       BusinessEnums.OccupancySensorFunction currentFunctionEnum;
