@@ -62,6 +62,10 @@ namespace zenneNor.Business
                 // writes to it before reading.
                 FetchLNS_NV(baseTechSession, nvIndex);
             }
+            else
+            {
+                throw new ValtevelFachException(/*'Variable {0}' nicht aufgeschaltet. */LanguageKeys.FormatMessageKey("61", true, "NvoRhRelHumidity"));
+            }
         }
 
         /// <summary>
@@ -288,10 +292,10 @@ namespace zenneNor.Business
                         // In den LNS-Entitäten aufräumen (Werte zurücksetzen)
                         try
                         {
-                            // On failure, the cached min-delta (already restored by Calibrate, or
-                            // still 0 if Calibrate failed before that) is written back without the
-                            // offset. Errors from this write are ignored so the original exception
-                            // is kept.
+                            // On failure, the cached min-delta is restored and written back without
+                            // the offset. Errors from this write are ignored so the original
+                            // exception is kept.
+                            business.NvoRhRelHumidity__SCPTminDeltaRH = business._NvoRhRelHumidity__SCPTminDeltaRH;
                             business.SaveLNSEntities(true);
                         }
                         catch { /* Passiert evtl., weil der Wert das letzte Mal gespeichert wurde */ }
