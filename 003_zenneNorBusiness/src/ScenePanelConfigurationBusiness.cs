@@ -73,7 +73,10 @@ namespace zenneNor.Business
             _filter = programID;
             // Checked once at fetch; an invalid function is remembered here so CheckRules can
             // report it even though the function has been reset.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+            {
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            }
         }
 
         private void SaveLNS(ref object baseTechSession)
