@@ -113,7 +113,7 @@ namespace zenneNor.Business
             _filter = programID;
             // This must run after FetchLNS_NVsCPs and after _filter is set, because the function
             // check reads _filter and the properties of the network variables through this.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            _invalidValue_UCPTconfigState = _UCPTconfigState_BV != null ? CheckValteVelFunction() : String.Empty;
         }
 
         /// <summary>
@@ -244,11 +244,14 @@ namespace zenneNor.Business
                 byte[] tempSCPTvalue = SwSwitch__SCPTnvTypeListe.GetSelectedRawValue();
                 if (tempSCPTvalue != null)
                 {
-                    // The chosen raw type is written to both the input and the output variable, so
-                    // both always leave with the same type. This assumes
-                    // _NviSwSwitchFb__SCPTnvType_BV exists whenever the type list is writable.
-                    _NviSwSwitchFb__SCPTnvType_BV.Value = _SwSwitch__SCPTnvType_BV.Value = BusinessUtilities.GetValue(tempSCPTvalue);
-                    _NviSwSwitchFb__SCPTnvType_BV.Save(ref _entitiesForWriting);
+                    // The chosen raw type is written to the output variable and, when present, to
+                    // the input variable, so both leave with the same type.
+                    _SwSwitch__SCPTnvType_BV.Value = BusinessUtilities.GetValue(tempSCPTvalue);
+                    if (_NviSwSwitchFb__SCPTnvType_BV != null)
+                    {
+                        _NviSwSwitchFb__SCPTnvType_BV.Value = _SwSwitch__SCPTnvType_BV.Value;
+                        _NviSwSwitchFb__SCPTnvType_BV.Save(ref _entitiesForWriting);
+                    }
                     _SwSwitch__SCPTnvType_BV.Save(ref _entitiesForWriting);
                 }
             }
@@ -2518,8 +2521,8 @@ namespace zenneNor.Business
             // Deklarationen und Initialisierungen
             string invalidValue_UCPTconfigState = String.Empty;
             // This reads _UCPTconfigState_BV without a null check, so the caller must make sure
-            // the configuration state exists. FetchLNS calls this unconditionally right after
-            // loading.
+            // the configuration state exists. FetchLNS calls this right after loading when the
+            // configuration state is present.
             string validValue_UCPTconfigState = Convert.ToString(_UCPTconfigState_BV.Value);
 
             // Ermittle den aktuellen Index der ValteVel-Funktion und prüfe ob dieser bekannt ist
