@@ -51,6 +51,10 @@ namespace zenneNor.Business
                 this._NvoTsTemp__SCPTminDeltaTemp = NvoTsTemp__SCPTminDeltaTemp;
                 FetchLNS_NV(baseTechSession, nvIndex);
             }
+            else
+            {
+                throw new ValtevelFachException(LanguageKeys.FormatMessageKey("61", true, "NvoTsTemp"));
+            }
         }
 
         //------------------------------------------------------------------------------
@@ -85,6 +89,12 @@ namespace zenneNor.Business
             // own message.
             if (this._NvoTsTemp.Equals(Convert.ToString(327.67)))
             {
+                NvoTsTemp__SCPTminDeltaTemp = this._NvoTsTemp__SCPTminDeltaTemp;
+                try
+                {
+                    SaveLNSEntities(true);
+                }
+                catch { }
                 throw new ValtevelFachException(LanguageKeys.FormatMessageKey("191", true));
             }
         }
@@ -108,13 +118,14 @@ namespace zenneNor.Business
 
                     try
                     {
-                        // If calibrating fails, SaveLNSEntities(true) writes the min delta again,
-                        // which was restored just before the range check. Errors from that write
-                        // are swallowed so the first error is the one thrown.
+                        // If calibrating fails, the min delta is restored and SaveLNSEntities(true)
+                        // writes it again. Errors from that write are swallowed so the first error
+                        // is the one thrown.
                         tempClass.Calibrate(measuredTemperature);
                     }
                     catch (Exception e)
                     {
+                        tempClass.NvoTsTemp__SCPTminDeltaTemp = tempClass._NvoTsTemp__SCPTminDeltaTemp;
                         try
                         {
                             tempClass.SaveLNSEntities(true);
