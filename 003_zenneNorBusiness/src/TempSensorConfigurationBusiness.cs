@@ -61,7 +61,10 @@ namespace zenneNor.Business
 			_filter = programID;
 			// An invalid function mode found at load time is kept here so that the next CheckRules
 			// reports it even though the mode has already been reset.
-			_invalidValue_UCPTconfigState = CheckValteVelFunction();
+			if (!(_UCPTconfigState_BV == null))
+			{
+				_invalidValue_UCPTconfigState = CheckValteVelFunction();
+			}
 		}
 
 		private void FetchLNS_NVsCPs(object baseTechSession, IEnumerable<XElement> configNodePlugIn, XElement resourceFileScopes, ConfigData configData, ref EntitiesDiscrepanciesState entitiesDiscrepanciesState, LoginProfile loggedUser)
