@@ -281,7 +281,7 @@ namespace zenneNor.Business
                 string entityValue;
 
                 // If the function has no entities, the first function of the section is used
-                // instead, but the original empty set is still passed to the BaseValue.
+                // instead, and that set is passed to the BaseValue.
                 IEnumerable<XElement> functionEntitiesUsed = functionEntities.Any() ? functionEntities : GetFirstFunctionEntitiesFromFile(functionsFile, filter);
 
                 foreach (var functionEntity in functionEntitiesUsed)
@@ -294,7 +294,7 @@ namespace zenneNor.Business
                         // Each entity needs a private instance field named "_<EntityName>_BV" on
                         // the business object; failures skip the entity silently.
                         BaseValue baseValue = (BaseValue)businessObject.GetType().GetField("_" + entityName + "_BV", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(businessObject);
-                        entityValue = baseValue.CreateValteVelFunctionEntity(functionEntities, entityName, bindDefaultValue, isNVType);
+                        entityValue = baseValue.CreateValteVelFunctionEntity(functionEntitiesUsed, entityName, bindDefaultValue, isNVType);
 
                         if (isNVType)
                         {
