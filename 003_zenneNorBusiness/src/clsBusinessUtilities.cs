@@ -470,9 +470,10 @@ namespace zenneNor.Business
             else if (value1.GetType().Equals(typeof(byte[])))
             {
                 byte[] bytes1 = (byte[])value1;
-                byte[] bytes2 = (byte[])value2;
+                byte[] bytes2 = value2 as byte[];
+                result = bytes2 != null && bytes1.Length == bytes2.Length;
 
-                for (int i = 0; i < bytes1.Length; i++)
+                for (int i = 0; result && i < bytes1.Length; i++)
                 {
                     if (!bytes1[i].Equals(bytes2[i]))
                     {
