@@ -835,9 +835,16 @@ namespace zenneNor
         private void InitInternalDependenciesDimSettings()
         {
             // The three speed fields are editable only while the speed list has an empty value
-            // selected; any preset fills them and locks them. This overwrites the permission-based
-            // Enabled state set earlier, so it must run after the access checks above it.
-            txtGains_Up.Enabled = txtGains_Down.Enabled = txtCycleTime.Enabled = string.IsNullOrWhiteSpace(ddlGeschwindigkeit.SelectedValue);
+            // selected; any preset fills them and locks them. The permission and function access
+            // is re-applied first, so the speed selection can only narrow it.
+            ConstantLightControllerConfigurationBusiness currentBO = (ConstantLightControllerConfigurationBusiness)EnvironmentHelper.Session.CurrentBusinessObject;
+            bool speedEnabled = string.IsNullOrWhiteSpace(ddlGeschwindigkeit.SelectedValue);
+            WebUtilities.InitControlAccessPermission(txtCycleTime, currentBO.UCPTcycleTime_AccessPermission);
+            txtCycleTime.Enabled = txtCycleTime.Enabled && currentBO.UCPTcycleTime_FunctionEntity.AccessEnabled && speedEnabled;
+            WebUtilities.InitControlAccessPermission(txtGains_Up, currentBO.UCPTgains_Up_AccessPermission);
+            txtGains_Up.Enabled = txtGains_Up.Enabled && currentBO.UCPTgains_Up_FunctionEntity.AccessEnabled && speedEnabled;
+            WebUtilities.InitControlAccessPermission(txtGains_Down, currentBO.UCPTgains_Down_AccessPermission);
+            txtGains_Down.Enabled = txtGains_Down.Enabled && currentBO.UCPTgains_Down_FunctionEntity.AccessEnabled && speedEnabled;
         }
 
         private void SaveState()
