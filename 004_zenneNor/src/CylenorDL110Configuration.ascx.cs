@@ -813,10 +813,9 @@ namespace zenneNor
             {
                 if (!row.ID.StartsWith("trGruppeMultisensorType"))
                 {
-                    // This changes Visible directly instead of going through
-                    // InitControlInternalDependencies. The rows are removed from the page, not
-                    // just disabled.
-                    row.Visible = enabled;
+                    // This goes through InitControlInternalDependencies, so rows hidden by
+                    // access permission stay hidden.
+                    WebUtilities.InitControlInternalDependencies(row, enabled);
                 }
             }
 
