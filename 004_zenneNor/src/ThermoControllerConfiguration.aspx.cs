@@ -894,7 +894,7 @@ namespace zenneNor
             if (currentBO.UCPTluxHystLow_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
                 currentBO.UCPTluxHystLow = System.Convert.ToSingle(this.txtSolarenWaermeeintragIrrelevantHelligkeit.Text);
             if (currentBO.UCPThystOffDelay_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
-                currentBO.UCPThystOffDelay = System.Convert.ToInt32(this.txtSolarenWaermeeintragIrrelevantZeit.Text);
+                currentBO.UCPThystOffDelay = System.Convert.ToSingle(this.txtSolarenWaermeeintragIrrelevantZeit.Text);
 
             // Stellwerte - Heizen
             if (currentBO.UCPTthermoCtrlConfig_Heat_Function_AccessPermission.Equals(BusinessEnums.DataAccess.Save))
