@@ -85,7 +85,8 @@ namespace zenneNor.Business
             // The function check runs once while loading. It may already reset the mode to
             // user-defined, and it keeps the rejected value so that the first CheckRules call can
             // report it.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
         }
 
         void FetchLNS_NVsCPs(object baseTechSession,
@@ -631,8 +632,7 @@ namespace zenneNor.Business
         {
             string invalidValue = string.Empty;
             // This reads the value of the mode without a null check, so callers must only call it
-            // when _UCPTconfigState_BV exists. CheckRules guards the call, and FetchLNS calls it
-            // after the mode has been created.
+            // when _UCPTconfigState_BV exists. CheckRules and FetchLNS guard the call.
             string configState = Convert.ToString(_UCPTconfigState_BV.Value);
             BusinessEnums.RelativeHumiditySensorFunction relativeHumiditySensorFunction;
 
