@@ -539,7 +539,10 @@ namespace zenneNor.Business
             _filter = programID;
 
             // Runs last, after every field above has been filled and the filter has been set.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+            {
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            }
             #endregion
 
 
