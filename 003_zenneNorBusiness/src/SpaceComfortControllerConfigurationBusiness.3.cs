@@ -462,7 +462,7 @@ namespace zenneNor.Business
                 _SCPTmaxSendTime_BV.Save(ref _entitiesForWriting);
             }
 
-            if (_NvoScTermLoad__UCPTtermLoadSeq_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
+            if (_NvoScTermLoad__UCPTtermLoadSeq_BVL != null && _NvoScTermLoad__UCPTtermLoadSeq_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 _NvoScTermLoad__UCPTtermLoadSeq_BVL.Save(ref _entitiesForWriting);
             }
@@ -508,7 +508,7 @@ namespace zenneNor.Business
                 _UCPTelecRegCooling_BVL.Save(ref _entitiesForWriting);
             }
 
-            if (_NviScElHeatEnbl__SCPTpwrUpState_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
+            if (_NviScElHeatEnbl__SCPTpwrUpState_BVL != null && _NviScElHeatEnbl__SCPTpwrUpState_BVL.AccessPermission.Equals(BusinessEnums.DataAccess.Save))
             {
                 // The power-up state is derived from the value at each save. Exactly 0 gives state
                 // 0, and any other value gives state 1. For example, 0 gives 0, 50 gives 1 and -5
