@@ -113,7 +113,10 @@ namespace zenneNor.Business
       // filters by it. It also needs _UCPTconfigState_BV and the send-time and CO2 values fetched
       // above: the function check passes this object in and reads those properties as
       // determinative values.
-      _invalidValue_UCPTconfigState = CheckValteVelFunction();
+      if (_UCPTconfigState_BV != null)
+      {
+        _invalidValue_UCPTconfigState = CheckValteVelFunction();
+      }
     }
 
     /// <summary>
