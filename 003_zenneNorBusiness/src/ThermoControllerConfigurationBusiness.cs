@@ -169,7 +169,8 @@ namespace zenneNor.Business
             _filter = programID;
 
             // prüfen ob das von der Software geladene Config-Plugin dem UCPTconfigState zugeordnet ist
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
 
         }
 
