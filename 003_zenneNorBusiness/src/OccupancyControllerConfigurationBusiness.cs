@@ -1412,7 +1412,8 @@ namespace zenneNor.Business
             _filter = programID;
             // The result is kept so the first CheckRules call reports a mismatch found during
             // loading.
-            _invalidValue_UCPTconfigState = CheckValteVelFunction();
+            if (_UCPTconfigState_BV != null)
+                _invalidValue_UCPTconfigState = CheckValteVelFunction();
         }
 
         private void FetchLNS_NVsCPs(object baseTechSession, IEnumerable<XElement> configNodePlugIn, XElement resourceFileScopes, ConfigData configData, ref EntitiesDiscrepanciesState entitiesDiscrepanciesState, LoginProfile loggedUser)
