@@ -39,11 +39,15 @@ namespace zenneNor.Business
             int nvIndex;
 
             nvIndex = BaseValue.GetConfigPropertyNVIndex("NvoCmSpaceTemp.*", configNodePlugIn);
-            // A zero index means the program file has no NvoCmSpaceTemp. The reading then stays
-            // empty, reads as 0, and the calibration adds the whole measured value to the offset.
+            // A zero index means the program file has no NvoCmSpaceTemp; then no reading is taken
+            // and the calibration stops with an error.
             if (nvIndex != 0)
             {
                 FetchLNS_NV(baseTechSession, nvIndex);
+            }
+            else
+            {
+                throw new ValtevelFachException(LanguageKeys.FormatMessageKey("61", true, "NvoCmSpaceTemp"));
             }
         }
 
