@@ -164,6 +164,19 @@ namespace zenneNor.Tests
             }
         }
 
+        [Theory]
+        [InlineData("LightSensor", "NvoLsLuxLevel__UCPTminDeltaLux", 100f, "192")]
+        [InlineData("TempSensor", "NvoTsTemp__SCPTminDeltaTemp", 0.5f, "191")]
+        public void Sensor_Calibration_RefusedReading_KeepsTheMinDelta(string type, string minDelta, float stored, string noValueMessage)
+        {
+            // Device 2 reads "no value": the calibration is refused, and the min delta zeroed for the reading is written back.
+            object session; string filter;
+            Get(type, 2, out session, out filter);
+            var refused = Assert.Throws<TargetInvocationException>(() => Business(type, "Calibration").GetMethod("Calibrate").Invoke(null, new object[] { BusinessEnums.TechType.LNS, session, Data(type), filter, Admin, 20f }));
+            Assert.Contains("key=\"" + noValueMessage + "\"", Shown(refused));
+            Assert.Equal(stored, Convert.ToSingle(Value(Get(type, 2, out session, out filter), minDelta)), 3);
+        }
+
         [Fact]
         public void CommandModule_FanStages_SetTheStartValues()
         {
