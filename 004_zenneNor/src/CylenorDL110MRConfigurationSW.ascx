@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CylenorDL110MRConfigurationSW.aspx.cs" Inherits="zenneNor.CylenorDL110MRConfigurationSW" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CylenorDL110MRConfigurationSW.ascx.cs" Inherits="zenneNor.CylenorDL110MRConfigurationSW" %>
 <%@ Register TagPrefix="uc" TagName="SoftwareConfigurationObject" Src="~/SoftwareConfigurationObject.ascx" %>
 <div id="mainBodyContent" runat="server">
   <act:TabContainer ID="tcSWMain" runat="server">

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="DirectorAppMultipleDevcesActions.ascx.cs" Inherits="zenneNor.DirectorAppMultipleDevicesAction" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="DirectorAppMultipleDevicesAction.ascx.cs" Inherits="zenneNor.DirectorAppMultipleDevicesAction" %>
 <%@ Register TagPrefix="uc" TagName="InProgress" Src="~/InProgress.ascx" %>
 <div id="mainBodyContent" runat="server" class="directorAppMultipleDevicesAction">
     <p><asp:Label ID="lInfo" runat="server" /></p>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="GroupControl.ascx.cs" Inherits="zenneNor.GroupController" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="GroupController.ascx.cs" Inherits="zenneNor.GroupController" %>
 <%@ Register TagPrefix="uc" TagName="Menu" Src="~/Menu.ascx" %>
 <%@ Register TagPrefix="uc" TagName="KeepSessionAlive" Src="~/KeepSessionAlive.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DeviceInformation" Src="~/DeviceInformation.ascx" %>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LampActuator.aspx.cs" Inherits="zenneNor.LampActuator" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="LampActuator.ascx.cs" Inherits="zenneNor.LampActuator" %>
 <%@ Register TagPrefix="uc" TagName="Menu" Src="~/Menu.ascx" %>
 <%@ Register TagPrefix="uc" TagName="KeepSessionAlive" Src="~/KeepSessionAlive.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DeviceInformation" Src="~/DeviceInformation.ascx" %>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="OccupancySensor.aspx.cs" Inherits="zenneNor.OccupancySensor" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="OccupancySensor.ascx.cs" Inherits="zenneNor.OccupancySensor" %>
 <%@ Register TagPrefix="uc" TagName="Menu" Src="~/Menu.ascx" %>
 <%@ Register TagPrefix="uc" TagName="KeepSessionAlive" Src="~/KeepSessionAlive.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DeviceInformation" Src="~/DeviceInformation.ascx" %>

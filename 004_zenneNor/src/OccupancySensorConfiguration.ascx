@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="OccupancySensorConfiguration.aspx.cs" Inherits="zenneNor.OccupancySensorConfiguration" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="OccupancySensorConfiguration.ascx.cs" Inherits="zenneNor.OccupancySensorConfiguration" %>
 <%@ Register TagPrefix="uc" TagName="StateBar" Src="~/StateBar.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ValteVelFunction" Src="~/ValteVelFunction.ascx" %>
 <%@ Register TagPrefix="uc" TagName="Protocol" Src="~/Protocol.ascx" %>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="ThermoControllerConfiguration.aspx.cs" Inherits="zenneNor.ThermoControllerConfiguration" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="ThermoControllerConfiguration.ascx.cs" Inherits="zenneNor.ThermoControllerConfiguration" %>
 <%@ Register TagPrefix="uc" TagName="StateBar" Src="~/StateBar.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ValteVelFunction" Src="~/ValteVelFunction.ascx" %>
 <%@ Register TagPrefix="uc" TagName="Protocol" Src="~/Protocol.ascx" %>
