@@ -278,7 +278,7 @@ namespace zenneNor.Business
 
         public enum ScenePanelFunction : byte
         {
-            ScenvalteVelling = 0,
+            SceneControlling = 0,
             UserDefined = 255
         }
 

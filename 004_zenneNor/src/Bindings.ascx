@@ -5,7 +5,7 @@
   <div id="divAsyncLoader" runat="server">
     <asp:Label ID="lAsyncLoader" runat="server" /><br />
 </div>
-  <div id="divAsyncBindings" runat="server" class="HidvalteVel">
+  <div id="divAsyncBindings" runat="server" class="HideControl">
     <asp:Label ID="lAsyncBindings" runat="server" /><br />
 </div>
   <div id="divTargets" runat="server">

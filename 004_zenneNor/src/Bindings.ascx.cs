@@ -253,7 +253,7 @@ namespace zenneNor
 
     private void HideAsyncs(HtmlGenericControl control)
     {
-      control.Attributes["class"] = "HidvalteVel";
+      control.Attributes["class"] = "HideControl";
       this.divTargets.Visible = true;
     }
 

@@ -27,10 +27,10 @@
                         <td runat="server"><asp:TextBox ID="txtPath" runat="server" ReadOnly="true" /></td>
                     </tr>
                 </table>
-                <div id="divAsyncLoader" runat="server" class="HidvalteVel" style="display:none">
+                <div id="divAsyncLoader" runat="server" class="HideControl" style="display:none">
                     <asp:Label ID="lAsyncLoader" runat="server" />
                 </div>
-                <div id="divAsyncTransfer" runat="server" class="HidvalteVel" style="display:none">
+                <div id="divAsyncTransfer" runat="server" class="HideControl" style="display:none">
                     <asp:Label ID="lAsyncTransfer" runat="server" />
                     <div id="divProgressBarBorder" runat="server" class="progressBarBorder">
                         <div id="divProgressBar" runat="server" class="progressBar" style="width:0px"></div>

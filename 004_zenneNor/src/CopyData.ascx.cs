@@ -267,7 +267,7 @@ namespace zenneNor
         {
             // Hides the transfer overlay with CSS and shows the tree again; used on every path
             // that ends the copy without completion.
-            divAsyncTransfer.Attributes["class"] = "HidvalteVel";
+            divAsyncTransfer.Attributes["class"] = "HideControl";
             divTargets.Visible = true;
         }
         #endregion

@@ -112,12 +112,12 @@ namespace zenneNor
 			// The client scripts are registered on every request, postbacks included. The
 			// attributes below persist in view state, so they are set only on the first load.
 			WebUtilities.GenerateScriptRefreshGridViewSelectedRows(Page, gvDevices.ClientID, "cbSelected");
-			WebUtilities.GenerateScriptHidvalteVelOnDocumentClickMethodWithParams(Page, mDevicesActions.ClientID);
+			WebUtilities.GenerateScriptHideControlOnDocumentClickMethodWithParams(Page, mDevicesActions.ClientID);
 			if (!Page.IsPostBack)
 			{
 				// Shows the in-progress overlay in the browser before the delete postback starts.
 				bDoDelete.OnClientClick = WebUtilities.GetShowInProgressMethodWithParams(divInProgress.ClientID, mainBodyContent.ClientID);
-				mDevicesActions.Attributes.Add("onclick", "hidvalteVelOnDocumentClick");
+				mDevicesActions.Attributes.Add("onclick", "hideControlOnDocumentClick");
 				divButtonDevicesActions.Attributes.Add("onclick", WebUtilities.GetShowControlMethodWithParams(mDevicesActions.ClientID));
 			}
 		}

@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="uc" TagName="StateBar" Src="~/StateBar.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ValteVelFunction" Src="~/ValteVelFunction.ascx" %>
 <%@ Register TagPrefix="uc" TagName="Protocol" Src="~/Protocol.ascx" %>
-<style type="text/css">.HidvalteVelByAccessPermission, .HidvalteVelByInternalDependencies { display: none; }</style>
+<style type="text/css">.HideControlByAccessPermission, .HideControlByInternalDependencies { display: none; }</style>
 <div id="mainBodyContent" runat="server" class="configuration">
     <uc:StateBar ID="ucStateBar" runat="server" />
     <act:TabContainer ID="tcMain" runat="server" OnActiveTabChanged="tcMain_ActiveTabChanged">

@@ -3,7 +3,7 @@
 <%@ Register TagPrefix="uc" TagName="ValteVelSystem" Src="~/ValteVelSystem.ascx" %>
 <%@ Register TagPrefix="uc" TagName="GraphicsValteVelFunctionsSCC" Src="~/GraphicsValteVelFunctionsSCC.ascx" %>
 <%@ Register TagPrefix="uc" TagName="Protocol" Src="~/Protocol.ascx" %>
-<style type="text/css">.HidvalteVelByAccessPermission, .HidvalteVelByInternalDependencies { display: none; }</style>
+<style type="text/css">.HideControlByAccessPermission, .HideControlByInternalDependencies { display: none; }</style>
 <div id="mainBodyContent" runat="server" class="configuration">
     <uc:StateBar ID="ucStateBar" runat="server" />
     <act:TabContainer ID="tcMain" runat="server" OnActiveTabChanged="tcMain_ActiveTabChanged">

@@ -18,9 +18,9 @@ namespace zenneNor
         public const string GruppeAbstandRechts = "&nbsp;&nbsp;";
 
         // indentifiziert die Controls, deren Wert aufgrund der Zugriffsrechte auf 'hidden gesetzt wird
-        private const string CssClass_HiddenByAccessPermission = " HidvalteVelByAccessPermission";
+        private const string CssClass_HiddenByAccessPermission = " HideControlByAccessPermission";
         // indentifiziert die Controls, deren Wert aufgrund der internen Abhängigkeiten auf 'hidden gesetzt wird        
-        private const string CssClass_HiddenByInternalDependencies = " HidvalteVelByInternalDependencies";
+        private const string CssClass_HiddenByInternalDependencies = " HideControlByInternalDependencies";
 
         #region private Methode(n) für die (Session) Variabelen
 
@@ -216,12 +216,12 @@ namespace zenneNor
             return string.Format(script, parameters);
         }
 
-        public static void GenerateScriptHidvalteVelOnDocumentClickMethodWithParams(Page oPage, string oControlClientID)
+        public static void GenerateScriptHideControlOnDocumentClickMethodWithParams(Page oPage, string oControlClientID)
         {
-            var script = "initHidvalteVelOnDocumentClick({0});";
+            var script = "initHideControlOnDocumentClick({0});";
             var parameters = new string[] { "document.getElementById('" + oControlClientID + "')" };
             string scriptFinal = string.Format(script, parameters);
-            ScriptManager.RegisterStartupScript(oPage, oPage.GetType(), "InitHidvalteVelOnDocumentClick_" + oControlClientID, scriptFinal, true);
+            ScriptManager.RegisterStartupScript(oPage, oPage.GetType(), "InitHideControlOnDocumentClick_" + oControlClientID, scriptFinal, true);
         }
 
         public static void SelectValue(DropDownList ddl, string value)
@@ -511,10 +511,10 @@ namespace zenneNor
             control.Enabled = accessPermission.Equals(BusinessEnums.DataAccess.Save);
         }
 
-        public static void InitControlAccessPermission(WebControl control, WebControl sourcvalteVelAccessPermission)
+        public static void InitControlAccessPermission(WebControl control, WebControl sourceControlAccessPermission)
         {
-            InitControlAccessPermission(control, IsVisibleByAccessPermission(sourcvalteVelAccessPermission));
-            control.Enabled = sourcvalteVelAccessPermission.Enabled;
+            InitControlAccessPermission(control, IsVisibleByAccessPermission(sourceControlAccessPermission));
+            control.Enabled = sourceControlAccessPermission.Enabled;
         }
 
         public static bool InitControlAccessPermission(WebControl control, BusinessEnums.DataAccess accessPermission, bool alreadyVisible)
@@ -550,9 +550,9 @@ namespace zenneNor
             }
         }
 
-        public static void InitControlAccessPermission(HtmlTableRow control, WebControl sourcvalteVelAccessPermission)
+        public static void InitControlAccessPermission(HtmlTableRow control, WebControl sourceControlAccessPermission)
         {
-            InitControlAccessPermission(control, IsVisibleByAccessPermission(sourcvalteVelAccessPermission));
+            InitControlAccessPermission(control, IsVisibleByAccessPermission(sourceControlAccessPermission));
         }
 
         public static void InitControlAccessPermission(HtmlTableRow control, bool visible)

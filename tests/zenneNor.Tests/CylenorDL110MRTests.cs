@@ -58,7 +58,7 @@ namespace zenneNor.Tests
         {
             var page = SoftwareConfiguration(site.Open(Url));
             Assert.Matches("id=\"[^\"]*_trSwitch9\">", page.Html);
-            Assert.Matches("id=\"[^\"]*_trSwitch1\" class=\"[^\"]*HidvalteVelByInternalDependencies", page.Html);
+            Assert.Matches("id=\"[^\"]*_trSwitch1\" class=\"[^\"]*HideControlByInternalDependencies", page.Html);
             Assert.Equal("Switch9", page.Value("ucSwitch9$txtName"));
 
             page.Set("ucSwitch9$txtName", "TasterRaumB").Click("bApply");

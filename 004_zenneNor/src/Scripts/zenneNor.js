@@ -140,7 +140,7 @@ function showControl(control) {
 }
 
 // A click anywhere outside the control hides it (used for the devices' action menu).
-function initHidvalteVelOnDocumentClick(control) {
+function initHideControlOnDocumentClick(control) {
     if (!control) { return; }
     if (!zn_hideOnDocumentClick.installed) {
         zn_hideOnDocumentClick.installed = true;
@@ -158,7 +158,7 @@ function initHidvalteVelOnDocumentClick(control) {
 }
 
 // Named as an onclick attribute value; the document handler above does the work.
-function hidvalteVelOnDocumentClick() { }
+function hideControlOnDocumentClick() { }
 
 // Same handler for mouseover and mouseout: shows the row's menu, hides it again.
 function GridMenuHighlight(divMenu, e) {
