@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
-using _BaseApplication = System.Object;
-using _BaseSession = System.Object;
-using _TechClass = Echelon.LNS.Interop.LcaConfigProperties;
-using XmlClass = System.Xml.Linq.XElement;
 
 // Business Class as Presentation Model
 
@@ -99,7 +95,7 @@ namespace zenneNor.Business
         /// </summary>
         public static SpaceComfortControllerConfigurationBusiness Get(BusinessEnums.TechType techType,
             NameValueCollection initParams, ConfigData configData,
-            ref _BaseApplication baseTechApplication, ref _BaseSession baseTechSession,
+            ref object baseTechApplication, ref object baseTechSession,
             ref EntitiesDiscrepanciesState entitiesDiscrepanciesState,
             ref string filter, LoginProfile loggedUser)
         {
@@ -127,7 +123,7 @@ namespace zenneNor.Business
 
         //------------------------------------------------------------------------------
 
-        public void Save(BusinessEnums.TechType techType, ref _BaseSession baseTechSession)
+        public void Save(BusinessEnums.TechType techType, ref object baseTechSession)
         {
             try
             {
