@@ -8,9 +8,6 @@ using System.Xml.Linq;
 
 using zenneNor.Business;
 
-using AC = AjaxControlToolkit;
-using PI = zenneNor;
-
 namespace zenneNor
 {
     /// <summary>

@@ -1,9 +1,6 @@
 using System;
 using System.Web.UI.WebControls;
 
-using AC = AjaxControlToolkit;
-
-using PI = zenneNor;
 using zenneNor.Business;
 
 namespace zenneNor
