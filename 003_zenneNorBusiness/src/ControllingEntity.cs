@@ -297,9 +297,9 @@ namespace zenneNor.Business
 
             // The MR configuration has two rooms, so wall module, occupancy and space temperature
             // keys carry a room suffix.
-            CylenorDL110MRConfigurationBusiness configuration_210MR = businessObject as CylenorDL110MRConfigurationBusiness;
+            CylenorDL110MRConfigurationBusiness configuration_110MR = businessObject as CylenorDL110MRConfigurationBusiness;
 
-            if(configuration_210MR != null)
+            if(configuration_110MR != null)
             {
                 string hvac = string.Empty;
 
@@ -307,49 +307,49 @@ namespace zenneNor.Business
                 {
                     case "nvoCmSpaceTemp_1":
                         {
-                            Available = BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType, BusinessEnums.WallModuleType.DWM11rH) ||
-                                        BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType, BusinessEnums.WallModuleType.DWM20) ||
-                                        BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType, BusinessEnums.WallModuleType.DWM21) ||
-                                        BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType, BusinessEnums.WallModuleType.DWM21rH);
+                            Available = BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType, BusinessEnums.WallModuleType.DWM11rH) ||
+                                        BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType, BusinessEnums.WallModuleType.DWM20) ||
+                                        BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType, BusinessEnums.WallModuleType.DWM21) ||
+                                        BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType, BusinessEnums.WallModuleType.DWM21rH);
                             Channel = LanguageKeys.FormatMessageKey("66");
                             return;
                         }
                     case "nvoCmSpaceTemp_2":
                         {
-                            Available = BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM11rH) ||
-                                        BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM20) ||
-                                        BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM21) ||
-                                        BusinessEnums.IsEqualTo(configuration_210MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM21rH);
+                            Available = BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM11rH) ||
+                                        BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM20) ||
+                                        BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM21) ||
+                                        BusinessEnums.IsEqualTo(configuration_110MR.WallModuleType_B, BusinessEnums.WallModuleType.DWM21rH);
                             Channel = LanguageKeys.FormatMessageKey("67");
                             return;
                         }
                     case "nvoOsOccSensor_1":
                         {
-                            Available = !BusinessEnums.IsEqualTo(configuration_210MR.MultisensorType, BusinessEnums.MultisensorType.None);
+                            Available = !BusinessEnums.IsEqualTo(configuration_110MR.MultisensorType, BusinessEnums.MultisensorType.None);
                             Channel = LanguageKeys.FormatMessageKey("68");
                             return;
                         }
                     case "nvoOsOccSensor_2":
                         {
-                            Available = !BusinessEnums.IsEqualTo(configuration_210MR.MultisensorType_B, BusinessEnums.MultisensorType.None);
+                            Available = !BusinessEnums.IsEqualTo(configuration_110MR.MultisensorType_B, BusinessEnums.MultisensorType.None);
                             Channel = LanguageKeys.FormatMessageKey("69");
                             return;
                         }
                     case "nvoAqAirQuality":
                         {
-                            Available = BaseLNSEnums.IsEqualTo(configuration_210MR.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.AIT_AIR_QUALITY);
+                            Available = BaseLNSEnums.IsEqualTo(configuration_110MR.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.AIT_AIR_QUALITY);
                             Channel = LanguageKeys.FormatMessageKey("25");
                             return;
                         }
                     case "nvoRhRelHumidity_1":
                         {
-                            Available = BaseLNSEnums.IsEqualTo(configuration_210MR.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.AIT_REL_HUMIDITY);
+                            Available = BaseLNSEnums.IsEqualTo(configuration_110MR.UCPTanalogInputConfig_Io_Type, BaseLNSEnums.Analog_Input_Type_T.AIT_REL_HUMIDITY);
                             Channel = LanguageKeys.FormatMessageKey("25");
                             return;
                         }
                     case "nvoTsTemp_1":
                         {
-                            Available = !BusinessEnums.IsEqualTo(configuration_210MR.UCPTtempSensType1, BaseLNSEnums.Temp_Sensor_Type_T.TST_NUL);
+                            Available = !BusinessEnums.IsEqualTo(configuration_110MR.UCPTtempSensType1, BaseLNSEnums.Temp_Sensor_Type_T.TST_NUL);
                             Channel = LanguageKeys.FormatMessageKey("38", false, "1");
                             return;
                         }
@@ -357,53 +357,53 @@ namespace zenneNor.Business
                         {
                             // Unlike the single-room case, sensor 2 depends only on its own sensor
                             // type, not on the analog input type.
-                            Available = !BusinessEnums.IsEqualTo(configuration_210MR.UCPTtempSensType2, BaseLNSEnums.Temp_Sensor_Type_T.TST_NUL);
+                            Available = !BusinessEnums.IsEqualTo(configuration_110MR.UCPTtempSensType2, BaseLNSEnums.Temp_Sensor_Type_T.TST_NUL);
                             Channel = LanguageKeys.FormatMessageKey("38", false, "2");
                             return;
                         }
                     case "nvoBiValue_1":
                         {
-                            Available = !(configuration_210MR.UCPTbinaryInputConfig1.Equals((byte)255));
+                            Available = !(configuration_110MR.UCPTbinaryInputConfig1.Equals((byte)255));
                             Channel = LanguageKeys.FormatMessageKey("30", false, "1");
                             return;
                         }
                     case "nvoBiValue_2":
                         {
-                            Available = !(configuration_210MR.UCPTbinaryInputConfig2.Equals((byte)255));
+                            Available = !(configuration_110MR.UCPTbinaryInputConfig2.Equals((byte)255));
                             Channel = LanguageKeys.FormatMessageKey("30", false, "2");
                             return;
                         }
                     case "nvoBiValue_3":
                         {
-                            Available = !(configuration_210MR.UCPTbinaryInputConfig3.Equals((byte)255));
+                            Available = !(configuration_110MR.UCPTbinaryInputConfig3.Equals((byte)255));
                             Channel = LanguageKeys.FormatMessageKey("30", false, "3");
                             return;
                         }
                     case "nvoBiValue_4":
                         {
-                            Available = !(configuration_210MR.UCPTbinaryInputConfig4.Equals((byte)255));
+                            Available = !(configuration_110MR.UCPTbinaryInputConfig4.Equals((byte)255));
                             Channel = LanguageKeys.FormatMessageKey("30", false, "4");
                             return;
                         }
                     case "nvoHvValue_1":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type1, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type1, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
                             Channel = LanguageKeys.FormatMessageKey("37", false, "K1");
                             return;
                         }
                     case "nvoHvValue_2":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type2, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type2, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
                             hvac = "F1";
 
-                            if (BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type2, BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN))
+                            if (BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type2, BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN))
                             {
-                                if (configuration_210MR.UCPThvacOutConfig_Stage_Count1.Equals((byte)3))
+                                if (configuration_110MR.UCPThvacOutConfig_Stage_Count1.Equals((byte)3))
                                 {
                                     hvac = "F1, 2, 3";
                                     StageCount = 3;
                                 }
-                                else if (configuration_210MR.UCPThvacOutConfig_Stage_Count1.Equals((byte)2))
+                                else if (configuration_110MR.UCPThvacOutConfig_Stage_Count1.Equals((byte)2))
                                 {
                                     hvac = "F1, 2";
                                     StageCount = 2;
@@ -417,9 +417,9 @@ namespace zenneNor.Business
                         }
                     case "nvoHvValue_3":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type3, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
-                            if (BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type3, BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN) &&
-                                configuration_210MR.UCPThvacOutConfig_Stage_Count2.Equals((byte)2))
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type3, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            if (BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type3, BaseLNSEnums.Hvac_Out_Type_T.HOT_FAN) &&
+                                configuration_110MR.UCPThvacOutConfig_Stage_Count2.Equals((byte)2))
                             {
                                 hvac = "F2, 3";
                                 StageCount = 2;
@@ -435,32 +435,32 @@ namespace zenneNor.Business
                         }
                     case "nvoHvValue_4":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type4, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type4, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
                             Channel = LanguageKeys.FormatMessageKey("37", false, "F3");
                             return;
                         }
                     case "nvoHvValue_5":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type5, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
-                            hvac = BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type5, BaseLNSEnums.Hvac_Out_Type_T.HOT_3P) ? "Y1, 2" : "Y1";
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type5, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            hvac = BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type5, BaseLNSEnums.Hvac_Out_Type_T.HOT_3P) ? "Y1, 2" : "Y1";
                             Channel = LanguageKeys.FormatMessageKey(hvac.Contains(",") ? "46" : "37", false, hvac);
                             return;
                         }
                     case "nvoHvValue_6":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type6, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type6, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
                             Channel = LanguageKeys.FormatMessageKey("37", false, "Y2");
                             return;
                         }
                     case "nvoHvValue_7":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type7, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type7, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
                             Channel = LanguageKeys.FormatMessageKey("37", false, "Y3");
                             return;
                         }
                     case "nvoHvValue_8":
                         {
-                            Available = !BaseLNSEnums.IsEqualTo(configuration_210MR.UCPThvacOutConfig_Output_Type8, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
+                            Available = !BaseLNSEnums.IsEqualTo(configuration_110MR.UCPThvacOutConfig_Output_Type8, BaseLNSEnums.Hvac_Out_Type_T.HOT_NUL);
                             Channel = LanguageKeys.FormatMessageKey("37", false, "Y4");
                             return;
                         }
