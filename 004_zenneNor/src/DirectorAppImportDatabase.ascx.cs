@@ -78,11 +78,11 @@ namespace zenneNor
                     // A file with the same name already in the temp folder is overwritten.
                     fuImport.PostedFile.SaveAs(EnvironmentHelper.Application.AppTempFolderPath + "\\" + fileName);
                     
-                    object nullclimaBaseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
+                    object baseTechApplication = EnvironmentHelper.Application.CurrentBaseTechApplication;
                     BaseLNSDatabase.Import(EnvironmentHelper.Application.DirectorAppRootPathDatabases, txtDBName.Text,
                                                         EnvironmentHelper.Application.AppTempFolderPath, fileName,
-                                                        ref nullclimaBaseTechApplication);
-                    EnvironmentHelper.Application.CurrentBaseTechApplication = nullclimaBaseTechApplication;
+                                                        ref baseTechApplication);
+                    EnvironmentHelper.Application.CurrentBaseTechApplication = baseTechApplication;
 
                     if (ImportDone != null)
                     {
