@@ -25,8 +25,8 @@ namespace zenneNor
 			object currentBaseTechSession = EnvironmentHelper.Session.CurrentBaseTechSession;
 			// The discrepancy state and filter are not used on this page, but they are filled by
 			// Get and still stored in the session below.
-			Business.EntitiesDiscrepanciesState nouseEntitiesDiscrepanciesState = null;
-			string nouseFilter = string.Empty;
+			Business.EntitiesDiscrepanciesState entitiesDiscrepanciesState = null;
+			string filter = string.Empty;
 			// Get takes the application and session state by ref and may replace them, so the
 			// values it hands back are written to Application and Session right after. Skipping
 			// that write-back would leave the next request working with the old state.
@@ -36,13 +36,13 @@ namespace zenneNor
 				EnvironmentHelper.Application.CurrentPlugInConfigData,
 				ref currentBaseTechApplication,
 				ref currentBaseTechSession,
-				ref nouseEntitiesDiscrepanciesState,
-				ref nouseFilter,
+				ref entitiesDiscrepanciesState,
+				ref filter,
 				EnvironmentHelper.Session.LoggedUser);
 			EnvironmentHelper.Application.CurrentBaseTechApplication = currentBaseTechApplication;
 			EnvironmentHelper.Session.CurrentBaseTechSession = currentBaseTechSession;
-			EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState = nouseEntitiesDiscrepanciesState;
-			EnvironmentHelper.Session.CurrentFilter = nouseFilter;
+			EnvironmentHelper.Session.CurrentEntitiesDiscrepanciesState = entitiesDiscrepanciesState;
+			EnvironmentHelper.Session.CurrentFilter = filter;
 			
 			// Visibility is reset for all controls in the tab container before any data is bound.
 			// This clears state left over from an earlier bind, so the access permission and
