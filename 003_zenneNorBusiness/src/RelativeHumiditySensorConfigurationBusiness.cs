@@ -636,14 +636,14 @@ namespace zenneNor.Business
             string configState = Convert.ToString(_UCPTconfigState_BV.Value);
             BusinessEnums.RelativeHumiditySensorFunction relativeHumiditySensorFunction;
 
-            bool gltg = BusinessEnums.TryConvertToRelativeHumiditySensorFunction(configState, out relativeHumiditySensorFunction);
+            bool converted = BusinessEnums.TryConvertToRelativeHumiditySensorFunction(configState, out relativeHumiditySensorFunction);
             // The entities are fetched for the parsed mode even when parsing failed. In that case
             // the enum holds its default value, and the rules below then treat the mode as not
             // user-defined.
             ValteVelFunctionEntity.FetchValteVelFunctionEntities((byte)relativeHumiditySensorFunction, false, this, _functionsFile, _filter);
             // A user-defined mode is never checked against the functions file. Any other mode, or
             // a value that does not parse, must fit the settings and user group stored there.
-            if (!gltg || !relativeHumiditySensorFunction.Equals(BusinessEnums.RelativeHumiditySensorFunction.UserDefined))
+            if (!converted || !relativeHumiditySensorFunction.Equals(BusinessEnums.RelativeHumiditySensorFunction.UserDefined))
             {
                 string determinantValue = ValteVelFunctionEntity.GetValteVelFunctionDeterminativeValues(this, _functionsFile, _filter, configState);
                 if (!ValteVelFunctionEntity.FunctionFits(_functionsFile, configState, _filter, determinantValue))
