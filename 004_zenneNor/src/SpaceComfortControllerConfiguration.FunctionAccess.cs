@@ -252,33 +252,12 @@ namespace zenneNor
                 BindNVSendenNach2(txtNVSendenNach2.Text);
             }
 
-            #region WebControl holen
-
-            // These are local aliases of the page fields, used only to build the disable chain
-            // below.
-            DropDownList ddlcvNvoScHeatOutputCV = this.ddlNvoScHeatOutputCV;
-            DropDownList ddlcvNvoScHeatOutputType = this.ddlNvoScHeatOutputType;
-            DropDownList ddlcvNvoScSecHeatOutCV = this.ddlNvoScSecHeatOutCV;
-            DropDownList ddlcvNvoScSecHeatOutType = this.ddlNvoScSecHeatOutType;
-            DropDownList ddlcvNvoScAuxHeatOutCV = this.ddlNvoScAuxHeatOutCV;
-            DropDownList ddlcvNvoScAuxHeatOutType = this.ddlNvoScAuxHeatOutType;
-            DropDownList ddlcvNvoScCoolOutputCV = this.ddlNvoScCoolOutputCV;
-            DropDownList ddlcvNvoScCoolOutputType = this.ddlNvoScCoolOutputType;
-            DropDownList ddlcvNvoScSecCoolOutCV = this.ddlNvoScSecCoolOutCV;
-            DropDownList ddlcvNvoScSecCoolOutType = this.ddlNvoScSecCoolOutType;
-            DropDownList ddlcvNvoScAuxCoolOutCV = this.ddlNvoScAuxCoolOutCV;
-            DropDownList ddlcvNvoScAuxCoolOutType = this.ddlNvoScAuxCoolOutType;
-            DropDownList ddlcvNvoScFanSpeedCV = this.ddlNvoScFanSpeedCV;
-            DropDownList ddlcvNvoScFanSpeedType = this.ddlNvoScFanSpeedType;
-
-            #endregion
-
             #region SCPTnvoControllingValuesInternal
 
             // These output value and type lists are always disabled, whatever the access rights or
             // the installed equipment. The assignment chain gives all sixteen lists the same
             // value, false.
-            ddlNvoScDamperCV.Enabled = ddlNvoScDamperType.Enabled = ddlcvNvoScFanSpeedType.Enabled = ddlcvNvoScFanSpeedCV.Enabled = ddlcvNvoScAuxCoolOutType.Enabled = ddlcvNvoScAuxCoolOutCV.Enabled = ddlcvNvoScSecCoolOutType.Enabled = ddlcvNvoScSecCoolOutCV.Enabled = ddlcvNvoScCoolOutputType.Enabled = ddlcvNvoScCoolOutputCV.Enabled = ddlcvNvoScAuxHeatOutType.Enabled = ddlcvNvoScAuxHeatOutCV.Enabled = ddlcvNvoScSecHeatOutType.Enabled = ddlcvNvoScSecHeatOutCV.Enabled = ddlcvNvoScHeatOutputType.Enabled = ddlcvNvoScHeatOutputCV.Enabled = false;
+            ddlNvoScDamperCV.Enabled = ddlNvoScDamperType.Enabled = ddlNvoScFanSpeedType.Enabled = ddlNvoScFanSpeedCV.Enabled = ddlNvoScAuxCoolOutType.Enabled = ddlNvoScAuxCoolOutCV.Enabled = ddlNvoScSecCoolOutType.Enabled = ddlNvoScSecCoolOutCV.Enabled = ddlNvoScCoolOutputType.Enabled = ddlNvoScCoolOutputCV.Enabled = ddlNvoScAuxHeatOutType.Enabled = ddlNvoScAuxHeatOutCV.Enabled = ddlNvoScSecHeatOutType.Enabled = ddlNvoScSecHeatOutCV.Enabled = ddlNvoScHeatOutputType.Enabled = ddlNvoScHeatOutputCV.Enabled = false;
 
             // Send interval 1 is governed by the general maximum send time function.
             if (cbNVSendenNach1.Enabled)
