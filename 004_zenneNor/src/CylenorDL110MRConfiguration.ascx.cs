@@ -324,16 +324,13 @@ namespace zenneNor {
 		/// for every other type.
 		/// </summary>
 		private void InitLanguageAnalogInputMinMaxValueSufix() {
-			// The local names are aliases for the suffix labels. They are not separate controls.
-			var lGruppeAnalogInputMinValueSufix = lAnalogInputMinValueSufix;
-			var lGruppeAnalogInputMaxValueSufix = lAnalogInputMaxValueSufix;
 			// The result depends on the current selection, so this must run again whenever the
 			// analog input type changes.
 			var inputTypeUOM = ToAnalog_Input_Type_T(ddlAnalogInputType.SelectedValue).Equals(Analog_Input_Type_T.AIT_TEMP_SENSOR)
 				? LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("55", true), string.Empty)
 				: LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("56", true), string.Empty);
-			lGruppeAnalogInputMaxValueSufix.Text = inputTypeUOM;
-			lGruppeAnalogInputMinValueSufix.Text = inputTypeUOM;
+			lAnalogInputMaxValueSufix.Text = inputTypeUOM;
+			lAnalogInputMinValueSufix.Text = inputTypeUOM;
 		}
 
 		/// <summary>
