@@ -97,7 +97,7 @@ namespace zenneNor.Business
                 {
                     // Convert.ToSingle throws when the stored value cannot be converted, and
                     // returns 0 for a null stored value.
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item53_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item53_BV.Value);
                 }
             }
 
@@ -211,7 +211,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item63_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item63_BV.Value);
                 }
             }
 
@@ -321,7 +321,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item73_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item73_BV.Value);
                 }
             }
 
@@ -430,7 +430,7 @@ namespace zenneNor.Business
                 float valor = 0;
                 if (_UCPThvacOutConfig_Item83_BV != null)
                 {
-                    valor = (float)Convert.ToSingle(_UCPThvacOutConfig_Item83_BV.Value);
+                    valor = Convert.ToSingle(_UCPThvacOutConfig_Item83_BV.Value);
                 }
 
                 return valor;
@@ -686,7 +686,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item24_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item24_BV.Value);
                 }
             }
 
@@ -796,7 +796,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item44_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item44_BV.Value);
                 }
             }
 
@@ -906,7 +906,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item54_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item54_BV.Value);
                 }
             }
 
@@ -1016,7 +1016,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item64_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item64_BV.Value);
                 }
             }
 
@@ -1126,7 +1126,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item74_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item74_BV.Value);
                 }
             }
 
@@ -1233,7 +1233,7 @@ namespace zenneNor.Business
                 float valor = 0;
                 if (_UCPThvacOutConfig_Item84_BV != null)
                 {
-                    valor = (float)Convert.ToSingle(_UCPThvacOutConfig_Item84_BV.Value);
+                    valor = Convert.ToSingle(_UCPThvacOutConfig_Item84_BV.Value);
                 }
 
                 return valor;
@@ -1381,7 +1381,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item25_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item25_BV.Value);
                 }
             }
 
@@ -1491,7 +1491,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item45_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item45_BV.Value);
                 }
             }
 
@@ -1601,7 +1601,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item55_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item55_BV.Value);
                 }
             }
 
@@ -1711,7 +1711,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item65_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item65_BV.Value);
                 }
             }
 
@@ -1977,7 +1977,7 @@ namespace zenneNor.Business
                 }
                 else
                 {
-                    return (float)Convert.ToSingle(_UCPThvacOutConfig_Item26_BV.Value);
+                    return Convert.ToSingle(_UCPThvacOutConfig_Item26_BV.Value);
                 }
             }
 
