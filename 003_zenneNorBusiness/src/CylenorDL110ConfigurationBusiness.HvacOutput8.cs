@@ -94,7 +94,7 @@ namespace zenneNor.Business
             {
                 // The default is 255 rather than 0, so a missing type reads the same as "no type".
                 // The unlink branch in the setter uses the same marker.
-                byte value = 255;
+                byte value = BaseLNSEnums.NO_VALUE;
 
                 if (_UCPThvacOutConfig_Output_Type8_BV != null)
                 {
@@ -120,12 +120,12 @@ namespace zenneNor.Business
                     // The value 255 is the "no type" marker. It is the same value the getter
                     // reports when the type is missing, so writing back what was read on a missing
                     // output is harmless.
-                    if (value.Equals((byte)255))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         // An untyped output is unlinked from the software configuration: object 0
                         // with function 255.
                         UCPToutputMapping_Object8 = 0;
-                        UCPToutputMapping_Function8 = 255;
+                        UCPToutputMapping_Function8 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {

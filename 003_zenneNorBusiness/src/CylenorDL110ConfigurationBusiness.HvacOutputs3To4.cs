@@ -414,7 +414,7 @@ namespace zenneNor.Business
             {
                 // An absent value reads as 0xFF, the same value the setter treats as "no type".
                 // This keeps the reported type consistent with a cleared mapping.
-                byte returnValue = 0xFF;
+                byte returnValue = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type3_BV != null)
                 {
                     // The raw device byte passes through ToHvac_Out_Type_T before it is returned,
@@ -435,10 +435,10 @@ namespace zenneNor.Business
                     // clears the mapping to object 0 with function 0xFF. Any other value,
                     // including an unknown one, maps the output to a software object with function
                     // 0.
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         UCPToutputMapping_Object3 = 0;
-                        UCPToutputMapping_Function3 = 0xFF;
+                        UCPToutputMapping_Function3 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
@@ -1049,7 +1049,7 @@ namespace zenneNor.Business
             {
                 // As for output type 3, an absent value reads as 0xFF, and a present one is passed
                 // through ToHvac_Out_Type_T.
-                byte returnValue = 0xFF;
+                byte returnValue = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type4_BV != null)
                 {
                     returnValue = BaseLNSEnums.ToHvac_Out_Type_T(System.Convert.ToByte(_UCPThvacOutConfig_Output_Type4_BV.Value));
@@ -1061,13 +1061,13 @@ namespace zenneNor.Business
                 if (_UCPThvacOutConfig_Output_Type4_BV != null)
                 {
                     _UCPThvacOutConfig_Output_Type4_BV.Value = value;
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         // This follows the same rule as output type 3: 0xFF clears the mapping to
                         // object 0 with function 0xFF, and every other value maps to a software
                         // object with function 0.
                         UCPToutputMapping_Object4 = 0;
-                        UCPToutputMapping_Function4 = 0xFF;
+                        UCPToutputMapping_Function4 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {

@@ -12,7 +12,7 @@ namespace zenneNor.Business {
             get {
                 // Returns 0xFF when the backing value is missing, so a missing mapping looks the
                 // same as a cleared one.
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function4_BV != null)
                 {
                     // Convert.ToByte throws OverflowException if the stored value is outside 0 to
@@ -57,7 +57,7 @@ namespace zenneNor.Business {
             {
                 // The 0xFF default pairs with object 0, matching the cleared state the output type
                 // setters write.
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function5_BV != null)
                 {
                     rt = Convert.ToByte(_UCPToutputMapping_Function5_BV.Value);
@@ -97,7 +97,7 @@ namespace zenneNor.Business {
         {
             get
             {
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function6_BV != null)
                 {
                     rt = Convert.ToByte(_UCPToutputMapping_Function6_BV.Value);
@@ -137,7 +137,7 @@ namespace zenneNor.Business {
         {
             get
             {
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function7_BV != null)
                 {
                     rt = Convert.ToByte(_UCPToutputMapping_Function7_BV.Value);
@@ -177,7 +177,7 @@ namespace zenneNor.Business {
         {
             get
             {
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function8_BV != null)
                 {
                     rt = Convert.ToByte(_UCPToutputMapping_Function8_BV.Value);
@@ -198,7 +198,7 @@ namespace zenneNor.Business {
         public byte UCPThvacOutConfig_Output_Type1
         {
             get {
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type1_BV != null)
                 {
                     // The raw stored byte is passed through ToHvac_Out_Type_T before it is
@@ -217,13 +217,13 @@ namespace zenneNor.Business {
                     // 0xFF marks the output as unused. Its mapping is cleared: object 0 and
                     // function 0xFF, the same values the mapping getters return when their backing
                     // value is missing.
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         // The mapping is updated only after the type is written, and only when the
                         // type's backing value exists. If the type is unavailable, neither the
                         // type nor the mapping changes.
                         this.UCPToutputMapping_Object1 = 0;
-                        this.UCPToutputMapping_Function1 = 0xFF;
+                        this.UCPToutputMapping_Function1 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
@@ -577,7 +577,7 @@ namespace zenneNor.Business {
         public byte UCPThvacOutConfig_Output_Type2
         {
             get {
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type2_BV != null)
                 {
                     // Mapped through ToHvac_Out_Type_T; a missing value reads 0xFF, which
@@ -593,10 +593,10 @@ namespace zenneNor.Business {
 
                     // Same rule as output 1: 0xFF clears mapping 2, any other value binds it to
                     // _softwareConfigurationObjectsIndexes[1].
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         this.UCPToutputMapping_Object2 = 0;
-                        this.UCPToutputMapping_Function2 = 0xFF;
+                        this.UCPToutputMapping_Function2 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
@@ -1098,7 +1098,7 @@ namespace zenneNor.Business {
         public byte UCPThvacOutConfig_Output_Type3
         {
             get {
-                byte rt = 0xFF;
+                byte rt = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type3_BV != null)
                 {
                     // Mapped through ToHvac_Out_Type_T like outputs 1 and 2; a missing value reads
@@ -1114,10 +1114,10 @@ namespace zenneNor.Business {
                     
                     // Same rule: 0xFF clears mapping 3, any other value binds it to
                     // _softwareConfigurationObjectsIndexes[2].
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         this.UCPToutputMapping_Object3 = 0;
-                        this.UCPToutputMapping_Function3 = 0xFF;
+                        this.UCPToutputMapping_Function3 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {

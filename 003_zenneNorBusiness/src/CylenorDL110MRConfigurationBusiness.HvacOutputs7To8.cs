@@ -194,7 +194,7 @@ namespace zenneNor.Business
                 // When the value is unbound the getter returns 0xFF, the same byte the setter
                 // treats as clearing the mapping. A missing value therefore reads like an unmapped
                 // output.
-                byte Entry = 0xFF;
+                byte Entry = BaseLNSEnums.NO_VALUE;
                 // The stored value is narrowed with Convert.ToByte, which throws OverflowException
                 // outside 0 to 255. The result then passes through ToHvac_Out_Type_T, so the
                 // getter can return something other than the raw byte that was written.
@@ -212,10 +212,10 @@ namespace zenneNor.Business
                     // Writing 0xFF unmaps output 7: the mapping object goes to 0 and the function
                     // to 0xFF, so nothing stays bound to a software object. Any other value binds
                     // it to the object index at position 6, with function 0.
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         UCPToutputMapping_Object7 = 0;
-                        UCPToutputMapping_Function7 = 0xFF;
+                        UCPToutputMapping_Function7 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
@@ -582,7 +582,7 @@ namespace zenneNor.Business
             {
                 // The unbound default is 0xFF, as for output 7. The conversion through
                 // ToHvac_Out_Type_T means a read may differ from the value last written.
-                byte Entry = 0xFF;
+                byte Entry = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type8_BV != null) Entry = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(_UCPThvacOutConfig_Output_Type8_BV.Value));
                 return Entry;
             }
@@ -595,10 +595,10 @@ namespace zenneNor.Business
                     _UCPThvacOutConfig_Output_Type8_BV.Value = value;
                     // Same rule as output 7: 0xFF clears the mapping, with object 0 and function
                     // 0xFF, and any other type maps output 8 to a software object.
-                    if (value.Equals((byte)0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         UCPToutputMapping_Object8 = 0;
-                        UCPToutputMapping_Function8 = 0xFF;
+                        UCPToutputMapping_Function8 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {

@@ -1398,7 +1398,7 @@ namespace zenneNor.Business
             get
             {
                 // The Function entries default to 255, while the Object entries default to 0.
-                System.Byte _UCPToutputMapping_Function1Local = 255;
+                System.Byte _UCPToutputMapping_Function1Local = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function1_BV != null)
                     _UCPToutputMapping_Function1Local = System.Convert.ToByte(_UCPToutputMapping_Function1_BV.Value);
                 return _UCPToutputMapping_Function1Local;
@@ -1446,7 +1446,7 @@ namespace zenneNor.Business
             get
             {
                 // 255 is the default when the backing value is missing.
-                System.Byte _UCPToutputMapping_Function2Local = 255;
+                System.Byte _UCPToutputMapping_Function2Local = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function2_BV != null)
                     _UCPToutputMapping_Function2Local = System.Convert.ToByte(_UCPToutputMapping_Function2_BV.Value);
                 return _UCPToutputMapping_Function2Local;
@@ -1494,7 +1494,7 @@ namespace zenneNor.Business
             get
             {
                 // 255 is the default when the backing value is missing.
-                System.Byte _UCPToutputMapping_Function3Local = 255;
+                System.Byte _UCPToutputMapping_Function3Local = BaseLNSEnums.NO_VALUE;
                 if (_UCPToutputMapping_Function3_BV != null)
                     _UCPToutputMapping_Function3Local = System.Convert.ToByte(_UCPToutputMapping_Function3_BV.Value);
                 return _UCPToutputMapping_Function3Local;
