@@ -108,8 +108,8 @@ namespace zenneNor.Business
                     // field is missing. Choosing it unmaps the output: object 0 and function 0xFF.
                     if (value.Equals(0xFF))
                     {
-                        UCPToutputMapping_Object5 = Convert.ToByte(0);
-                        UCPToutputMapping_Function5 = Convert.ToByte(0xFF);
+                        UCPToutputMapping_Object5 = 0;
+                        UCPToutputMapping_Function5 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
@@ -120,7 +120,7 @@ namespace zenneNor.Business
                         UCPToutputMapping_Object5 = _softwareConfigurationObjectsIndexes[4];
                         // Function 0 goes with a mapped object, and 0xFF goes with an unmapped
                         // one. Keep the two branches paired if either changes.
-                        UCPToutputMapping_Function5 = Convert.ToByte(0);
+                        UCPToutputMapping_Function5 = 0;
                     }
 
                 }
@@ -562,15 +562,15 @@ namespace zenneNor.Business
                     // function 0xFF.
                     if (value.Equals(0xFF))
                     {
-                        UCPToutputMapping_Object6 = Convert.ToByte(0);
-                        UCPToutputMapping_Function6 = Convert.ToByte(0xFF);
+                        UCPToutputMapping_Object6 = 0;
+                        UCPToutputMapping_Function6 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
                         // Output 6 uses entry 5 of the zero-based index list. The list must be
                         // long enough, or this throws.
                         UCPToutputMapping_Object6 = _softwareConfigurationObjectsIndexes[5];
-                        UCPToutputMapping_Function6 = Convert.ToByte(0);
+                        UCPToutputMapping_Function6 = 0;
                     }
 
                 }
@@ -968,15 +968,15 @@ namespace zenneNor.Business
                     // function 0xFF.
                     if (value.Equals(0xFF))
                     {
-                        UCPToutputMapping_Object7 = Convert.ToByte(0);
-                        UCPToutputMapping_Function7 = Convert.ToByte(0xFF);
+                        UCPToutputMapping_Object7 = 0;
+                        UCPToutputMapping_Function7 = BaseLNSEnums.NO_VALUE;
                     }
                     else
                     {
                         // Output 7 uses entry 6 of the zero-based index list. The list must be
                         // long enough, or this throws.
                         UCPToutputMapping_Object7 = _softwareConfigurationObjectsIndexes[6];
-                        UCPToutputMapping_Function7 = Convert.ToByte(0);
+                        UCPToutputMapping_Function7 = 0;
                     }
 
                 }
