@@ -87,7 +87,7 @@ namespace zenneNor.Business
                 // 0xFF is returned when the field is missing, so an unavailable output reads the
                 // same as one set to "no output type". Use the IsAvailable property to tell the
                 // two apart.
-                Byte value_ = 0xFF;
+                Byte value_ = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type5_BV != null)
                 {
                     // The raw byte goes through ToHvac_Out_Type_T before it is returned, so
@@ -106,7 +106,7 @@ namespace zenneNor.Business
                     _UCPThvacOutConfig_Output_Type5_BV.Value = value;
                     // 0xFF is the "no output type" value, the same one the getter returns when the
                     // field is missing. Choosing it unmaps the output: object 0 and function 0xFF.
-                    if (value.Equals(0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         UCPToutputMapping_Object5 = 0;
                         UCPToutputMapping_Function5 = BaseLNSEnums.NO_VALUE;
@@ -543,7 +543,7 @@ namespace zenneNor.Business
             {
                 // A missing field reads as 0xFF, the "no output type" value. The raw byte is then
                 // passed through ToHvac_Out_Type_T.
-                Byte value_ = 0xFF;
+                Byte value_ = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type6_BV != null)
                 {
                     value_ = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(_UCPThvacOutConfig_Output_Type6_BV.Value));
@@ -560,7 +560,7 @@ namespace zenneNor.Business
                     _UCPThvacOutConfig_Output_Type6_BV.Value = value;
                     // 0xFF means no output type. Output 6 is then unmapped with object 0 and
                     // function 0xFF.
-                    if (value.Equals(0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         UCPToutputMapping_Object6 = 0;
                         UCPToutputMapping_Function6 = BaseLNSEnums.NO_VALUE;
@@ -949,7 +949,7 @@ namespace zenneNor.Business
             {
                 // A missing field reads as 0xFF, the "no output type" value. The raw byte is then
                 // passed through ToHvac_Out_Type_T.
-                Byte value_ = 0xFF;
+                Byte value_ = BaseLNSEnums.NO_VALUE;
                 if (_UCPThvacOutConfig_Output_Type7_BV != null)
                 {
                     value_ = BaseLNSEnums.ToHvac_Out_Type_T(Convert.ToByte(_UCPThvacOutConfig_Output_Type7_BV.Value));
@@ -966,7 +966,7 @@ namespace zenneNor.Business
                     _UCPThvacOutConfig_Output_Type7_BV.Value = value;
                     // 0xFF means no output type. Output 7 is then unmapped with object 0 and
                     // function 0xFF.
-                    if (value.Equals(0xFF))
+                    if (value.Equals(BaseLNSEnums.NO_VALUE))
                     {
                         UCPToutputMapping_Object7 = 0;
                         UCPToutputMapping_Function7 = BaseLNSEnums.NO_VALUE;
