@@ -28,10 +28,10 @@ namespace zenneNor
             }
 
             // The tab container tcMain is localized here, and the result is handed straight to
-            // ucProtocol. Line 34 reads tValteVelFunction.HeaderText after this call, so moving
+            // ucProtocol. The next statement reads tValteVelFunction.HeaderText after this call, so moving
             // this line further down changes what the next line passes on.
             ucProtocol.InitLanguage(LanguageManager.InitLanguageOfControl(tcMain));
-            // This line must run before line 37, because the graphic binds from
+            // This line must run before ucGraphicsValteVelFunctionsSCC.BindData, because the graphic binds from
             // ucValteVelSystem.SelectedValue and IsAirQualityUsed. Those values belong to the
             // control set up here.
             ucValteVelSystem.InitLanguage(tValteVelFunction.HeaderText, LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("10")));
@@ -52,7 +52,7 @@ namespace zenneNor
             lGraphics_SCC_Stellwerte.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("102"));
 
             // Keys "145" and "146" with true are shared by the heating and cooling graphics, the
-            // group headings at lines 88 and 103, the terminal load labels and the discharge
+            // group headings lGruppeSCCHeizen and lGruppeSCCKuehlen, the terminal load labels and the discharge
             // graphic. All of them show the same text.
             lGraphics_SCC_SollwerteHeizen.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("145", true));
             lGraphics_SCC_SollwerteKuehlen.Text = LanguageManager.ProcessMessage(LanguageKeys.FormatMessageKey("146", true));
