@@ -15,7 +15,7 @@ namespace zenneNor.Tests
             return Path.Combine(Path.GetDirectoryName(thisFile), "..", "..", "004_zenneNor", "src", "XIF", name);
         }
 
-        // Job D7: at most 60 cylenorDL devices per database; the 61st is refused.
+        // Job: at most 60 cylenorDL devices per database; the 61st is refused.
         [Fact]
         public void CreateDevices_The61stDeviceIsRefused()
         {
@@ -42,7 +42,7 @@ namespace zenneNor.Tests
             }
         }
 
-        // Job D9 (service pin): a service pin message while the event is on gives the Neuron ID that
+        // Job (service pin): a service pin message while the event is on gives the Neuron ID that
         // commissions the selected device.
         [Fact]
         public void ServicePin_GivesTheNeuronIdThatCommissionsTheDevice()
@@ -499,7 +499,7 @@ namespace zenneNor.Tests
             Delete(user, name);
         }
 
-        // Job D2 in a browser: "Abbrechen" goes back to the start step by a partial postback. The AJAX client
+        // Job in a browser: "Abbrechen" goes back to the start step by a partial postback. The AJAX client
         // throws on a panel to refresh that is not on the page yet (one inside the start step), so only upMainContent is named.
         [Fact]
         public void D2_CancelByPartialPostBackRefreshesOnlyPanelsOnThePage()
@@ -556,7 +556,7 @@ namespace zenneNor.Tests
             return user;
         }
 
-        // Job D7: devices are created; more than 60 per database are refused.
+        // Job: devices are created; more than 60 per database are refused.
         [Fact]
         public void D7_CreateDevicesAndRefuseThe61st()
         {
@@ -631,7 +631,7 @@ namespace zenneNor.Tests
             Delete(user, name);
         }
 
-        // Job D13: several devices are decommissioned and loaded with the application at once.
+        // Job: several devices are decommissioned and loaded with the application at once.
         [Fact]
         public void D13_DecommissionAndLoadSeveralDevices()
         {
@@ -684,7 +684,7 @@ namespace zenneNor.Tests
             Delete(user, name);
         }
 
-        // Job D16: the language switch shows the wizard in English.
+        // Job: the language switch shows the wizard in English.
         [Fact]
         public void D16_LanguageSwitch()
         {
