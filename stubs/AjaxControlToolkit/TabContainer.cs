@@ -1,5 +1,5 @@
 // Stand-in for AjaxControlToolkit.TabContainer (the AJAX Control Toolkit's tab control).
-// Written from its callers in 004_zenneNor: Tabs, ActiveTab, ActiveTabIndex, ActiveTabChanged.
+// Written from its callers in zenneNor: Tabs, ActiveTab, ActiveTabIndex, ActiveTabChanged.
 // Renders one plain HTML header per visible tab; a click posts back and selects that tab.
 // The active tab index lives in ViewState, so it survives postbacks.
 using System;

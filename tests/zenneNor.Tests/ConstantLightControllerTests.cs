@@ -74,7 +74,7 @@ namespace zenneNor.Tests
     // bound (11 steps), ConstantLightControllerDevice2 none; the lux input holds 450 lx.
     public class ConstantLightControllerCalibrationTests
     {
-        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML", "Config");
+        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML", "Config");
         static readonly ConfigData Files = ConfigData.Create(Load("ConstantLightController.Config.xml"), Load("ConstantLightController.ResourceFileScopes.xml"),
             Load("ConstantLightController.CompatibleDevices.xml"), Load("ConstantLightController.Functions.xml"), false);
         static readonly LoginProfile Admin = LoginProfile.Create(string.Empty, false, false, 0, new NameValueCollection());

@@ -87,7 +87,7 @@ namespace zenneNor.Tests
         [Fact]
         public void J13_ForcingAnOutputWritesItsInputOnlyWhenActivated()
         {
-            string folder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML");
+            string folder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML");
             XElement config(string file) { return XElement.Load(Path.Combine(folder, "Config", "Devices", file)); }
             var initParams = new NameValueCollection { { "Network", "Sample" }, { "Path", "Sample/Room2/cylenorDL110_1" } };
             var configData = ConfigData.Create(config("cylenorDL110.Config.xml"), config("cylenorDL110.ResourceFileScopes.xml"), config("cylenorDL110.Functions.xml"),

@@ -12,7 +12,7 @@ namespace zenneNor.Tests
     {
         private static string XifFile(string name, [CallerFilePath] string thisFile = "")
         {
-            return Path.Combine(Path.GetDirectoryName(thisFile), "..", "..", "004_zenneNor", "src", "XIF", name);
+            return Path.Combine(Path.GetDirectoryName(thisFile), "..", "..", "zenneNor", "src", "XIF", name);
         }
 
         // Job: at most 60 cylenorDL devices per database; the 61st is refused.

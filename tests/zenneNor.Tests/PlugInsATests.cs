@@ -13,7 +13,7 @@ namespace zenneNor.Tests
     /// </summary>
     public class PlugInsATests
     {
-        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML", "Config");
+        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML", "Config");
 
         delegate T GetBusiness<T>(BusinessEnums.TechType techType, NameValueCollection initParams, ConfigData configData,
             ref object application, ref object session, ref EntitiesDiscrepanciesState state, ref string filter, LoginProfile user);

@@ -15,7 +15,7 @@ namespace zenneNor.Tests
     /// </summary>
     public class PlugInsBTests
     {
-        static readonly string XmlFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML");
+        static readonly string XmlFolder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML");
 
         delegate T Getter<T>(BusinessEnums.TechType techType, NameValueCollection initParams, ConfigData configData, ref object application,
             ref object session, ref EntitiesDiscrepanciesState state, ref string filter, LoginProfile loggedUser);

@@ -17,7 +17,7 @@ namespace zenneNor.Tests
     /// </summary>
     public class SensorTests
     {
-        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML", "Config");
+        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML", "Config");
         static readonly LoginProfile Admin = LoginProfile.Create(string.Empty, false, false, 0, new NameValueCollection());
 
         static string Block(string type, int device)

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace zenneNor.Tests
 {
-    // Shared by the page tests: serves the site (004_zenneNor/src) with the IIS Express stand-in on a free
+    // Shared by the page tests: serves the site (zenneNor/src) with the IIS Express stand-in on a free
     // loopback port, the LNS stand-in on a fresh copy of its sample networks, the event log in a temp folder.
     public class SiteFixture : IDisposable
     {
@@ -21,7 +21,7 @@ namespace zenneNor.Tests
         public readonly string Url, Temp, NetworksFolder, EventLogFolder;
         readonly Process server;
 
-        public SiteFixture() : this(Path.Combine(RepoRoot, "004_zenneNor", "src")) { }
+        public SiteFixture() : this(Path.Combine(RepoRoot, "zenneNor", "src")) { }
 
         internal SiteFixture(string webRoot)
         {

@@ -15,7 +15,7 @@ namespace zenneNor.Tests
     /// </summary>
     public class SpaceComfortControllerBusinessTests
     {
-        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML", "Config");
+        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML", "Config");
 
         static XElement Load(string file)
         {

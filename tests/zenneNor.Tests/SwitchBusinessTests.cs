@@ -12,7 +12,7 @@ namespace zenneNor.Tests
     /// </summary>
     public class SwitchBusinessTests
     {
-        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src", "XML", "Config");
+        static readonly string ConfigFolder = Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "XML", "Config");
 
         static SwitchConfigurationBusiness Get(out object session)
         {

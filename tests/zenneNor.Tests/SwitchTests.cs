@@ -201,7 +201,7 @@ namespace zenneNor.Tests
         public void RefusedLoadGuestAndUnsupportedCommand()
         {
             string root = Path.Combine(Path.GetTempPath(), "zenneNor-switch-web-" + Path.GetRandomFileName());
-            Copy(Path.Combine(SiteFixture.RepoRoot, "004_zenneNor", "src"), root);
+            Copy(Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src"), root);
             string config = Path.Combine(root, "Web.config");
             File.WriteAllText(config, File.ReadAllText(config)
                 .Replace("\"PlugIns_AllowRestrictedLoad\" value=\"false\"", "\"PlugIns_AllowRestrictedLoad\" value=\"true\"")
