@@ -1,9 +1,7 @@
 using System;
 using System.Threading;
-using _BaseApplication = System.Object;
-using _BaseSession = System.Object;
-using _TechClass = Echelon.LNS.Interop.LcaConfigProperties;
-using XmlClass = System.Xml.Linq.XElement;
+using Echelon.LNS.Interop;
+using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
@@ -25,20 +23,20 @@ namespace zenneNor.Business
 
         //FetchLNS
         //---------------------------------------------------------------
-        private void FetchLNS(ConfigData configData, _BaseSession baseTechSession, string programID, LoginProfile loggedUser)
+        private void FetchLNS(ConfigData configData, object baseTechSession, string programID, LoginProfile loggedUser)
         {
-            XmlClass configFile = configData.File1;
-            XmlClass resourceFileScopes = configData.File2;
+            XElement configFile = configData.File1;
+            XElement resourceFileScopes = configData.File2;
             var baseClass = (BaseLNSSession)baseTechSession;
-            _TechClass techClass = baseClass.GetConfigProperties();
-            IEnumerable<XmlClass> configNodePlugIn = BaseValue.VerifyLNSInit(techClass, programID, baseClass.Path, configFile.Elements());
+            LcaConfigProperties techClass = baseClass.GetConfigProperties();
+            IEnumerable<XElement> configNodePlugIn = BaseValue.VerifyLNSInit(techClass, programID, baseClass.Path, configFile.Elements());
             _SCPToffsetTemp_BV = BaseValue.Create("SCPToffsetTemp", techClass, configNodePlugIn, resourceFileScopes, loggedUser);
             FetchLNS_NVsCPs(baseTechSession, configNodePlugIn, resourceFileScopes, configData, loggedUser);
         }
 
         //------------------------------------------------------------------------------
 
-        private void FetchLNS_NVsCPs(_BaseSession baseTechSession, IEnumerable<XmlClass> configNodePlugIn, XmlClass resourceFileScopes,
+        private void FetchLNS_NVsCPs(object baseTechSession, IEnumerable<XElement> configNodePlugIn, XElement resourceFileScopes,
             ConfigData configData,
             LoginProfile loggedUser)
         {
@@ -59,7 +57,7 @@ namespace zenneNor.Business
 
         //------------------------------------------------------------------------------
 
-        private void FetchLNS_NV(_BaseSession baseTechSession, int nvIndex)
+        private void FetchLNS_NV(object baseTechSession, int nvIndex)
         {
             // The min delta is set to 0 and saved alone, so the sensor sends a fresh reading
             // during the wait below; the value fetched earlier is kept so it can be put back.
@@ -105,7 +103,7 @@ namespace zenneNor.Business
 
         //Calibrate
         //--------------------------------------------------
-        public static void Calibrate(BusinessEnums.TechType techType, _BaseSession baseTechSession, ConfigData configData, string programID, LoginProfile loggedUser,
+        public static void Calibrate(BusinessEnums.TechType techType, object baseTechSession, ConfigData configData, string programID, LoginProfile loggedUser,
             float measuredTemperature)
         {
             // The offset is changed only for LNS; other tech types do nothing and raise no error.
@@ -165,7 +163,7 @@ namespace zenneNor.Business
         }
 
         //---------------------------------------------------
-        private void SaveLNS(ref _BaseSession baseTechSession)
+        private void SaveLNS(ref object baseTechSession)
         {
             try
             {
