@@ -1283,10 +1283,10 @@ namespace zenneNor.Business
         {
             try
             {
-                GroupControllerConfigurationBusiness htbi = new GroupControllerConfigurationBusiness();
+                GroupControllerConfigurationBusiness configuration = new GroupControllerConfigurationBusiness();
 
                 if (techType == BusinessEnums.TechType.LNS)
-                    htbi.FetchLNS(
+                    configuration.FetchLNS(
                         initParams,
                         configData,
                         ref baseTechApplication,
@@ -1295,7 +1295,7 @@ namespace zenneNor.Business
                         ref filter,
                         loggedUser);
 
-                return htbi;
+                return configuration;
             }
             catch (Exception ex)
             {

@@ -46,35 +46,35 @@ namespace zenneNor.Business
         {
             try
             {
-                LightSensorCalibrationBusiness ncpb = new LightSensorCalibrationBusiness();
+                LightSensorCalibrationBusiness calibration = new LightSensorCalibrationBusiness();
 
                 // Only LNS sessions are handled; any other technology type returns without reading
                 // or writing anything.
                 if (techType == BusinessEnums.TechType.LNS)
                 {
-                    ncpb.FetchLNS(configData, baseTechSession, programID, loggedUser);
+                    calibration.FetchLNS(configData, baseTechSession, programID, loggedUser);
                     try
                     {
-                        ncpb.Calibrate(measuredIllumination);
+                        calibration.Calibrate(measuredIllumination);
                     }
                     catch (Exception ex1)
                     {
                         // The stored settings are put back first, so this save writes the previous
                         // gains and minimum delta back to the device; a failure here is
                         // swallowed so the original exception reaches the caller.
-                        ncpb.NvoLsLuxLevel__UCPTminDeltaLux = ncpb._NvoLsLuxLevel__UCPTminDeltaLux;
-                        ncpb.SCPTgain_Multiplier = ncpb._SCPTgain_Multiplier;
-                        ncpb.SCPTgain_Divisor = ncpb._SCPTgain_Divisor;
+                        calibration.NvoLsLuxLevel__UCPTminDeltaLux = calibration._NvoLsLuxLevel__UCPTminDeltaLux;
+                        calibration.SCPTgain_Multiplier = calibration._SCPTgain_Multiplier;
+                        calibration.SCPTgain_Divisor = calibration._SCPTgain_Divisor;
                         try
                         {
-                            ncpb.SaveLNS(ref baseTechSession);
+                            calibration.SaveLNS(ref baseTechSession);
                         }
                         catch { }
                         throw ex1;
                     }
                     // Reached only after validation passed, so the new gains and the restored
                     // minimum delta are written in one transaction.
-                    ncpb.SaveLNS(ref baseTechSession);
+                    calibration.SaveLNS(ref baseTechSession);
                     BusinessUtilities.SetLastCalibrationValue(baseTechSession);
                 }
             }
