@@ -279,7 +279,7 @@ namespace zenneNor
 		}
 
 		/// <summary>
-		/// Stage 2's box only counts from three stages on. Below that, 127.5 is returned as for
+		/// Stage 2's box counts from two stages on. Below that, 127.5 is returned as for
 		/// stage 1.
 		/// </summary>
 		internal string Stage2_Max
