@@ -122,14 +122,7 @@ namespace zenneNor.Business
             }
             catch
             {
-                this.NvoAqAirQuality__SCPTminDeltaCO2 = this._NvoAqAirQuality__SCPTminDeltaCO2;
-                try
-                {
-                    SaveLNSEntities(true);
-                }
-                catch
-                {
-                }
+                RestoreMinDelta();
                 throw;
             }
             this._NvoAqAirQuality = monitoringEntity.Value;
@@ -376,13 +369,7 @@ namespace zenneNor.Business
                     {
                         // On a calibration failure only the min-delta is written back, leaving the
                         // offset on the device unchanged.
-                        try
-                        {
-                            airQualitySensorCalibrationBusiness.SaveLNSEntities(true);
-                        }
-                        catch
-                        {
-                        }
+                        airQualitySensorCalibrationBusiness.RestoreMinDelta();
 
                         // Rethrowing with "throw ex" resets the stack trace to this line; the
                         // outer catch then wraps it.
@@ -404,14 +391,30 @@ namespace zenneNor.Business
             }
         }
 
+        /// <summary>
+        /// Puts the captured min-delta back and writes it alone. A failed write is ignored, so the
+        /// error that led here is the one the caller sees.
+        /// </summary>
+        private void RestoreMinDelta()
+        {
+            this.NvoAqAirQuality__SCPTminDeltaCO2 = this._NvoAqAirQuality__SCPTminDeltaCO2;
+            try
+            {
+                SaveLNSEntities(true);
+            }
+            catch
+            {
+            }
+        }
+
         private void Calibrate(float measuredAirQuality)
         {
-            // Restores the min-delta value captured before the fetch zeroed it, so the next save
-            // writes the device's original setting back.
-            this.NvoAqAirQuality__SCPTminDeltaCO2 = this._NvoAqAirQuality__SCPTminDeltaCO2;
             // New offset = old offset + (measured − reported). Example: offset 20, device reports
             // 450, measured 500 gives offset 70; a reading higher than measured lowers the offset.
             this.SCPToffsetCO2 = this.SCPToffsetCO2 + measuredAirQuality - this.NvoAqAirQuality;
+            // Restores the min-delta value captured before the fetch zeroed it, so the next save
+            // writes the device's original setting back.
+            this.NvoAqAirQuality__SCPTminDeltaCO2 = this._NvoAqAirQuality__SCPTminDeltaCO2;
 
             if (!this.IsValid)
             {

@@ -59,17 +59,9 @@ namespace zenneNor.Business
                     }
                     catch (Exception ex1)
                     {
-                        // The stored settings are put back first, so this save writes the previous
-                        // gains and minimum delta back to the device; a failure here is
-                        // swallowed so the original exception reaches the caller.
-                        calibration.NvoLsLuxLevel__UCPTminDeltaLux = calibration._NvoLsLuxLevel__UCPTminDeltaLux;
-                        calibration.SCPTgain_Multiplier = calibration._SCPTgain_Multiplier;
-                        calibration.SCPTgain_Divisor = calibration._SCPTgain_Divisor;
-                        try
-                        {
-                            calibration.SaveLNS(ref baseTechSession);
-                        }
-                        catch { }
+                        // The previous gains and minimum delta go back to the device; a failure
+                        // there is swallowed so the original exception reaches the caller.
+                        calibration.RestoreStoredSettings(ref baseTechSession);
                         throw ex1;
                     }
                     // Reached only after validation passed, so the new gains and the restored
@@ -161,14 +153,7 @@ namespace zenneNor.Business
             // about the missing value still surfaces.
             if (String.IsNullOrWhiteSpace(_NvoLsLuxLevel))
             {
-                NvoLsLuxLevel__UCPTminDeltaLux = _NvoLsLuxLevel__UCPTminDeltaLux;
-                SCPTgain_Multiplier = _SCPTgain_Multiplier;
-                SCPTgain_Divisor = _SCPTgain_Divisor;
-                try
-                {
-                    SaveLNS(ref baseTechSession);
-                }
-                catch { }
+                RestoreStoredSettings(ref baseTechSession);
                 throw new ValtevelFachException(LanguageKeys.FormatMessageKey("61", true, me.Name));
             }
 
@@ -176,16 +161,25 @@ namespace zenneNor.Business
             // before the throw; a failed restore is ignored.
             if (_NvoLsLuxLevel.Equals(Convert.ToString(0xFFFF)))
             {
-                NvoLsLuxLevel__UCPTminDeltaLux = _NvoLsLuxLevel__UCPTminDeltaLux;
-                SCPTgain_Multiplier = _SCPTgain_Multiplier;
-                SCPTgain_Divisor = _SCPTgain_Divisor;
-                try
-                {
-                    SaveLNS(ref baseTechSession);
-                }
-                catch { }
+                RestoreStoredSettings(ref baseTechSession);
                 throw new ValtevelFachException(LanguageKeys.FormatMessageKey("192", true));
             }
+        }
+
+        /// <summary>
+        /// Puts the stored minimum delta and gains back and writes them to the device. A failed
+        /// write is ignored, so the error that led here is the one the caller sees.
+        /// </summary>
+        private void RestoreStoredSettings(ref object baseTechSession)
+        {
+            NvoLsLuxLevel__UCPTminDeltaLux = _NvoLsLuxLevel__UCPTminDeltaLux;
+            SCPTgain_Multiplier = _SCPTgain_Multiplier;
+            SCPTgain_Divisor = _SCPTgain_Divisor;
+            try
+            {
+                SaveLNS(ref baseTechSession);
+            }
+            catch { }
         }
 
         private void SaveLNS(ref object baseTechSession)

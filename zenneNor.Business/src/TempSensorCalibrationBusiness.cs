@@ -87,12 +87,7 @@ namespace zenneNor.Business
             // own message.
             if (this._NvoTsTemp.Equals(Convert.ToString(327.67)))
             {
-                NvoTsTemp__SCPTminDeltaTemp = this._NvoTsTemp__SCPTminDeltaTemp;
-                try
-                {
-                    SaveLNSEntities(true);
-                }
-                catch { }
+                RestoreMinDelta();
                 throw new ValtevelFachException(LanguageKeys.FormatMessageKey("191", true));
             }
         }
@@ -123,12 +118,7 @@ namespace zenneNor.Business
                     }
                     catch (Exception e)
                     {
-                        tempClass.NvoTsTemp__SCPTminDeltaTemp = tempClass._NvoTsTemp__SCPTminDeltaTemp;
-                        try
-                        {
-                            tempClass.SaveLNSEntities(true);
-                        }
-                        catch { }
+                        tempClass.RestoreMinDelta();
                         // Rethrowing with "throw e" resets the stack trace, and the outer catch
                         // wraps this error again.
                         throw e;
@@ -160,6 +150,21 @@ namespace zenneNor.Business
             {
                 throw new ValtevelFachException(BrokenRules);
             }
+        }
+
+        //---------------------------------------------------
+        /// <summary>
+        /// Puts the stored min delta back and writes it alone. A failed write is ignored, so the
+        /// error that led here is the one the caller sees.
+        /// </summary>
+        private void RestoreMinDelta()
+        {
+            NvoTsTemp__SCPTminDeltaTemp = this._NvoTsTemp__SCPTminDeltaTemp;
+            try
+            {
+                SaveLNSEntities(true);
+            }
+            catch { }
         }
 
         //---------------------------------------------------
