@@ -195,7 +195,7 @@ namespace zenneNor.Tests
             Assert.Contains("closeWindow();", page.Html);
         }
 
-        // Refused load, a user without Save permission and an unsupported command id: a second site whose
+        // Refused load, a user without Save or Controlling permission and an unsupported command id: a second site whose
         // Web.config restricts loads (PlugIns_AllowRestrictedLoad) and activates the credentials.
         [Fact]
         public void RefusedLoadGuestAndUnsupportedCommand()
@@ -216,6 +216,11 @@ namespace zenneNor.Tests
                 Assert.Contains("SwitchDevice2 / Switch1", guest.Html);
                 Assert.DoesNotContain("bApply", guest.Html);
                 Assert.Null(guest.Value("txtLichtEinschaltwert"));
+
+                // A Guest lacks [Controlling]: cylenorDL110's online data shows access denied and starts no polling.
+                var online = restricted.Open("Default.aspx?PlugInType=1000&Network=Sample&Path=Sample/Room2/cylenorDL110_1&CmdId=22&uc=Guest");
+                Assert.Contains("Sie haben keine Berechtigung für diese Aktion.", online.Html);
+                Assert.DoesNotContain("callPolling(", online.Html);
 
                 Assert.Contains("wird von diesem Plug-in nicht unterstützt", restricted.Open(Url.Replace("CmdId=13", "CmdId=14") + "&uc=Admin").Html);
             }

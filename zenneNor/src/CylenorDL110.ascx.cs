@@ -125,15 +125,16 @@ namespace zenneNor
                         }
                     }
 
-                    // The online-data view is bound only after the visibility checks and only for
-                    // the online-data command id. Its BindData(true) therefore runs even when the
-                    // second check returned false and the access-denied info is shown.
+                    // The online-data view is bound only after the visibility checks, only for
+                    // the online-data command id and only when the second check showed it, so
+                    // it is not bound when the access-denied info is shown instead.
                     ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
 
                     switch (commandId)
                     {
                         case ConstCommandIds.lcaCommandIdControl:
-                            ucCylenorDL110Controlling.BindData(true);
+                            if (ucCylenorDL110Controlling.Visible)
+                                ucCylenorDL110Controlling.BindData(true);
                             break;
                     }
 

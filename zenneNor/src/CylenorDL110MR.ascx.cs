@@ -108,10 +108,10 @@ namespace zenneNor
                 SwitchViewConfiguration();
             }
 
-            // A controlling view is rebound with language init each time it is entered. This also
+            // A controlling view is rebound with language init each time it is shown. This also
             // restarts polling and takes the checkbox state without contacting the device.
             ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
-            if (commandId == ConstCommandIds.lcaCommandIdControl)
+            if (commandId == ConstCommandIds.lcaCommandIdControl && ucCylenorDL110Controlling.Visible)
             {
                 // language has to be changed!
                 ucCylenorDL110Controlling.BindData(true);
