@@ -125,7 +125,8 @@ namespace zenneNor
 
                         case ConstCommandIds.lcaCommandIdMonitor:
 
-                            ucMonitoring.BindData(true);
+                            if (ucMonitoring.Visible)
+                                ucMonitoring.BindData(true);
                             break;
                     }
                     break;

@@ -99,7 +99,7 @@ namespace zenneNor
                     // Monitoring data is bound after visibility is settled, so returning to the
                     // main window while in monitoring mode reloads the live values.
                     ConstCommandIds commandId = EnvironmentHelper.Session.CurrentCommandID;
-                    if (commandId.Equals(ConstCommandIds.lcaCommandIdMonitor))
+                    if (commandId.Equals(ConstCommandIds.lcaCommandIdMonitor) && ucMonitoring.Visible)
                     {
                         ucMonitoring.BindData(true);
                     }

@@ -128,7 +128,8 @@ namespace zenneNor
                         case ConstCommandIds.lcaCommandIdMonitor:
                             // Monitoring is bound with true, as in Get, so the refresh from the
                             // menu goes through the same path.
-                            ucMonitoring.BindData(true);
+                            if (ucMonitoring.Visible)
+                                ucMonitoring.BindData(true);
                             break;
                     }
                     break;

@@ -125,7 +125,8 @@ namespace zenneNor
           ucConstantLightControllerCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
           return;
         case ConstCommandIds.lcaCommandIdMonitor:
-          ucMonitoring.BindData(true);
+          if (ucMonitoring.Visible)
+            ucMonitoring.BindData(true);
           return;
       }
     }

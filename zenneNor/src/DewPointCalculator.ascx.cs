@@ -128,7 +128,8 @@ namespace zenneNor
                     switch (EnvironmentHelper.Session.CurrentCommandID)
                     {
                         case (ConstCommandIds)Enums.CommandId.DewPointCalculatorMonitoring:
-                            ucMonitoring.BindData(true);
+                            if (ucMonitoring.Visible)
+                                ucMonitoring.BindData(true);
                             break;
                         default:
                             break;

@@ -113,13 +113,14 @@ namespace zenneNor
                     }
 
                     // Read again after the visibility checks, because polling was stopped above
-                    // and must be restarted with initial data whenever the current command is
-                    // Monitoring.
+                    // and must be restarted with initial data whenever the monitoring view is
+                    // shown.
                     ConstCommandIds actionCommand = EnvironmentHelper.Session.CurrentCommandID;
                     switch (actionCommand)
                     {
                         case ConstCommandIds.lcaCommandIdMonitor:
-                            this.ucMonitoring.BindData(true);
+                            if (this.ucMonitoring.Visible)
+                                this.ucMonitoring.BindData(true);
                             break;
                     }
 

@@ -133,13 +133,14 @@ namespace zenneNor
 							ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
 						}
 					}
-					// Monitoring data is bound after the visibility decision and depends only on
-					// the session command, not on whether access was granted.
+					// Monitoring data is bound after the visibility decision, for the session's
+					// monitoring command and only when access was granted.
 					ConstCommandIds cmdId = EnvironmentHelper.Session.CurrentCommandID;
 					switch (cmdId)
 					{
 						case ConstCommandIds.lcaCommandIdMonitor:
-							ucMonitoring.BindData(true);
+							if (ucMonitoring.Visible)
+								ucMonitoring.BindData(true);
 							break;
 						default:
 							break;

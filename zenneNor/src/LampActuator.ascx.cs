@@ -107,7 +107,7 @@ namespace zenneNor
 
                     // Monitoring data is bound after the visibility decision, and only when the
                     // session's command is Monitoring, so the polling stopped above is resumed.
-                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
+                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor && ucMonitoring.Visible)
                     {
                         ucMonitoring.BindData(true);
                     }

@@ -107,7 +107,8 @@ namespace zenneNor
                             break;
 
                         case zenneNor.Business.ConstCommandIds.lcaCommandIdMonitor:
-                            ucMonitoring.BindData(true);
+                            if (ucMonitoring.Visible)
+                                ucMonitoring.BindData(true);
                             break;
                     }
                     break;

@@ -120,7 +120,8 @@ namespace zenneNor
                     switch ((ConstCommandIds)EnvironmentHelper.Session.CurrentCommandID)
                     {
                         case ConstCommandIds.lcaCommandIdMonitor:
-                            this.ucMonitoring.BindData(true);
+                            if (this.ucMonitoring.Visible)
+                                this.ucMonitoring.BindData(true);
                             break;
                     }
                     

@@ -132,10 +132,10 @@ namespace zenneNor
                             ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
                         }
 
-                            // Runs whether or not the monitoring view was chosen above, but binds
-                            // only when the session command is the monitoring one; this is what
-                            // resumes live values after a view switch.
-                            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
+                            // Binds only when the session command is the monitoring one and the
+                            // monitoring view was shown above; this is what resumes live values
+                            // after a view switch.
+                            if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor && this.ucMonitoring.Visible)
                             {
                                 this.ucMonitoring.BindData(true);
                             }

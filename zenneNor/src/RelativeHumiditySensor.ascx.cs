@@ -117,7 +117,8 @@ namespace zenneNor
 					this.ucRelativeHumiditySensorCalibration.BindData(this.ucBottomActionBar.ActionStatusID, this.ucBottomActionBar.ActionStatusClientID, this.ucBottomActionBar.ActionAsyncLoaderClientID);
 					return;
 				case Business.ConstCommandIds.lcaCommandIdMonitor:
-					this.ucMonitoring.BindData(true);
+					if (this.ucMonitoring.Visible)
+						this.ucMonitoring.BindData(true);
 					return;
 				default:
 					return;

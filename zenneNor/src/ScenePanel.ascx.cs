@@ -102,7 +102,7 @@ namespace zenneNor
                         }
                     // Monitoring data is loaded only after its view has been made visible. Polling
                     // was stopped above, so this call is what starts the refresh again.
-                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
+                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor && ucMonitoring.Visible)
                     {
                         ucMonitoring.BindData(true);
                     }

@@ -77,9 +77,9 @@ namespace zenneNor
 							ucAccessDeniedInfo.BindData(Enums.AccessDeniedBy.NotSupportedCommandId);
 						}
 					}
-					// This runs after the visibility checks, so the controlling data is bound even
-					// when access was denied by the helper above.
-					if (EnvironmentHelper.Session.CurrentCommandID == zenneNor.Business.ConstCommandIds.lcaCommandIdControl) {
+					// This runs after the visibility checks, so the controlling data is bound only
+					// when the helper above showed the controlling view.
+					if (EnvironmentHelper.Session.CurrentCommandID == zenneNor.Business.ConstCommandIds.lcaCommandIdControl && ucSpaceComfortControllerControlling.Visible) {
 						ucSpaceComfortControllerControlling.BindData(true);
 					}
 					break;

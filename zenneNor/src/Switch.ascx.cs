@@ -103,7 +103,7 @@ namespace zenneNor
                     }
 
                     // redirecionando a chamada da tela para a monitoração, caso ela tenha sido acionada
-                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor)
+                    if (EnvironmentHelper.Session.CurrentCommandID == ConstCommandIds.lcaCommandIdMonitor && ucMonitoring.Visible)
                     {
                         ucMonitoring.BindData(true);
                     }

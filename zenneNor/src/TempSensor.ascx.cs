@@ -112,7 +112,8 @@ namespace zenneNor
 					this.ucTempSensorCalibration.BindData(ucBottomActionBar.ActionStatusID, ucBottomActionBar.ActionStatusClientID, ucBottomActionBar.ActionAsyncLoaderClientID);
 					return;
 				case ConstCommandIds.lcaCommandIdMonitor:
-					this.ucMonitoring.BindData(true);
+					if (this.ucMonitoring.Visible)
+						this.ucMonitoring.BindData(true);
 					return;
 			}
 		}

@@ -76,7 +76,7 @@ namespace zenneNor {
           // Monitoring values are reset after the panel is chosen, because the earlier StopPolling
           // call has just halted it. Without this rebind the view would reappear stale.
           var currentCommand = EnvironmentHelper.Session.CurrentCommandID;
-          if (currentCommand == ConstCommandIds.lcaCommandIdMonitor) {
+          if (currentCommand == ConstCommandIds.lcaCommandIdMonitor && this.ucMonitoring.Visible) {
             this.ucMonitoring.BindData(true);
           }
           break;
