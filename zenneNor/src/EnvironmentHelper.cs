@@ -147,10 +147,10 @@ namespace zenneNor
                 // die plugInType der Session temporär auf den gewünschten Wert setzen
                 EnvironmentHelper.Session.CurrentPlugInType = plugInType;
 
-                // The session getter throws on Zero, so a Zero target type must be caught here,
-                // right after the temporary switch, and the previous type restored before
-                // returning. Otherwise the session would keep a type that makes later reads fail.
-                if (EnvironmentHelper.Session.CurrentPlugInType.Equals(BusinessEnums.PlugInType.None))
+                // The session getter throws on None, so a None target type is caught here from the
+                // argument (reading the session back would throw), and the previous type restored
+                // before returning. Otherwise the session would keep a type that makes later reads fail.
+                if (plugInType.Equals(BusinessEnums.PlugInType.None))
                 {
                     EnvironmentHelper.Session.CurrentPlugInType = curPlugInType;
                     return;
