@@ -393,12 +393,12 @@ namespace zenneNor
                     }
                 }
 
-                if (additionalDataSource != null)
+                if (additionalDataSource != null && col != null)
                 {
                     foreach (KeyValuePair<string, string> item in additionalDataSource)
                     {
                         // Entries from the language file win over additional entries that have the
-                        // same key. With col null, this line throws.
+                        // same key. With col null, the if above skips them and the list is bound empty.
                         if (!col.ContainsKey(item.Key))
                         {
                             col.Add(item.Key, item.Value);
