@@ -619,12 +619,13 @@ namespace zenneNor
 
             foreach (CopiedEntityInfo info in copiedEntities)
             {
-                // The list is assumed to be ordered by path and then by device. A path or device
-                // name is written only when it changes from the previous entry, so each is printed
-                // once per group.
+                // The list is assumed to be ordered by path and then by device. A path name is
+                // written only when it changes from the previous entry, a device name when it
+                // changes or a new path starts, so each is printed once per group.
                 if (!info.Path.Equals(path))
                 {
                     protocol.Add(ProtocolInfo.Create(Enums.ProtocolStatus.OK, "  - " + info.Path));
+                    deviceName = string.Empty;
                 }
                 path = info.Path;
 
