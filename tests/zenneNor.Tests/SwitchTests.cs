@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -148,6 +152,39 @@ namespace zenneNor.Tests
             var copied = site.Open(second);
             Assert.Equal("1", copied.Value("ddlValteVelFunction"));
             Assert.Equal("5", copied.Value("txtLichtZykluszeit"));
+        }
+
+        // Two targets of one name under two paths (a copy of SwitchDevice2 put into Room2 of a copy of the sample
+        // network, imported through the DirectorApp): the copy protocol names the device under each path.
+        [Fact]
+        public void J9_CopyProtocolNamesTheDeviceUnderEachPath()
+        {
+            string network = "Copy" + Guid.NewGuid().ToString("N").Substring(0, 8), zip = Path.Combine(site.Temp, network + ".zip");
+            string xml = File.ReadAllText(Path.Combine(SiteFixture.RepoRoot, "stubs", "Echelon.LNS.Interop", "Networks", "Sample.xml"));
+            string device = Regex.Match(xml, "<AppDevice Name=\"SwitchDevice2\".*?</AppDevice>", RegexOptions.Singleline).Value;
+            xml = xml.Replace("<Subsystem Name=\"Room2\">", "<Subsystem Name=\"Room2\">" + device.Replace("Handle=\"2\"", "Handle=\"99\"").Replace("NodeId=\"2\"", "NodeId=\"99\"").Replace("050000000002", "0500000000F2"));
+            using (var archive = new ZipArchive(File.Create(zip), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(archive.CreateEntry("Sample.xml").Open()))
+                writer.Write(xml);
+            // The import saves the upload in the site's Temp folder, which only an export makes.
+            Directory.CreateDirectory(Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "Temp"));
+            var director = new WebFormsUser(site.Url);
+            director.Get("cylenorDL110.aspx");
+            director.Click("ucDirectorAppStart_bImport");
+            director.Click("ucDirectorAppImportDatabase_bImport", new Dictionary<string, string> { { "ucDirectorAppImportDatabase_txtDBName", network } }, "ucDirectorAppImportDatabase_fuImport", zip);
+
+            var page = site.Open(Url.Replace("Sample", network));
+            Menu(page, "Kopieren");
+            page.Set("ddlFilter", "202").PostBack("ddlFilter");
+            // "Gesamtes Projekt": ticking the network ticks every target below it (the source is left out).
+            page.Fields[Regex.Match(page.Html, "name=\"([^\"]*tvTargets_cs_[0-9]+)\"").Groups[1].Value] = "on";
+            page.Click("bCopy");
+            while (page.Html.Contains("ucCopyData_bPartialCopy'));"))
+                page.Click("bPartialCopy");
+            Assert.Equal("Die Daten wurden kopiert.", page.Alert());
+            var rows = Regex.Matches(page.Html, "<tr[^>]*>\\s*<td>([^<]*)</td>").Cast<Match>().Select(m => WebUtility.HtmlDecode(m.Groups[1].Value).Trim()).ToList();
+            Assert.Equal("- SwitchDevice2", rows[rows.IndexOf("- " + network + ".Room1") + 1]);
+            Assert.Equal("- SwitchDevice2", rows[rows.IndexOf("- " + network + ".Room2") + 1]);
         }
 
         [Fact]
