@@ -166,8 +166,6 @@ namespace zenneNor.Tests
             using (var archive = new ZipArchive(File.Create(zip), ZipArchiveMode.Create))
             using (var writer = new StreamWriter(archive.CreateEntry("Sample.xml").Open()))
                 writer.Write(xml);
-            // The import saves the upload in the site's Temp folder, which only an export makes.
-            Directory.CreateDirectory(Path.Combine(SiteFixture.RepoRoot, "zenneNor", "src", "Temp"));
             var director = new WebFormsUser(site.Url);
             director.Get("cylenorDL110.aspx");
             director.Click("ucDirectorAppStart_bImport");
